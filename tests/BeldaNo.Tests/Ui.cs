@@ -1,0 +1,55 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+// The dialogs run one at a time: each test's modal loop owns the screen while it runs.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BeldaNo.Tests
+{
+    /// <summary>
+    /// Drives the program's modal dialogs as a user would: a WinForms timer on the test's thread
+    /// waits until a dialog of the given type is shown, then acts on its controls. An exception in
+    /// that action leaves ShowDialog and fails the test instead of opening an error window.
+    /// </summary>
+    internal static class Ui
+    {
+        public static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                timer.Dispose();
+                act(form);
+            };
+            timer.Start();
+        }
+
+        public static C Get<C>(Form form, string name) where C : Control
+        {
+            return (C)form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Clicks the visible button with this caption.</summary>
+        public static void Press(Form form, string caption)
+        {
+            Button button = Descendants(form).OfType<Button>().Single(b => b.Visible && b.Text == caption);
+            button.PerformClick();
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Descendants(child))
+                    yield return grandChild;
+            }
+        }
+    }
+}
