@@ -16,9 +16,9 @@ namespace BeldaNo
 
         protected unsafe tZoneMeterAcChannelConfig*[] m_AcMeterConfigs;
 
-        protected unsafe vector<byte>* m_DcInstances;
+        protected unsafe std.cs* m_DcInstances;
 
-        protected unsafe vector<byte>* m_AcInstances;
+        protected unsafe std.cs* m_AcInstances;
 
         protected unsafe CombiMasterList* m_ClusterInfo;
 
@@ -99,7 +99,7 @@ namespace BeldaNo
             this.lblModuleName.Text = Name + ":";
         }
 
-        public unsafe void SetAvailableInstances(vector<byte>* pDcInstances, vector<byte>* pAcInstances)
+        public unsafe void SetAvailableInstances(std.cs* pDcInstances, std.cs* pAcInstances)
         {
             this.m_DcInstances = pDcInstances;
             this.m_AcInstances = pAcInstances;

@@ -37,7 +37,7 @@ namespace BeldaNo
                 // The std.vh is placed in 12 bytes of native memory, and the config record takes
                 // 240 bytes. Both are freed in ReleaseResources with the same sizes, so any size
                 // change must be made in both places.
-                std.vh* tmp_object_0 = (std.vh*)std.@new(12u);
+                std.vh* tmp_object_0 = (std.vh*)Module1.@new(12u);
                 std.vh* tmp_object_1;
 
                 if (tmp_object_0 != null)
@@ -50,7 +50,7 @@ namespace BeldaNo
                 }
 
                 this.m_circuit_ids = tmp_object_1;
-                tFathomGeneratorConfig* tmp_object_3 = (tFathomGeneratorConfig*)std.@new(240u);
+                tFathomGeneratorConfig* tmp_object_3 = (tFathomGeneratorConfig*)Module1.@new(240u);
                 this.m_fathom_generator_config = tmp_object_3;
                 this.InitializeComponent();
             }
@@ -152,7 +152,7 @@ namespace BeldaNo
 
             if (m_fathom_generator_config != null)
             {
-                std.@delete((void*)m_fathom_generator_config, 240u);
+                Module1.delete((void*)m_fathom_generator_config, 240u);
             }
 
             // The logic list is only cleared here, never freed, because this form does not own it.

@@ -123,7 +123,7 @@ namespace BeldaNo {
     }
 
         unsafe void UpdateFromMasterBusValueConfig() {
-            cbName.Text = BeldaNo.MarshalString(m_MbValue->ItemName, 32);
+            cbName.Text = Module1.MarshalString(m_MbValue->ItemName, 32);
             cbName.SelectAll();
 
             int i;
@@ -201,7 +201,7 @@ namespace BeldaNo {
         unsafe void UpdateToMasterBusValueConfig() {
             // nIsActive takes the result returned by MarshalString2 when the name is copied into
             // the 32-byte ItemName.
-            m_MbValue->nIsActive = (sbyte) BeldaNo.MarshalString2(cbName.Text, m_MbValue->ItemName, 32);
+            m_MbValue->nIsActive = (sbyte) Module1.MarshalString2(cbName.Text, m_MbValue->ItemName, 32);
             if (m_AvailableIndexes->size() > 0) {
                 m_MbValue->SourceMBI = *(byte*)m_MBIs->at((uint)cbMBI.SelectedIndex);
                 m_MbValue->ControlChannel = *(m_AvailableIndexes->at((uint)cbControlIndex.SelectedIndex));
@@ -263,7 +263,7 @@ namespace BeldaNo {
                 // Only input channels of type 8 are offered as sources.
                 if (BeldaNoForms.InputChannelData.at(i)->byuInputType == 8) { // Needs to be MBI
                     m_MBIs->push_back(BeldaNoForms.InputChannelData.at(i));
-                    cbMBI.Items.Add(BeldaNo.MarshalString(BeldaNoForms.InputChannelData.at(i)->byaEnable, 32));
+                    cbMBI.Items.Add(Module1.MarshalString(BeldaNoForms.InputChannelData.at(i)->byaEnable, 32));
                 }
             }
             // Get MasterBus devices
@@ -271,7 +271,7 @@ namespace BeldaNo {
             cbMBDevice.Items.Clear();
             if (masterBusDevices != null) {
                 for (i = 0; i < masterBusDevices->size(); i++) {
-                    cbMBDevice.Items.Add(BeldaNo.MarshalString(masterBusDevices->at(i)->byaName, 32));
+                    cbMBDevice.Items.Add(Module1.MarshalString(masterBusDevices->at(i)->byaName, 32));
                     m_MasterBusDevices->push_back(masterBusDevices->at(i));
                 }
             }

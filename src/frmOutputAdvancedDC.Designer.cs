@@ -255,7 +255,7 @@ namespace BeldaNo
         /// </summary>
         private void InitializeComponent()
         {
-            System.Windows.Forms.ComponentResourceManager resources = new System.Windows.Forms.ComponentResourceManager(typeof(frmOutputAdvancedDC));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmOutputAdvancedDC));
             this.btnOutputConfigurationAdvancedCancel = new System.Windows.Forms.Button();
             this.btnOutputConfigurationAdvancedOk = new System.Windows.Forms.Button();
             this.lblAbsoluteLevelLimitHigh = new System.Windows.Forms.Label();

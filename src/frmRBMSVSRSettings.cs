@@ -211,7 +211,7 @@ namespace BeldaNo
         /// </summary>
         private void InitializeComponent()
         {
-            System.Windows.Forms.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmRBMSVSRSettings));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmRBMSVSRSettings));
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnOk = new System.Windows.Forms.Button();
             this.nbBatteryChargingThreshold = new System.Windows.Forms.NumericUpDown();

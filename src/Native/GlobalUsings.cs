@@ -1,0 +1,8 @@
+// Names the files use for one type each (see the containers).
+global using vh = std.vh;
+global using ee = std.ee;
+global using tFluidCalibrationPointVector = std.CalibrationPointVector;
+global using AdChannelVector = std.AdChannelList;
+global using tAllLocalRemoteCircuits = std.awg;
+global using ConfigFileBytesVector = std.ByteVector;
+global using tNmea2000InstanceInfo = BeldaNo.InstanceVector;
