@@ -35,7 +35,8 @@ namespace std
         public static byte* PushBack(void* v, void* element, int elementSize)
         {
             VectorBody* body = (VectorBody*)v;
-            body->first = (byte*)Marshal.ReAllocHGlobal((IntPtr)body->first, (IntPtr)((body->count + 1) * elementSize));
+            IntPtr bytes = (IntPtr)((body->count + 1) * elementSize);
+            body->first = (byte*)(body->first == null ? Marshal.AllocHGlobal(bytes) : Marshal.ReAllocHGlobal((IntPtr)body->first, bytes));
             byte* slot = body->first + body->count * elementSize;
             if (element != null)
                 BeldaNo.Module1.memcpy(slot, element, (uint)elementSize);
