@@ -109,12 +109,6 @@ namespace BeldaNo
     public struct tCircuitIdVector { private VectorBody body; } // circuit ids
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct tChannelVector { private VectorBody body; } // a circuit's channels
-
-    [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct tControlVector { private VectorBody body; } // a circuit's controls
-
-    [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct CombiMasterList { private VectorBody body; } // Combi Master units
 
     public static unsafe partial class ComboBoxHelper
@@ -246,23 +240,10 @@ namespace BeldaNo
         public static uint* CategoryVectorAt(tCategoryVector* v, uint i) => (uint*)VectorBody.At(v, i, 4);
         public static uint CategoryVectorSize(tCategoryVector* v) => VectorBody.Size(v);
         public static void DeleteCircuitIdVector(tCircuitIdVector* v) => VectorBody.Delete(v, 1u);
-        public static void ClearChannelVector(tChannelVector* v) => VectorBody.Clear(v);
-        public static void ClearControlVector(tControlVector* v) => VectorBody.Clear(v);
     }
 
     public static unsafe partial class ConfigHelpers
     {
         public static uint GetSize(CombiMasterList* v) => VectorBody.Size(v);
-    }
-}
-
-public static unsafe partial class CZoneConfigToolNetworkHal
-{
-    [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct vectorUint32_t // uint item index addresses
-    {
-        private VectorBody body;
-        public uint* at(uint index) { fixed (vectorUint32_t* self = &this) return (uint*)VectorBody.At(self, index, 4); }
-        public uint size() => (uint)body.count;
     }
 }
