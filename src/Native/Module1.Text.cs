@@ -1,0 +1,56 @@
+// Native char buffers (ANSI, one byte per character, NUL-terminated) to and from strings.
+using System.Text;
+
+namespace BeldaNo
+{
+    public unsafe partial class Module1
+    {
+        // Reads at most max characters, stopping at the first NUL.
+        internal static string ReadChars(sbyte* chars, uint max)
+        {
+            StringBuilder text = new StringBuilder();
+            for (uint i = 0; i < max && chars[i] != 0; i++)
+            {
+                text.Append((char)(byte)chars[i]);
+            }
+            return text.ToString();
+        }
+
+        // Writes at most max characters and zero-fills the rest of the max + 1 bytes (terminator
+        // included); returns the number of characters written, which the forms store as the length.
+        internal static int WriteChars(string text, sbyte* chars, uint max)
+        {
+            int count = (int)System.Math.Min((uint)text.Length, max);
+            for (int i = 0; i < count; i++)
+            {
+                chars[i] = (sbyte)(text[i] <= 255 ? text[i] : '?');
+            }
+            memset(chars + count, 0, max + 1 - (uint)count);
+            return count;
+        }
+
+        // xdu: native chars -> string.
+        public static string xdu(sbyte* chars, uint max) => ReadChars(chars, max);
+
+        public static string ccharTostr(sbyte* chars, uint max) => ReadChars(chars, max);
+
+        public static string NativeToString(sbyte* chars, uint max) => ReadChars(chars, max);
+
+        public static string FromAnsiByteArray(sbyte* chars, uint max) => ReadChars(chars, max);
+
+        public static string ConvertCharsToString(sbyte* chars, uint max) => ReadChars(chars, max);
+
+        public static string MarshalString(sbyte* chars, int max) => ReadChars(chars, (uint)max);
+
+        // xdr: string -> native chars, returns the length.
+        public static int xdr(string text, sbyte* chars, uint max) => WriteChars(text, chars, max);
+
+        public static int strTocchar(string text, sbyte* chars, uint max) => WriteChars(text, chars, max);
+
+        public static int StringToNative(string text, sbyte* chars, uint max) => WriteChars(text, chars, max);
+
+        public static int ConvertStringToChars(string text, sbyte* chars, uint max) => WriteChars(text, chars, max);
+
+        public static int MarshalString2(string text, sbyte* chars, int max) => WriteChars(text, chars, (uint)max);
+    }
+}
