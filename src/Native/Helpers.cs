@@ -72,12 +72,6 @@ namespace BeldaNo
         public static string GetText(sbyte* chars, int max) => Module1.ReadChars(chars, (uint)max);
 
         public static int StringToCharArray(string text, sbyte* chars, uint max) => Module1.WriteChars(text, chars, max);
-
-        public static void* OperatorNew(uint size) => Module1.@new(size);
-
-        public static void delete(void* p, uint size) => Module1.delete(p);
-
-        public static void* memset(void* dst, int value, uint count) => Module1.memset(dst, value, count);
     }
 
     public static unsafe partial class NativeConfig
