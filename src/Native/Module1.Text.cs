@@ -16,8 +16,9 @@ namespace BeldaNo
             return text.ToString();
         }
 
-        // Writes at most max characters and zero-fills the rest of the max + 1 bytes (terminator
-        // included); returns the number of characters written, which the forms store as the length.
+        // Writes at most max characters and zero-fills the rest of the max bytes (a char[32] field
+        // holds no more; a char[33] name keeps its last byte 0); returns the number of characters
+        // written, which the forms store as the length.
         internal static int WriteChars(string text, sbyte* chars, uint max)
         {
             int count = (int)System.Math.Min((uint)text.Length, max);
@@ -25,7 +26,7 @@ namespace BeldaNo
             {
                 chars[i] = (sbyte)(text[i] <= 255 ? text[i] : '?');
             }
-            memset(chars + count, 0, max + 1 - (uint)count);
+            memset(chars + count, 0, max - (uint)count);
             return count;
         }
 

@@ -9,6 +9,9 @@ namespace BeldaNo
     {
         protected Module1() { }
 
+        // The temperature of the last calibration point entered (raw 0.01 K); a new point starts from it, first 25 C.
+        public static ushort LastCalibrationTemperature = 29815;
+
         // operator new: a zero-filled block from the unmanaged heap (forms free some blocks with Marshal.FreeHGlobal)
         public static void* @new(uint size)
         {
