@@ -37,6 +37,13 @@ namespace std
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct ModuleList { private VectorBody body; } // module entries, as bfy
+
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct sb // logic inputs
+    {
+        private VectorBody body;
+        public uint size() => (uint)body.count;
+    }
 }
 
 namespace BeldaNo
@@ -110,6 +117,11 @@ namespace BeldaNo
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct CombiMasterList { private VectorBody body; } // Combi Master units
+
+    public static unsafe partial class modGlobalAI
+    {
+        public static bool IsSelectedIndexValid(ComboBox c, sb* v) => VectorBody.Valid(c, v);
+    }
 
     public static unsafe partial class ComboBoxHelper
     {

@@ -53,6 +53,23 @@ namespace BeldaNo
         }
     }
 
+    public static partial class ConfigHelpers
+    {
+        public static void UpdateNumericValue(NumericUpDown box, ushort value) => Module1.xfe(box, value);
+
+        public static byte GetAlarmResponse(ComboBox box) => Module1.xfb(box);
+    }
+
+    public static partial class NativeInterop
+    {
+        public static void SetNumericUpDownValue(NumericUpDown box, decimal value) => Module1.SetNumericUpDownValue(box, value);
+
+        // The unit settings (kept by UnitConv) and the unit chosen there for a kind of value.
+        public static tUnitConversion GetUnitConversion() => new tUnitConversion();
+
+        public static uint GetSelectedUnit(tUnitConversion settings, tUnitConversion.eUnitTypes type) => SettingsBase.UnitConv.GetCurrentUnit(type);
+    }
+
     public static partial class UnitConversion
     {
         public static string FormatPressure(int pressure, _tDisplayUnits units) => Module1.ConvertValueToUnitsString(pressure, units);

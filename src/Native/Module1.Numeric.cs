@@ -127,7 +127,7 @@ namespace BeldaNo
         public static void SetNumericUpDownValue(NumericUpDown box, decimal value) => box.Value = ClampToRange(box, value);
 
         // xfe: SetNumericUpDownValue.
-        public static void xfe(NumericUpDown box, decimal value) => box.Value = ClampToRange(box, value);
+        public static void xfe(NumericUpDown box, decimal value) => SetNumericUpDownValue(box, value);
 
         // The instance number of the selected item (the lists are rebuilt, so not the index); -1 when none.
         public static int GetSelectedInstance(ComboBox box)
