@@ -61,12 +61,11 @@ namespace BeldaNo
         [FieldOffset(60)] public int m_SleepMode;
         [FieldOffset(64)] public ModuleVector m_Modules; // tModuleConfig
         [FieldOffset(64)] public ModuleVector m_LogicConfigs;
+        [FieldOffset(64)] public ModuleVector packs;
         [FieldOffset(76)] public tConfigCircuitIds m_ConfigCircuitId;
         [FieldOffset(84)] public LoadList m_NativeLoads;
         [FieldOffset(96)] public int m_SleepCircuitIds; // high 16 bits
         [FieldOffset(100)] public int m_SleepWakeCircuitIds; // low 16 bits
-        [FieldOffset(104)] public fixed sbyte m_UserCategoryLength[5];
-        [FieldOffset(109)] public fixed sbyte m_UserCategory[165]; // 5 x 33
         [FieldOffset(274)] public byte PasswordLength;
         [FieldOffset(275)] public fixed sbyte Password[33];
         [FieldOffset(308)] public MeterVector m_ZoneMeters; // tZoneMeterConfig
@@ -102,6 +101,9 @@ namespace BeldaNo
         [FieldOffset(836)] public AudioControls m_AudioControls;
         [FieldOffset(856)] public RenewableLoadList m_NativeRenewableLoads;
         [FieldOffset(868)] public tDisplayGlobalConfig display_config;
+        [FieldOffset(868)] public tDisplayGlobalConfig disp;
+        [FieldOffset(868)] public fixed sbyte m_UserCategory[165]; // 5 x 33, as display_config
+        [FieldOffset(1033)] public fixed sbyte m_UserCategoryLength[5];
         [FieldOffset(1056)] public InternalReg m_LevelControls;
     }
 

@@ -249,7 +249,7 @@ namespace BeldaNo
 
     public static unsafe partial class global
     {
-        public static uint* CategoryVectorAt(tCategoryVector* v, uint i) => (uint*)VectorBody.At(v, i, 4);
+        public static int* CategoryVectorAt(tCategoryVector* v, uint i) => (int*)VectorBody.At(v, i, 4);
         public static uint CategoryVectorSize(tCategoryVector* v) => VectorBody.Size(v);
         public static void DeleteCircuitIdVector(tCircuitIdVector* v) => VectorBody.Delete(v, 1u);
     }

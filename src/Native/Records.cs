@@ -455,16 +455,16 @@ namespace BeldaNo
     [StructLayout(LayoutKind.Explicit, Size = 172)]
     public unsafe partial struct tDisplayGlobalConfig
     {
-        [FieldOffset(0)] public fixed sbyte catName1[33];
-        [FieldOffset(0)] public fixed sbyte custCat_1_name[33];
-        [FieldOffset(33)] public fixed sbyte catName2[33];
-        [FieldOffset(33)] public fixed sbyte custCat_2_name[33];
-        [FieldOffset(66)] public fixed sbyte catName3[33];
-        [FieldOffset(66)] public fixed sbyte custCat_3_name[33];
-        [FieldOffset(99)] public fixed sbyte catName4[33];
-        [FieldOffset(99)] public fixed sbyte custCat_4_name[33];
-        [FieldOffset(132)] public fixed sbyte catName5[33];
-        [FieldOffset(132)] public fixed sbyte custCat_5_name[33];
+        [FieldOffset(0)] public sbyte catName1; // the first of 33 characters
+        [FieldOffset(0)] public sbyte custCat_1_name; // the first of 33 characters
+        [FieldOffset(33)] public sbyte catName2; // the first of 33 characters
+        [FieldOffset(33)] public sbyte custCat_2_name; // the first of 33 characters
+        [FieldOffset(66)] public sbyte catName3; // the first of 33 characters
+        [FieldOffset(66)] public sbyte custCat_3_name; // the first of 33 characters
+        [FieldOffset(99)] public sbyte catName4; // the first of 33 characters
+        [FieldOffset(99)] public sbyte custCat_4_name; // the first of 33 characters
+        [FieldOffset(132)] public sbyte catName5; // the first of 33 characters
+        [FieldOffset(132)] public sbyte custCat_5_name; // the first of 33 characters
         [FieldOffset(165)] public byte userDefCategory1Length;
         [FieldOffset(165)] public byte custCat_1_usage;
         [FieldOffset(166)] public byte userDefCategory2Length;
@@ -483,7 +483,9 @@ namespace BeldaNo
     {
         [FieldOffset(0)] public byte dipswitch;
         [FieldOffset(0)] public byte index;
+        [FieldOffset(1)] public byte thirdPartyType; // a tThirdPartyType
         [FieldOffset(4)] public int moduleType;
+        [FieldOffset(4)] public int packType;
         [FieldOffset(4)] public int nTypeID;
         [FieldOffset(4)] public int m_ModuleType;
         [FieldOffset(8)] public byte sourceAddress;

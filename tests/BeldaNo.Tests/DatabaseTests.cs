@@ -1,0 +1,130 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BeldaNo.Tests
+{
+    public unsafe class DatabaseTests
+    {
+        private static tCircuitConfig* AddCircuit(string name)
+        {
+            tCircuitConfig* circuit = Module1.NewCircuitConfig();
+            circuit->nameLength = (sbyte)Module1.xdr(name, circuit->name, 32u);
+            tCircuitConfig* added = Module1.AddCircuit(circuit);
+            Module1.ooe(circuit, 1u);
+            return added;
+        }
+
+        [Fact]
+        public void CircuitWrittenThroughOneSpellingReadsBackThroughTheOthers()
+        {
+            Module1.NewConfiguration();
+            tCircuitConfig* circuit = AddCircuit("Bilge pump");
+            tZoneCommanderConfig commander = new tZoneCommanderConfig { circuitId = circuit->id };
+            std.VectorBody.PushBack(&circuit->controls, &commander, sizeof(tZoneCommanderConfig));
+
+            // The contactor dialog reads circuits at +356 of Module1.main; the main window through
+            // m_ZoneSystem->m_Circuits; the logic block dialog reads switches at +52 with pej.
+            var contactorView = (d_CircuitConfigVector*)((byte*)Module1.main + 356);
+            Assert.Equal(1u, Module1.size(contactorView));
+            Assert.True(Module1.at(contactorView, 0u) == circuit);
+            Assert.Equal("Bilge pump", Module1.ccharTostr((sbyte*)((byte*)Module1.at(contactorView, 0u) + 6), 32u));
+            Assert.True(&Module1.m_ZoneSystem->m_Circuits == &global.g_pConfig->m_Circuits);
+            Assert.Equal(circuit->id, *(ushort*)((byte*)Module1.pej((std.el*)((byte*)circuit + 52), 0u) + 42));
+        }
+
+        [Fact]
+        public void ModuleWrittenThroughOneSpellingReadsBackThroughTheOthers()
+        {
+            Module1.NewConfiguration();
+            tModuleConfig module = new tModuleConfig { dipswitch = 0x21, moduleType = (int)tModuleType.Dometic_AC };
+            Module1.xdr("Galley", module.name, 32u);
+            Module1.AddModule(&module);
+
+            var audioView = (ModuleConfigs*)((byte*)Native.GlobalConfig + 64);
+            Assert.Equal(1u, Native.GetModuleConfigCount(audioView));
+            Assert.Equal("Galley", Module1.ccharTostr((sbyte*)((byte*)Native.GetModuleConfigAt(audioView, 0u) + 10), 32u));
+            Assert.Equal((int)tModuleType.Dometic_AC, global.PackVectorAt(&global.g_pConfig->packs, 0u)->packType);
+            Assert.Equal(tModuleType.Dometic_AC, Module1.GetModuleType(0x21));
+            Assert.Equal("Galley", Module1.FindModule(0x21)->getName());
+        }
+
+        [Fact]
+        public void UserCategoryWrittenByTheMainWindowShowsInTheDisplayGroupsDialog()
+        {
+            Module1.NewConfiguration();
+            // The main window writes the user categories into m_ZoneSystem; the display groups
+            // dialog reads the same bytes as display_config.
+            Module1.m_ZoneSystem->m_UserCategoryLength[0] = (sbyte)Module1.xdr("Deck", Module1.m_ZoneSystem->m_UserCategory, 32u);
+            tCircuitConfig circuit = new tCircuitConfig { displayCategories = 1 };
+            using (var dialog = new frmModifyDisplayGroups())
+            {
+                dialog.SetCategories(&circuit, &Module1.coo->display_config);
+                Assert.Equal("Deck", Ui.Get<CheckBox>(dialog, "chkbUserCategory1").Text);
+            }
+        }
+
+        [Fact]
+        public void RecordFieldsLieAtTheOffsetsTheFormsRead()
+        {
+            var cases = new (Type record, string field, int offset)[]
+            {
+                (typeof(tZoneConfigFileData), "m_Modules", 64), (typeof(tZoneConfigFileData), "m_Circuits", 356),
+                (typeof(tZoneConfigFileData), "m_AdChannels", 396), (typeof(tZoneConfigFileData), "m_GeneratorManagers", 576),
+                (typeof(tZoneConfigFileData), "m_HvacModules", 696), (typeof(tZoneConfigFileData), "m_NativeModules", 0x178),
+                (typeof(tZoneConfigFileData), "m_LevelControls", 0x420),
+                (typeof(tCircuitConfig), "nameLength", 5), (typeof(tCircuitConfig), "options", 39), (typeof(tCircuitConfig), "controls", 52),
+                (typeof(tZoneCommanderConfig), "circuitId", 42), (typeof(tZoneCommanderConfig), "configOptions", 92),
+                (typeof(tZoneOutputChannelConfig), "outputNumber", 36), (typeof(tZoneOutputChannelConfig), "cfgPriority", 52),
+                (typeof(tZoneAdChannelConfig), "m_Nmea2000FluidLevelInstance", 45), (typeof(tModuleConfig), "channels", 52),
+                (typeof(tModuleConfig), "layout", 43), (typeof(tCZoneACMIModuleConfig), "dipswitch", 204),
+                (typeof(tZoneMeterDcChannelConfig), "batteryPeukertsCoefficient", 28), (typeof(tZoneMeterDcChannelConfig), "batteryFullVoltage", 34),
+            };
+            foreach (var c in cases)
+                Assert.True(c.offset == (int)Marshal.OffsetOf(c.record, c.field), c.record.Name + "." + c.field);
+
+            var sizes = new (int size, int expected)[]
+            {
+                (sizeof(tCircuitConfig), std.CircuitVector.ElementSize), (sizeof(tZoneCommanderConfig), 96), (sizeof(tZoneOutputChannelConfig), 56),
+                (sizeof(tZoneCircuitOutputConfig), 20), (sizeof(tZoneMeterDcChannelConfig), 108), (sizeof(tZoneMeterAcChannelConfig), 108),
+                (sizeof(tZoneAdChannelConfig), 296), (sizeof(tCZoneACMIContactorConfig), 56), (sizeof(tFathomGeneratorConfig), 240),
+                (sizeof(tBacklightZone), 37), (sizeof(tUIRelationship), 24), (sizeof(tJalneLorMBInverterChargerConfig), 188),
+                (sizeof(tDometicHvacConfigTool), 4), (sizeof(tModuleConfig), std.bfy.ElementSize), (sizeof(tZoneMeterConfig), std.MeterVector.ElementSize),
+            };
+            foreach (var s in sizes)
+                Assert.Equal(s.expected, s.size);
+        }
+
+        [Fact]
+        public void RemovingRecordsClearsTheReferencesToThem()
+        {
+            Module1.NewConfiguration();
+            tCircuitConfig* pump = AddCircuit("Pump");
+            ushort pumpId = pump->id;
+            ushort lightsId = AddCircuit("Lights")->id;
+            Assert.Equal(pumpId + 1, lightsId);
+
+            Module1.m_ZoneSystem->m_ConfigCircuitId.m_Critical = lightsId;
+            Module1.m_ZoneSystem->m_SleepWakeCircuitIds = lightsId;
+            tCZoneACMIContactorConfig contactor = new tCZoneACMIContactorConfig { address = (lightsId << 16) | 0x2103 };
+            std.VectorBody.PushBack(&Module1.m_ZoneSystem->m_ACMIContactors, &contactor, sizeof(tCZoneACMIContactorConfig));
+            tZoneCircuitOutputConfig output = new tZoneCircuitOutputConfig { CircuitOutput = 0x2103 };
+            std.VectorBody.PushBack(&Module1.FindCircuit(pumpId)->m_Loads, &output, sizeof(tZoneCircuitOutputConfig));
+
+            Module1.RemoveCircuit(lightsId);
+            Assert.Equal(1u, Module1.CircuitCount());
+            Assert.Equal(0xFFFF, Module1.m_ZoneSystem->m_ConfigCircuitId.m_Critical);
+            Assert.Equal(0xFFFF, Module1.m_ZoneSystem->m_SleepWakeCircuitIds & 0xFFFF);
+            Assert.Equal(0x2103, contactor.address & 0xFFFF);
+            Assert.Equal(0xFFFF, (*(int*)((byte*)std.VectorBody.At(&Module1.m_ZoneSystem->m_ACMIContactors, 0u, 56) + 36) >> 16) & 0xFFFF);
+            Assert.Equal(lightsId, global.GetNextCircuitId());
+
+            tModuleConfig module = new tModuleConfig { dipswitch = 0x21 };
+            Module1.AddModule(&module);
+            Module1.RemoveModule(0x21);
+            Assert.Equal(0u, Module1.ModuleCount());
+            Assert.Equal(0u, std.VectorBody.Size(&Module1.FindCircuit(pumpId)->m_Loads));
+        }
+    }
+}
