@@ -566,3 +566,53 @@ namespace BeldaNo
         public byte m_DeviceInstance;
     }
 }
+
+namespace BeldaNo
+{
+    // Records the forms only hold and hand on: a name, then the settings their dialogs keep.
+    [StructLayout(LayoutKind.Explicit, Size = 36)]
+    public unsafe partial struct tAudioControlConfig
+    {
+        [FieldOffset(0)] public byte nameLength;
+        [FieldOffset(1)] public fixed sbyte name[33];
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 36)]
+    public unsafe partial struct tLevelControlConfig
+    {
+        [FieldOffset(0)] public byte nameLength;
+        [FieldOffset(1)] public fixed sbyte name[33];
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 48)]
+    public unsafe partial struct tFantasticFan
+    {
+        [FieldOffset(0)] public byte nameLength;
+        [FieldOffset(1)] public fixed sbyte name[33];
+        [FieldOffset(36)] public int address;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 48)]
+    public unsafe partial struct tZipdeeAwning
+    {
+        [FieldOffset(0)] public byte nameLength;
+        [FieldOffset(1)] public fixed sbyte name[33];
+        [FieldOffset(36)] public int address;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 48)]
+    public unsafe partial struct tRemoteControl
+    {
+        [FieldOffset(0)] public byte nameLength;
+        [FieldOffset(1)] public fixed sbyte name[33];
+        [FieldOffset(36)] public int address;
+    }
+
+    public partial struct tAlarmDetailsFile { }
+
+    public partial struct tCZoneMBMeteringConfig { }
+
+    public partial struct tJalneLorMBMeteringConfig { }
+
+    public partial struct tJalneLorMBEventConfig { }
+}
