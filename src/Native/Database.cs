@@ -82,6 +82,7 @@ namespace BeldaNo
         [FieldOffset(416)] public IoModuleList m_NativeIoModules;
         [FieldOffset(428)] public ef m_OutputChannels; // tZoneOutputChannelConfig
         [FieldOffset(428)] public ef m_Loads;
+        [FieldOffset(428)] public ef m_Switches;
         [FieldOffset(440)] public bgc m_UIRelationships; // tUIRelationship
         [FieldOffset(452)] public ei m_BacklightZones; // tBacklightZone
         [FieldOffset(464)] public FathomVector m_FathomGenerators; // tFathomGeneratorConfig

@@ -6,3 +6,5 @@ global using AdChannelVector = std.AdChannelList;
 global using tAllLocalRemoteCircuits = std.awg;
 global using ConfigFileBytesVector = std.ByteVector;
 global using tNmea2000InstanceInfo = BeldaNo.InstanceVector;
+global using t_available_input = BeldaNo.t_available_output;
+global using t_module_available_outputs = BeldaNo.tModuleConfig;

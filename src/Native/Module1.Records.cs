@@ -193,3 +193,32 @@ namespace BeldaNo
         }
     }
 }
+
+namespace BeldaNo
+{
+    public static unsafe partial class NativeHelpers
+    {
+        public static t_module_available_outputs* ElementAt(module_outputs_vector* v, uint i) => (t_module_available_outputs*)VectorBody.At(v, i, bfy.ElementSize);
+        public static t_available_output* ElementAt(available_output_vector* v, uint i) => (t_available_output*)VectorBody.At(v, i, sc.ElementSize);
+        public static t_available_input* ElementAt(input_vector* v, uint i) => (t_available_input*)VectorBody.At(v, i, sc.ElementSize);
+        public static tZoneOutputChannelConfig* ElementAt(output_config_vector* v, uint i) => (tZoneOutputChannelConfig*)VectorBody.At(v, i, ef.ElementSize);
+        public static tWiperControlConfig* ElementAt(wiper_config_vector* v, uint i) => (tWiperControlConfig*)VectorBody.At(v, i, WiperVector.ElementSize);
+        public static ushort MakeChannelId(uint module, uint channel) => Module1.ovq((byte)module, channel);
+    }
+
+    public static unsafe partial class NativeConfig
+    {
+        public static tZoneConfigFileData* g_Configuration => Module1.coo;
+        public static uint GetSwitchCount(ef* v) => VectorBody.Size(v);
+        public static tZoneOutputChannelConfig* GetSwitch(ef* v, uint i) => Module1.lpo(v, i);
+        public static tTableMode* GetMode(tModeList* v, uint i) => (tTableMode*)VectorBody.At(v, i, sizeof(tTableMode));
+        public static uint GetOutputCount(LoadVector* v) => VectorBody.Size(v);
+        public static tTableMode.tTableModeOutput* GetOutput(LoadVector* v, uint i) => (tTableMode.tTableModeOutput*)VectorBody.At(v, i, LoadVector.ElementSize);
+    }
+
+    public unsafe partial class Module1
+    {
+        // A channel's bus address: module (dipswitch) in the high byte, channel in the low byte.
+        public static ushort ovq(byte module, uint channel) => (ushort)(module << 8 | (channel & 0xFF));
+    }
+}

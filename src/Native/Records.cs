@@ -56,6 +56,15 @@ namespace BeldaNo
         [FieldOffset(44)] public int feedbackCmd;
         [FieldOffset(48)] public int powerUpTime;
         [FieldOffset(52)] public int cfgPriority;
+        [FieldOffset(0)] public tSwitchConfiguration m_SwitchConfiguration;
+    }
+
+    // The output channel as the modes table reads it: its id and its configuration flags.
+    [StructLayout(LayoutKind.Explicit, Size = 56)]
+    public partial struct tSwitchConfiguration
+    {
+        [FieldOffset(36)] public int m_uiZigbeeId; // low 16 = module << 8 | channel
+        [FieldOffset(52)] public int m_ConfigFlags; // bits 9-12 = output mode
     }
 
     // One output of a circuit (a load); the +16 bytes are the mode table's state and circuit type.
@@ -615,4 +624,23 @@ namespace BeldaNo
     public partial struct tJalneLorMBMeteringConfig { }
 
     public partial struct tJalneLorMBEventConfig { }
+}
+
+namespace BeldaNo
+{
+    // A channel of a module as the channel lists hold it (elements of std.sc and the lists like it).
+    [StructLayout(LayoutKind.Explicit, Size = 104)]
+    public unsafe partial struct t_available_output
+    {
+        [FieldOffset(0)] public fixed sbyte name[33];
+        [FieldOffset(48)] public int channelAddress;
+        [FieldOffset(52)] public int loadKind;
+        [FieldOffset(56)] public int mode; // sequential mask for switch inputs
+        [FieldOffset(60)] public int inputType;
+        [FieldOffset(72)] public ushort logicAddress;
+        [FieldOffset(76)] public int loadType; // a _tLoadType
+        [FieldOffset(80)] public int channelType; // a _t_channel_type
+        [FieldOffset(84)] public int ratingX10;
+        [FieldOffset(96)] public ulong parallelledChannels;
+    }
 }
