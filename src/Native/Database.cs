@@ -121,6 +121,8 @@ namespace BeldaNo
             { 596, ScheduleList.ElementSize }, { 656, SupplementaryGeneratorList.ElementSize }, { 668, VSRVector.ElementSize },
             { 696, ModuleConfigMap.ElementSize }, { 716, IoBoardList.ElementSize }, { 836, AudioControls.ElementSize },
             { 856, RenewableLoadList.ElementSize }, { 1056, InternalReg.ElementSize },
+            { 1068, ZipdeeAwningVector.ElementSize }, { 1080, FantasticFanVector.ElementSize }, { 1092, RemoteControlVector.ElementSize },
+            { 1104, MeteringSourceVector.ElementSize }, { 1116, MeteringSourceVector.ElementSize },
         };
 
         // Containers inside records: { database container offset, offset in the element, element size }.

@@ -6,3 +6,4 @@ global using AdChannelVector = std.AdChannelList;
 global using tAllLocalRemoteCircuits = std.awg;
 global using ConfigFileBytesVector = std.ByteVector;
 global using tNmea2000InstanceInfo = BeldaNo.InstanceVector;
+global using CopiedCircuitLoadVector = std.LoadVector;
