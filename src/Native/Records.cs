@@ -214,7 +214,7 @@ namespace BeldaNo
         [FieldOffset(0)] public fixed sbyte m_generatorDescriptions[198];
         [FieldOffset(204)] public byte dipswitch;
         [FieldOffset(205)] public fixed byte channelGroups[8];
-        [FieldOffset(212)] public int m_displayOrder;
+        [FieldOffset(212)] public uint m_displayOrder;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 188)]
@@ -506,7 +506,7 @@ namespace BeldaNo
         [FieldOffset(48)] public tRelayModuleParams oRelayModuleParams;
         [FieldOffset(52)] public std.sc channels;
 
-        public int getModuleType() { return moduleType; }
+        public tModuleType getModuleType() { return (tModuleType)moduleType; }
         public string getName() { fixed (sbyte* p = name) return Module1.xdu(p, 32u); }
     }
 
@@ -593,29 +593,8 @@ namespace BeldaNo
         [FieldOffset(1)] public fixed sbyte name[33];
     }
 
-    [StructLayout(LayoutKind.Explicit, Size = 48)]
-    public unsafe partial struct tFantasticFan
-    {
-        [FieldOffset(0)] public byte nameLength;
-        [FieldOffset(1)] public fixed sbyte name[33];
-        [FieldOffset(36)] public int address;
-    }
 
-    [StructLayout(LayoutKind.Explicit, Size = 48)]
-    public unsafe partial struct tZipdeeAwning
-    {
-        [FieldOffset(0)] public byte nameLength;
-        [FieldOffset(1)] public fixed sbyte name[33];
-        [FieldOffset(36)] public int address;
-    }
 
-    [StructLayout(LayoutKind.Explicit, Size = 48)]
-    public unsafe partial struct tRemoteControl
-    {
-        [FieldOffset(0)] public byte nameLength;
-        [FieldOffset(1)] public fixed sbyte name[33];
-        [FieldOffset(36)] public int address;
-    }
 
     public partial struct tAlarmDetailsFile { }
 
