@@ -125,11 +125,7 @@ namespace BeldaNo
             return null;
         }
 
-        public static tModuleType GetModuleType(byte dipswitch)
-        {
-            tModuleConfig* module = FindModule(dipswitch);
-            return module == null ? default(tModuleType) : (tModuleType)module->moduleType;
-        }
+        public static tModuleType GetModuleType(byte dipswitch) => GetModuleTypeFromDipswitch(dipswitch);
 
         public static tThirdPartyType GetThirdPartyType(byte dipswitch)
         {

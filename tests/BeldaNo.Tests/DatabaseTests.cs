@@ -51,6 +51,31 @@ namespace BeldaNo.Tests
         }
 
         [Fact]
+        public void MeterEditedThroughTheMainWindowsSpellingReadsBackThroughTheOthers()
+        {
+            Module1.NewConfiguration();
+            tZoneMeterConfig meter = new tZoneMeterConfig { m_DipswitchChannel = 0x3001 };
+            meter.NameLength = (byte)Module1.xdr("House battery", meter.Name, 32u);
+            meter.Dc.noiseFloorCurrent = 50;
+            std.VectorBody.PushBack(&Module1.m_ZoneSystem->m_ZoneMeters, &meter, sizeof(tZoneMeterConfig));
+
+            tZoneMeterConfig* stored = Module1.MeterVectorAt(&Module1.m_ZoneSystem->m_ZoneMeters, 0u);
+            using (var dialog = new frmDCMeterNoiseFloor())
+            {
+                dialog.SetNoiseFloorSettings(stored, &stored->Dc);
+                Ui.Get<CheckBox>(dialog, "chkbEnableNoiseFloor").Checked = true;
+                Ui.Get<NumericUpDown>(dialog, "nbNoiseFloorCurrent").Value = 0.7m;
+                dialog.GetNoiseFloorSettings(&stored->Dc);
+            }
+
+            // The metering summary reads the meters as power supplies: same name, same address.
+            YamlData.tPowerSupplyConfig* supply = Module1.pdm(Module1.coo->m_PowerSupplyConfigs, 0u);
+            Assert.Equal("House battery", Module1.xdu(supply->m_description, 32u));
+            Assert.Equal(0x3001, supply->m_addr & 0xFFFF);
+            Assert.Equal(7, ((tZoneMeterConfig*)supply)->Dc.noiseFloorCurrent);
+        }
+
+        [Fact]
         public void UserCategoryWrittenByTheMainWindowShowsInTheDisplayGroupsDialog()
         {
             Module1.NewConfiguration();
