@@ -143,7 +143,7 @@ namespace BeldaNo
     /// NetBitmap8 with a module whose Api is 15 or 12. A field value of 0 becomes 1 and 1 becomes
     /// 0; values 2 and 3 are left as they are. Nothing changes unless the user confirms with OK.
     /// </summary>
-    private void btnSwapFuseTypes_Click(object sender, EventArgs e)
+    private unsafe void btnSwapFuseTypes_Click(object sender, EventArgs e)
     {
       if (frmDialog.ShowDialogForm(this, "    Swap DC Fuse Types?\n\r\n\r    This will change all Fast Blow fuses to Slow Blow and all Slow Blow fuses to Fast Blow." + "    ", "DC Fuses:", MessageBoxButtons.OKCancel) == DialogResult.OK)
       {

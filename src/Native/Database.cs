@@ -121,6 +121,8 @@ namespace BeldaNo
             { 596, ScheduleList.ElementSize }, { 656, SupplementaryGeneratorList.ElementSize }, { 668, VSRVector.ElementSize },
             { 696, ModuleConfigMap.ElementSize }, { 716, IoBoardList.ElementSize }, { 836, AudioControls.ElementSize },
             { 856, RenewableLoadList.ElementSize }, { 1056, InternalReg.ElementSize },
+            { 1128, ConfigTextVector.ElementSize }, { 1140, ConfigTextVector.ElementSize }, { 1152, ZipdeeAwningVector.ElementSize },
+            { 1164, FantasticFanVector.ElementSize }, { 1176, RemoteControlVector.ElementSize },
         };
 
         // Containers inside records: { database container offset, offset in the element, element size }.
