@@ -50,8 +50,6 @@ namespace BeldaNo
     [StructLayout(LayoutKind.Explicit, Size = 1200)]
     public unsafe partial struct tZoneConfigFileData
     {
-        [FieldOffset(0)] public sbyte m_ConfigNameLength;
-        [FieldOffset(1)] public fixed sbyte m_ConfigName[33];
         [FieldOffset(36)] public int m_GlobalFlags;
         [FieldOffset(40)] public int m_ConfigFlags;
         [FieldOffset(44)] public int m_SoftStartTime;
@@ -74,19 +72,18 @@ namespace BeldaNo
         [FieldOffset(344)] public TODSwitchVector m_TODSwitchConfigs; // tTODSwitchConfig
         [FieldOffset(356)] public CircuitVector m_Circuits; // tCircuitConfig
         [FieldOffset(368)] public tCfg cfg;
-        [FieldOffset(376)] public ModuleList m_NativeModules;
+        [FieldOffset(376)] public ModuleList m_NativeModules; // the output channels, as NativeConfig reads them
+        [FieldOffset(376)] public ef m_OutputChannels; // tZoneOutputChannelConfig
+        [FieldOffset(376)] public ef m_Loads;
+        [FieldOffset(376)] public ef m_Switches;
         [FieldOffset(388)] public tGenConfig GenConfig;
         [FieldOffset(396)] public AdChannelList m_AdChannels; // tZoneAdChannelConfig
         [FieldOffset(396)] public tNmea2kOutput m_Nmea2kOutput;
         [FieldOffset(408)] public uint m_Version;
         [FieldOffset(416)] public IoModuleList m_NativeIoModules;
-        [FieldOffset(428)] public ef m_OutputChannels; // tZoneOutputChannelConfig
-        [FieldOffset(428)] public ef m_Loads;
-        [FieldOffset(428)] public ef m_Switches;
         [FieldOffset(440)] public bgc m_UIRelationships; // tUIRelationship
         [FieldOffset(452)] public ei m_BacklightZones; // tBacklightZone
         [FieldOffset(464)] public FathomVector m_FathomGenerators; // tFathomGeneratorConfig
-        [FieldOffset(476)] public ThirdPartyGeneratorVector m_ThirdPartyGeneratorTimes; // tThirdPartyGeneratorTime
         [FieldOffset(496)] public ModeList m_NativeModes;
         [FieldOffset(516)] public ShedList m_NativeSheds;
         [FieldOffset(528)] public WiperVector m_WiperControls; // tWiperControlConfig
@@ -98,7 +95,8 @@ namespace BeldaNo
         [FieldOffset(656)] public SupplementaryGeneratorList m_NativeGenerators;
         [FieldOffset(668)] public VSRVector m_VSRConfigs; // tVSRConfig
         [FieldOffset(696)] public ModuleConfigMap m_HvacModules; // tDometicHvacConfig
-        [FieldOffset(716)] public IoBoardList m_NativeIoBoards;
+        [FieldOffset(716)] public IoBoardList m_NativeIoBoards; // the third-party generators, as NativeConfig reads them
+        [FieldOffset(716)] public ThirdPartyGeneratorVector m_ThirdPartyGeneratorTimes; // tThirdPartyGeneratorTime
         [FieldOffset(836)] public AudioControls m_AudioControls;
         [FieldOffset(856)] public RenewableLoadList m_NativeRenewableLoads;
         [FieldOffset(868)] public tDisplayGlobalConfig display_config;
@@ -106,6 +104,8 @@ namespace BeldaNo
         [FieldOffset(868)] public fixed sbyte m_UserCategory[165]; // 5 x 33, as display_config
         [FieldOffset(1033)] public fixed sbyte m_UserCategoryLength[5];
         [FieldOffset(1056)] public InternalReg m_LevelControls;
+        [FieldOffset(1152)] public sbyte m_ConfigNameLength;
+        [FieldOffset(1153)] public fixed sbyte m_ConfigName[41]; // 40 characters
     }
 
     public unsafe partial class Module1
@@ -117,8 +117,8 @@ namespace BeldaNo
             { 64, bfy.ElementSize }, { 84, LoadList.ElementSize }, { 308, MeterVector.ElementSize },
             { 320, ContactorVector.ElementSize }, { 332, PGNSwitchVector.ElementSize }, { 344, TODSwitchVector.ElementSize },
             { 356, CircuitVector.ElementSize }, { 376, ModuleList.ElementSize }, { 396, ee.ElementSize },
-            { 416, IoModuleList.ElementSize }, { 428, ef.ElementSize }, { 440, bgc.ElementSize }, { 452, ei.ElementSize },
-            { 464, FathomVector.ElementSize }, { 476, ThirdPartyGeneratorVector.ElementSize }, { 496, ModeList.ElementSize },
+            { 416, IoModuleList.ElementSize }, { 440, bgc.ElementSize }, { 452, ei.ElementSize },
+            { 464, FathomVector.ElementSize }, { 496, ModeList.ElementSize },
             { 516, ShedList.ElementSize }, { 528, WiperVector.ElementSize }, { 540, MBRepeatVector.ElementSize },
             { 552, InverterChargerVector.ElementSize }, { 564, MBValueVector.ElementSize }, { 576, dv.ElementSize },
             { 596, ScheduleList.ElementSize }, { 656, SupplementaryGeneratorList.ElementSize }, { 668, VSRVector.ElementSize },
@@ -126,6 +126,7 @@ namespace BeldaNo
             { 856, RenewableLoadList.ElementSize }, { 1056, InternalReg.ElementSize },
             { 1068, ZipdeeAwningVector.ElementSize }, { 1080, FantasticFanVector.ElementSize }, { 1092, RemoteControlVector.ElementSize },
             { 1104, MeteringSourceVector.ElementSize }, { 1116, MeteringSourceVector.ElementSize },
+            { 1128, ConfigTextVector.ElementSize }, { 1140, ConfigTextVector.ElementSize },
         };
 
         // Containers inside records: { database container offset, offset in the element, element size }.

@@ -71,7 +71,7 @@ namespace BeldaNo
     public struct LoadList { private VectorBody body; public const int ElementSize = 32; } // +0 name
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct ModuleList { private VectorBody body; public const int ElementSize = 56; } // +1 name, +36 address, +52 mode bits
+    public struct ModuleList { private VectorBody body; public const int ElementSize = 56; } // tZoneOutputChannelConfig: +1 name, +36 address, +52 mode bits
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct IoModuleList { private VectorBody body; public const int ElementSize = 40; } // +1 name, +34 kind, +36 address
@@ -89,7 +89,7 @@ namespace BeldaNo
     public struct SupplementaryGeneratorList { private VectorBody body; public const int ElementSize = 48; } // +0 name, +34 address, +44 channel
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct IoBoardList { private VectorBody body; public const int ElementSize = 36; } // +1 name
+    public struct IoBoardList { private VectorBody body; public const int ElementSize = 44; } // tThirdPartyGeneratorTime: +1 name
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct AudioControls { private VectorBody body; public const int ElementSize = 36; } // +1 name

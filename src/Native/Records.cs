@@ -557,7 +557,7 @@ namespace BeldaNo
         public uint m_Flags;
         public byte m_DeviceInstance;
         public byte[] m_Contactor = new byte[2];
-        public sbyte[] m_Name = new sbyte[33];
+        public char[] m_Name = new char[33];
     }
 
     public class tCZoneCircuitConfig

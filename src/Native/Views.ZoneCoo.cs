@@ -11,7 +11,7 @@ namespace BeldaNo
         public static uint nlw(ModuleVector v) => VectorBody.Size(&v); // size
         public static tModuleConfig* nqp(ModuleVector v, uint i) => (tModuleConfig*)VectorBody.At(&v, i, ModuleVector.ElementSize); // at
 
-        // m_Loads: the output channels (+428)
+        // m_Loads: the output channels (+376)
         public static uint lpp(ef v) => VectorBody.Size(&v); // size
         public static tZoneOutputChannelConfig* lyj(ef v, uint i) => (tZoneOutputChannelConfig*)VectorBody.At(&v, i, ef.ElementSize); // at
 
