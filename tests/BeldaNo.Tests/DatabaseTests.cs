@@ -35,6 +35,25 @@ namespace BeldaNo.Tests
         }
 
         [Fact]
+        public void TheManagedFacadeReadsTheSameRecordAndANewOneStartsEmpty()
+        {
+            Module1.NewConfiguration();
+            AddCircuit("Anchor light");
+            Module1.m_ZoneSystem->m_ConfigNameLength = (sbyte)Module1.ConvertStringToChars("Sea Breeze", Module1.m_ZoneSystem->m_ConfigName, 40u);
+            Module1.m_ZoneSystem->m_ConfigCircuitId.m_Important = Module1.CircuitAt(0u)->id;
+
+            JalneLorConfiguration facade = JalneLorConfiguration.Instance;
+            Assert.Equal("Sea Breeze", facade.system.name);
+            Assert.Equal(1, facade.arrCircuit.Count);
+            Assert.Equal(Module1.CircuitAt(0u)->id, facade.uiArrAlarmLoad[JalneLorConfiguration.C_IMPORTANT_ALARM_LOAD]);
+
+            JalneLorConfiguration.Instance = new JalneLorConfiguration();
+            Assert.Equal(0u, Module1.CircuitCount());
+            Assert.Equal("", Module1.xdu(Module1.coo->m_ConfigName, 40u));
+            Assert.Equal(0, JalneLorConfiguration.Instance.arrCircuit.Count);
+        }
+
+        [Fact]
         public void ModuleWrittenThroughOneSpellingReadsBackThroughTheOthers()
         {
             Module1.NewConfiguration();
