@@ -598,6 +598,10 @@ namespace BeldaNo
 
     public partial struct tAlarmDetailsFile { }
 
+    public partial struct GalraraCategoryMap { }
+
+    public partial class tFantasticFanConfig_Config { }
+
     public partial struct tCZoneMBMeteringConfig { }
 
     public partial struct tJalneLorMBMeteringConfig { }
