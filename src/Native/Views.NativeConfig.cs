@@ -10,15 +10,7 @@ namespace BeldaNo
         public static byte* Data => (byte*)Module1.coo;
 
         // eM_NONE when no module of the configuration has this dipswitch.
-        public static tModuleType GetModuleType(byte dipswitch)
-        {
-            for (uint i = 0; i < Module1.coo->NumModules; i++)
-            {
-                if (Module1.coo->Modules[i].DipSwitch == dipswitch)
-                    return (tModuleType)Module1.coo->Modules[i].moduleType;
-            }
-            return tModuleType.eM_NONE;
-        }
+        public static tModuleType GetModuleType(byte dipswitch) => Module1.GetModuleTypeFromDipswitch(dipswitch);
 
         // A water maker may sit on any board the configuration holds.
         public static bool SupportsWaterMaker(tModuleType moduleType) => moduleType != tModuleType.eM_NONE;

@@ -24,13 +24,8 @@ namespace BeldaNo
         // The type of the configured module with this dipswitch (eM_NONE when there is none).
         public static tModuleType GetModuleTypeFromDipswitch(byte dipswitch)
         {
-            for (uint i = 0; i < VectorBody.Size(&coo->m_Modules); i++)
-            {
-                tModuleConfig* module = (tModuleConfig*)VectorBody.At(&coo->m_Modules, i, ModuleVector.ElementSize);
-                if (module->dipswitch == dipswitch)
-                    return (tModuleType)module->moduleType;
-            }
-            return tModuleType.eM_NONE;
+            tModuleConfig* module = FindModule(dipswitch);
+            return module == null ? tModuleType.eM_NONE : (tModuleType)module->moduleType;
         }
 
         // A switch's index is its address word, dipswitch << 8 | channel, as circuit switches and circuit

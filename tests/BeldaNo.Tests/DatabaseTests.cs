@@ -21,8 +21,8 @@ namespace BeldaNo.Tests
         {
             Module1.NewConfiguration();
             tCircuitConfig* circuit = AddCircuit("Bilge pump");
-            tZoneCommanderConfig commander = new tZoneCommanderConfig { circuitId = circuit->id };
-            std.VectorBody.PushBack(&circuit->controls, &commander, sizeof(tZoneCommanderConfig));
+            // The generator dialog adds a switch through the older managed spelling.
+            frmMain.m_API.m_CircuitConfigs[0].m_Commanders.Add(new tZoneCommanderConfig { address = 0x2105, circuitId = circuit->id });
 
             // The contactor dialog reads circuits at +356 of Module1.main; the main window through
             // m_ZoneSystem->m_Circuits; the logic block dialog reads switches at +52 with pej.
@@ -32,6 +32,9 @@ namespace BeldaNo.Tests
             Assert.Equal("Bilge pump", Module1.ccharTostr((sbyte*)((byte*)Module1.at(contactorView, 0u) + 6), 32u));
             Assert.True(&Module1.m_ZoneSystem->m_Circuits == &global.g_pConfig->m_Circuits);
             Assert.Equal(circuit->id, *(ushort*)((byte*)Module1.pej((std.el*)((byte*)circuit + 52), 0u) + 42));
+            // The main window's CurrentConfig reads circuits as zones and their switches' addresses.
+            Assert.Equal(1u, Module1.coo->NumZones);
+            Assert.Equal(0x2105, Module1.coo->Zone[0].CircuitSwitches[0]);
         }
 
         [Fact]
