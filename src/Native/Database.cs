@@ -176,6 +176,24 @@ namespace BeldaNo
             return 0;
         }
 
+        // Adds a copy of a record to the database container at this offset; the copy owns its own
+        // copies of the containers the record holds.
+        public static byte* AddRecord(int databaseOffset, void* record)
+        {
+            byte* added = VectorBody.PushBack((byte*)s_Database + databaseOffset, record, DatabaseElementSize(databaseOffset));
+            CopyNestedContainers(databaseOffset, added);
+            return added;
+        }
+
+        // Removes element i of the database container at this offset, with the containers it holds.
+        public static void RemoveRecord(int databaseOffset, uint i)
+        {
+            void* records = (byte*)s_Database + databaseOffset;
+            int elementSize = DatabaseElementSize(databaseOffset);
+            FreeNestedContainers(databaseOffset, VectorBody.At(records, i, elementSize));
+            VectorBody.Erase(records, i, elementSize);
+        }
+
         // A copy of a record that holds containers gets its own copies of their elements.
         public static void CopyNestedContainers(int databaseOffset, byte* copy)
         {

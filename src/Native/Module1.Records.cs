@@ -44,9 +44,9 @@ namespace BeldaNo
         public static ushort reb(tCZoneMBInverterChargerConfig* p) => (ushort)p->returnVoltage2;
 
         // Circuits of the database.
-        public static uint CircuitCount() => VectorBody.Size(&s_Database->m_Circuits);
+        public static uint CircuitCount() => CircuitVectorSize(&s_Database->m_Circuits);
 
-        public static tCircuitConfig* CircuitAt(uint i) => (tCircuitConfig*)VectorBody.At(&s_Database->m_Circuits, i, CircuitVector.ElementSize);
+        public static tCircuitConfig* CircuitAt(uint i) => CircuitVectorAt(&s_Database->m_Circuits, i);
 
         public static tCircuitConfig* FindCircuit(ushort circuitId)
         {
@@ -77,23 +77,18 @@ namespace BeldaNo
         }
 
         // Adds a copy of the circuit (with its own switch and output vectors) to the database.
-        public static tCircuitConfig* AddCircuit(tCircuitConfig* circuit)
-        {
-            byte* added = VectorBody.PushBack(&s_Database->m_Circuits, circuit, CircuitVector.ElementSize);
-            CopyNestedContainers(356, added);
-            return (tCircuitConfig*)added;
-        }
+        public static tCircuitConfig* AddCircuit(tCircuitConfig* circuit) => (tCircuitConfig*)AddRecord(356, circuit);
 
         // Removes a circuit and every reference to its id (alarm and sleep circuits, contactors).
         public static void RemoveCircuit(ushort circuitId)
         {
             for (uint i = 0; i < CircuitCount(); i++)
             {
-                if (CircuitAt(i)->id != circuitId)
-                    continue;
-                FreeNestedContainers(356, (byte*)CircuitAt(i));
-                VectorBody.Erase(&s_Database->m_Circuits, i, CircuitVector.ElementSize);
-                break;
+                if (CircuitAt(i)->id == circuitId)
+                {
+                    RemoveRecord(356, i);
+                    break;
+                }
             }
             tConfigCircuitIds* alarms = &s_Database->m_ConfigCircuitId;
             if (alarms->m_Critical == circuitId) alarms->m_Critical = 0xFFFF;
@@ -133,29 +128,24 @@ namespace BeldaNo
             return module == null ? default(tThirdPartyType) : (tThirdPartyType)module->thirdPartyType;
         }
 
-        public static tModuleConfig* AddModule(tModuleConfig* module)
-        {
-            byte* added = VectorBody.PushBack(&s_Database->m_Modules, module, ModuleVector.ElementSize);
-            CopyNestedContainers(64, added);
-            return (tModuleConfig*)added;
-        }
+        public static tModuleConfig* AddModule(tModuleConfig* module) => (tModuleConfig*)AddRecord(64, module);
 
         // Removes a module; circuit outputs on its channels go with it.
         public static void RemoveModule(byte dipswitch)
         {
             for (uint i = 0; i < ModuleCount(); i++)
             {
-                if (ModuleAt(i)->dipswitch != dipswitch)
-                    continue;
-                FreeNestedContainers(64, (byte*)ModuleAt(i));
-                VectorBody.Erase(&s_Database->m_Modules, i, ModuleVector.ElementSize);
-                break;
+                if (ModuleAt(i)->dipswitch == dipswitch)
+                {
+                    RemoveRecord(64, i);
+                    break;
+                }
             }
             for (uint c = 0; c < CircuitCount(); c++)
             {
                 LoadVector* loads = &CircuitAt(c)->m_Loads;
-                for (uint l = VectorBody.Size(loads); l-- > 0;)
-                    if (((((tZoneCircuitOutputConfig*)VectorBody.At(loads, l, LoadVector.ElementSize))->CircuitOutput >> 8) & 0xFF) == dipswitch)
+                for (uint l = LoadVectorSize(loads); l-- > 0;)
+                    if (((LoadVectorAt(loads, l)->CircuitOutput >> 8) & 0xFF) == dipswitch)
                         VectorBody.Erase(loads, l, LoadVector.ElementSize);
             }
         }

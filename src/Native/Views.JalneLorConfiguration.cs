@@ -110,8 +110,8 @@ namespace BeldaNo
 
         public sealed class CircuitList
         {
-            public int Count => (int)VectorBody.Size(&Db->m_Circuits);
-            public Circuit this[int i] => new Circuit((tCircuitConfig*)VectorBody.At(&Db->m_Circuits, (uint)i, CircuitVector.ElementSize));
+            public int Count => (int)Module1.CircuitCount();
+            public Circuit this[int i] => new Circuit(Module1.CircuitAt((uint)i));
         }
 
         public sealed class Circuit

@@ -28,12 +28,12 @@ namespace BeldaNo
         public static ref tModuleConfig NetworkModuleConfigs_Item(NetworkModuleConfigVector* v, uint i) => ref *(tModuleConfig*)VectorBody.At(v, i, ModuleVector.ElementSize);
 
         public static uint DCCircuitConfigs_Count(ef* v) => VectorBody.Size(v);
-        public static ref tZoneOutputChannelConfig DCCircuitConfigs_Item(ef* v, uint i) => ref *(tZoneOutputChannelConfig*)VectorBody.At(v, i, ef.ElementSize);
+        public static ref tZoneOutputChannelConfig DCCircuitConfigs_Item(ef* v, uint i) => ref *lpo(v, i);
 
-        public static uint CircuitConfigs_Count(CircuitVector* v) => VectorBody.Size(v);
-        public static tCircuitConfig* CircuitConfigs_Item(CircuitVector* v, uint i) => (tCircuitConfig*)VectorBody.At(v, i, CircuitVector.ElementSize);
+        public static uint CircuitConfigs_Count(CircuitVector* v) => CircuitVectorSize(v);
+        public static tCircuitConfig* CircuitConfigs_Item(CircuitVector* v, uint i) => CircuitVectorAt(v, i);
 
-        public static tZoneMeterConfig* MeterConfigs_Item(MeterVector* v, uint i) => (tZoneMeterConfig*)VectorBody.At(v, i, MeterVector.ElementSize);
+        public static tZoneMeterConfig* MeterConfigs_Item(MeterVector* v, uint i) => MeterVectorAt(v, i);
 
         public static tZoneAdChannelConfig* SignalConfigs_Item(AdChannelList* v, uint i) => (tZoneAdChannelConfig*)AdChannelList.At(v, i);
     }

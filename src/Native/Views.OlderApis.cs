@@ -18,8 +18,8 @@ namespace BeldaNo
 
         public sealed class CircuitConfigList
         {
-            public int Count => (int)VectorBody.Size(&Module1.coo->m_Circuits);
-            public CircuitConfig this[int i] => new CircuitConfig((tCircuitConfig*)VectorBody.At(&Module1.coo->m_Circuits, (uint)i, CircuitVector.ElementSize));
+            public int Count => (int)Module1.CircuitCount();
+            public CircuitConfig this[int i] => new CircuitConfig(Module1.CircuitAt((uint)i));
         }
 
         public sealed class CircuitConfig
@@ -51,7 +51,7 @@ namespace BeldaNo
 
     public static unsafe partial class Controller
     {
-        public static tModuleConfig* GetModuleConfig(uint index) => (tModuleConfig*)VectorBody.At(&Module1.coo->m_Modules, index, ModuleVector.ElementSize);
+        public static tModuleConfig* GetModuleConfig(uint index) => Module1.ModuleAt(index);
 
         public static class tSystemConfig
         {
