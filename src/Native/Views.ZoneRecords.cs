@@ -23,7 +23,7 @@ namespace BeldaNo
     public unsafe partial struct tModuleConfig
     {
         [FieldOffset(0)] public byte m_index;
-        [FieldOffset(1)] public byte m_addr;
+        [FieldOffset(2)] public byte m_addr;
         [FieldOffset(4)] public int m_type;
         [FieldOffset(10)] public fixed sbyte m_label[33];
 
