@@ -198,8 +198,8 @@ namespace BeldaNo
         public static uint GetSwitchCount(ef* v) => VectorBody.Size(v);
         public static tZoneOutputChannelConfig* GetSwitch(ef* v, uint i) => Module1.lpo(v, i);
         public static tTableMode* GetMode(tModeList* v, uint i) => (tTableMode*)VectorBody.At(v, i, sizeof(tTableMode));
-        public static uint GetOutputCount(LoadVector* v) => VectorBody.Size(v);
-        public static tTableMode.tTableModeOutput* GetOutput(LoadVector* v, uint i) => (tTableMode.tTableModeOutput*)VectorBody.At(v, i, LoadVector.ElementSize);
+        public static uint GetOutputCount(TableModeOutputVector* v) => VectorBody.Size(v);
+        public static tTableMode.tTableModeOutput* GetOutput(TableModeOutputVector* v, uint i) => (tTableMode.tTableModeOutput*)VectorBody.At(v, i, TableModeOutputVector.ElementSize);
     }
 
     public unsafe partial class Module1

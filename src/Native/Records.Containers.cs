@@ -16,6 +16,9 @@ namespace std
     public struct LoadVector { private VectorBody body; public const int ElementSize = 20; } // tZoneCircuitOutputConfig
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct TableModeOutputVector { private VectorBody body; public const int ElementSize = 24; } // BeldaNo.tTableMode.tTableModeOutput
+
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct MeterVector { private VectorBody body; public const int ElementSize = 264; } // tZoneMeterConfig
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]

@@ -67,7 +67,7 @@ namespace BeldaNo
         [FieldOffset(52)] public int m_ConfigFlags; // bits 9-12 = output mode
     }
 
-    // One output of a circuit (a load); the +16 bytes are the mode table's state and circuit type.
+    // One output of a circuit (a load).
     [StructLayout(LayoutKind.Explicit, Size = 20)]
     public partial struct tZoneCircuitOutputConfig
     {
@@ -82,8 +82,6 @@ namespace BeldaNo
         [FieldOffset(8)] public uint dwActionSelection2;
         [FieldOffset(12)] public int m_ConfigFlags;
         [FieldOffset(12)] public uint dwReserved2;
-        [FieldOffset(16)] public int m_OutputState;
-        [FieldOffset(16)] public byte m_CircuitType;
     }
 
     public partial struct tDometicHvacConfigTool
@@ -213,7 +211,7 @@ namespace BeldaNo
     {
         [FieldOffset(0)] public fixed sbyte m_generatorDescriptions[198];
         [FieldOffset(204)] public byte dipswitch;
-        [FieldOffset(205)] public fixed byte channelGroups[8];
+        [FieldOffset(205)] public fixed byte channelGroups[6];
         [FieldOffset(212)] public uint m_displayOrder;
     }
 
@@ -531,9 +529,10 @@ namespace BeldaNo
     public partial struct tTableMode
     {
         [FieldOffset(0)] public tCircuitConfig m_Circuit;
-        [FieldOffset(76)] public std.LoadVector m_Outputs;
+        [FieldOffset(76)] public std.TableModeOutputVector m_Outputs;
 
-        [StructLayout(LayoutKind.Explicit, Size = 20)]
+        // An output of the mode (a circuit output) with the mode's circuit type and state for it.
+        [StructLayout(LayoutKind.Explicit, Size = 24)]
         public partial struct tTableModeOutput
         {
             [FieldOffset(0)] public tZoneCircuitOutputConfig m_Output;
@@ -541,8 +540,8 @@ namespace BeldaNo
             [FieldOffset(4)] public int m_VoltageData;
             [FieldOffset(8)] public int m_TimerData;
             [FieldOffset(12)] public int m_ConfigFlags;
-            [FieldOffset(16)] public int m_OutputState;
-            [FieldOffset(17)] public byte m_CircuitType;
+            [FieldOffset(16)] public byte m_CircuitType;
+            [FieldOffset(20)] public int m_OutputState;
         }
     }
 
