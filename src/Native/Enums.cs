@@ -69,7 +69,7 @@ namespace BeldaNo
 
     public enum tFieldDataType
     {
-        List
+        List, Number, Signed, Instance, ListValue, Pgn
     }
 
     public enum eUserLevel

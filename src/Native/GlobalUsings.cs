@@ -9,3 +9,4 @@ global using tNmea2000InstanceInfo = BeldaNo.InstanceVector;
 global using t_available_input = BeldaNo.t_available_output;
 global using t_module_available_outputs = BeldaNo.tModuleConfig;
 global using CopiedCircuitLoadVector = std.LoadVector;
+global using tJalneLorCustomPGNSwitchFieldConfig = BeldaNo.tCZoneCustomPGNSwitchFieldConfig;

@@ -25,7 +25,7 @@ namespace std
     public struct ContactorVector { private VectorBody body; public const int ElementSize = 56; } // tCZoneACMIContactorConfig
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct PGNSwitchVector { private VectorBody body; public const int ElementSize = 48; } // tJalneLorPGNSwitchConfig
+    public struct PGNSwitchVector { private VectorBody body; public const int ElementSize = 144; } // tJalneLorPGNSwitchConfig
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct TODSwitchVector { private VectorBody body; public const int ElementSize = 48; } // tTODSwitchConfig

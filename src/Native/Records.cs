@@ -359,16 +359,6 @@ namespace BeldaNo
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 48)]
-    public unsafe partial struct tJalneLorCustomPGNSwitchFieldConfig
-    {
-        [FieldOffset(0)] public byte ucNameLength;
-        [FieldOffset(1)] public fixed sbyte acName[33];
-        [FieldOffset(36)] public uint Pfs; // flags, bits 27-28
-        [FieldOffset(40)] public uint OS; // low byte = offset; fields >> 16
-        [FieldOffset(44)] public uint Oft;
-    }
-
-    [StructLayout(LayoutKind.Explicit, Size = 48)]
     public unsafe partial struct tCZoneCustomPGNSwitchFieldConfig
     {
         [FieldOffset(0)] public byte ucNameLength;
@@ -391,7 +381,7 @@ namespace BeldaNo
         [FieldOffset(44)] public int unitType; // a tUnitConversion.eUnitTypes
     }
 
-    [StructLayout(LayoutKind.Explicit, Size = 48)]
+    [StructLayout(LayoutKind.Explicit, Size = 144)]
     public unsafe partial struct tJalneLorPGNSwitchConfig
     {
         [FieldOffset(0)] public byte nameLength;
