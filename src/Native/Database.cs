@@ -127,6 +127,7 @@ namespace BeldaNo
             { 1068, ZipdeeAwningVector.ElementSize }, { 1080, FantasticFanVector.ElementSize }, { 1092, RemoteControlVector.ElementSize },
             { 1104, MeteringSourceVector.ElementSize }, { 1116, MeteringSourceVector.ElementSize },
             { 1128, ConfigTextVector.ElementSize }, { 1140, ConfigTextVector.ElementSize },
+            { 764, CustomPGNVector.ElementSize },
         };
 
         // Containers inside records: { database container offset, offset in the element, element size }.
@@ -134,6 +135,7 @@ namespace BeldaNo
         {
             { 64, 52, sc.ElementSize }, { 356, 52, el.ElementSize }, { 356, 64, LoadVector.ElementSize },
             { 332, 128, 48 },
+            { 764, 100, 16 }, { 764, 172, 16 }, { 764, 244, 16 }, { 764, 316, 16 }, { 764, 388, 16 }, { 764, 460, 16 }, { 764, 532, 16 }, { 764, 604, 16 }, { 764, 676, 16 },
         };
 
         private static tZoneConfigFileData* s_Database = (tZoneConfigFileData*)@new((uint)sizeof(tZoneConfigFileData));
