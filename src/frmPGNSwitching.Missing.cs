@@ -308,6 +308,8 @@ namespace BeldaNo
             if (custom)
             {
                 *(int*)((IntPtr)this.m_CustomPGNSwitchField + 36) |= 134217728;
+                this.cbCustomPGNSwitchType.SelectedIndex = Math.Max(this.cbCustomPGNSwitchType.SelectedIndex, 0);
+                this.cbCustomPGNSourceAddress.SelectedIndex = Math.Max(this.cbCustomPGNSourceAddress.SelectedIndex, 0);
                 this.UpdateTvCustomPGNMatchFields();
                 this.UpdateCustomPGNSwitchThresholdLimits();
                 this.UpdateCustomPGNSwitchType();
