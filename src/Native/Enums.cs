@@ -87,6 +87,7 @@ namespace BeldaNo
 
     public enum _tJalneLorFirmwareState
     {
+        FirmwareWaitingForDevices, FirmwareTransferring, FirmwareComplete, FirmwareError
     }
 
     public enum tAnalogueType

@@ -437,7 +437,7 @@ namespace BeldaNo
         [FieldOffset(50)] public sbyte nStep;
     }
 
-    [StructLayout(LayoutKind.Explicit, Size = 40)]
+    [StructLayout(LayoutKind.Explicit, Size = 204)]
     public unsafe partial struct tMasterBusDevice
     {
         [FieldOffset(0)] public uint dwuSerialNumber;
