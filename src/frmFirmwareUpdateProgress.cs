@@ -9,7 +9,7 @@ namespace BeldaNo
     /// Progress dialog for a firmware update. The button caption drives behaviour: "Cancel" means
     /// the update is still running, "OK" means it has finished.
     /// </summary>
-    public class frmFirmwareUpdateProgress : Form
+    public partial class frmFirmwareUpdateProgress : Form
     {
         static frmFirmwareUpdateProgress pFrmFirmwareUpdateProgress = null;
         public bool ExitingFromConfig;
