@@ -140,8 +140,8 @@ namespace BeldaNo
         public static bool WriteConfigurationToNetwork(ConfigFileBytesVector* bytes)
         {
             byte[] data = new byte[ByteVectorSize(bytes)];
-            for (uint i = 0; i < data.Length; i++)
-                data[i] = *ByteVectorAt(bytes, i);
+            if (data.Length > 0)
+                Marshal.Copy((IntPtr)((VectorBody*)bytes)->first, data, 0, data.Length);
             ReportProgress(1);
             bool written = NetworkInterface != null && NetworkInterface.WriteConfiguration(data);
             ReportProgress(0);
@@ -157,8 +157,9 @@ namespace BeldaNo
             if (data == null)
                 return false;
             VectorBody.Clear(bytes);
-            foreach (byte b in data)
-                VectorBody.PushBack(bytes, &b, 1);
+            ((VectorBody*)bytes)->first = (byte*)Marshal.AllocHGlobal(Math.Max(1, data.Length));
+            ((VectorBody*)bytes)->count = data.Length;
+            Marshal.Copy(data, 0, (IntPtr)((VectorBody*)bytes)->first, data.Length);
             Callback<tUpdateConfigFileFromNetworkReadyDelegate>()?.Invoke();
             return true;
         }
