@@ -9,7 +9,7 @@ namespace BeldaNo {
     /// <summary>
     /// Summary description for frmCircuitOutputModificationAdvanced
     /// </summary>
-    public class frmCircuitOutputModificationAdvanced : Form {
+    public partial class frmCircuitOutputModificationAdvanced : Form {
         
         private bool m_Minutes;
         

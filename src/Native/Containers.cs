@@ -276,7 +276,7 @@ namespace BeldaNo
     public struct d_CircuitConfigVector { private std.VectorBody body; } // tCircuitConfig
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct CircuitOutputConfigList { private std.VectorBody body; public const int ElementSize = 56; } // output channel entries
+    public struct CircuitOutputConfigList { private std.VectorBody body; public const int ElementSize = 104; } // t_available_output: the loads a circuit output can drive
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct CircuitOutputModuleConfigList { private std.VectorBody body; } // output modules

@@ -39,7 +39,7 @@ namespace std
     public struct ModuleList { private VectorBody body; } // module entries, as bfy
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct sb // logic inputs
+    public partial struct sb // logic inputs
     {
         private VectorBody body;
         public uint size() => (uint)body.count;

@@ -500,7 +500,6 @@ namespace BeldaNo
         [FieldOffset(10)] public fixed sbyte name[33];
         [FieldOffset(10)] public tModuleVariant variant;
         [FieldOffset(43)] public byte layout; // low nibble = layout kind
-        [FieldOffset(44)] public uint dwConfigurationID;
         [FieldOffset(48)] public tRelayModuleParams oRelayModuleParams;
         [FieldOffset(52)] public std.sc channels;
 

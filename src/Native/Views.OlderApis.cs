@@ -51,7 +51,7 @@ namespace BeldaNo
 
     public static unsafe partial class Controller
     {
-        public static tModuleConfig* GetModuleConfig(uint index) => Module1.ModuleAt(index);
+        public static tModuleConfig* GetModuleConfig(uint index) => index < Module1.ModuleCount() ? Module1.ModuleAt(index) : null;
 
         public static class tSystemConfig
         {
