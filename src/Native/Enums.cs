@@ -43,7 +43,7 @@ namespace BeldaNo
 
     public enum _t_channel_type
     {
-        _t_channel_type_drs_aux
+        _t_channel_type_drs_aux = 1 // 0 is an ordinary channel
     }
 
     public enum tThirdPartyType
