@@ -427,7 +427,7 @@ namespace BeldaNo
         [FieldOffset(50)] public sbyte nStep;
     }
 
-    [StructLayout(LayoutKind.Explicit, Size = 40)]
+    [StructLayout(LayoutKind.Explicit, Size = 204)]
     public unsafe partial struct tMasterBusDevice
     {
         [FieldOffset(0)] public uint dwuSerialNumber;
@@ -490,7 +490,6 @@ namespace BeldaNo
         [FieldOffset(10)] public fixed sbyte name[33];
         [FieldOffset(10)] public tModuleVariant variant;
         [FieldOffset(43)] public byte layout; // low nibble = layout kind
-        [FieldOffset(44)] public uint dwConfigurationID;
         [FieldOffset(48)] public tRelayModuleParams oRelayModuleParams;
         [FieldOffset(52)] public std.sc channels;
 
