@@ -279,5 +279,26 @@ namespace BeldaNo.Tests
             Assert.True(((tCustomPGNField*)std.VectorBody.At(fields, 0u, 16))->value == -3);
             Assert.False(fields == &Module1.CustomPGNMessage(Module1.CustomPGNAt(0u), tCustomPGNThrow.CPN_HEARTBEAT)->fields);
         }
+
+        [Fact]
+        public void CustomPgnFieldsAndPgnSwitchMatchFieldsAreSavedInTheConfiguration()
+        {
+            Module1.NewConfiguration();
+            CustomPGNViewController* vc = CustomPGNViewController.New();
+            Module1.wrap_view_configure_add_custom_pgn(vc);
+            tCustomPGNField field = new tCustomPGNField { value = 77, bits = 8 };
+            std.VectorBody.PushBack(&Module1.CustomPGNMessage(&vc->m_Config, tCustomPGNThrow.CPN_OFF_THROW)->fields, &field, 16);
+            Module1.wrap_view_configure_commit_custom_pgn(vc);
+            tCZoneCustomPGNSwitchFieldConfig match = new tCZoneCustomPGNSwitchFieldConfig { Oft = 5 };
+            std.VectorBody.PushBack(&AddPGNSwitch("Bilge", 0x0300)->customMatchFields, &match, 48);
+            std.ByteVector bytes = default;
+            Module1.ConfigurationToBytes(&bytes);
+            Module1.NewConfiguration();
+
+            Assert.Null(Module1.ConfigurationFromBytes(&bytes));
+            std.VectorBody.Clear(&bytes);
+            Assert.Equal(77L, ((tCustomPGNField*)std.VectorBody.At(&Module1.CustomPGNMessage(Module1.CustomPGNAt(0u), tCustomPGNThrow.CPN_OFF_THROW)->fields, 0u, 16))->value);
+            Assert.Equal(5u, NativeInterop.CustomPGNFieldAt(&Module1.PGNSwitchVectorAt(&Module1.m_ZoneSystem->m_PGNSwitches, 0u)->customMatchFields, 0u)->Oft);
+        }
     }
 }
