@@ -343,7 +343,7 @@ namespace BeldaNo
             this.cbList2.Items.Clear();
             VectorBody.Clear(this.m_List1Numbers);
             VectorBody.Clear(this.m_List2Numbers);
-            for (uint i = (uint)((byte*)field - ((VectorBody*)this.m_PGNSwitching)->first) / NativeInterop.PGNFieldSize + 1; this.m_FieldType == tFieldDataType.List && i < NativeInterop.PGNFieldCount(this.m_PGNSwitching); i++)
+            for (uint i = *NativeInterop.ChannelAt(this.m_Field1Numbers, (uint)this.cbField1.SelectedIndex) + 1; this.m_FieldType == tFieldDataType.List && i < NativeInterop.PGNFieldCount(this.m_PGNSwitching); i++)
             {
                 _tPGNField* value = NativeInterop.PGNFieldAt(this.m_PGNSwitching, i);
                 if (value->kind != (byte)tFieldDataType.ListValue)

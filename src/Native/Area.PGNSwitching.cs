@@ -68,7 +68,7 @@ namespace BeldaNo
 
     public static unsafe partial class NativeInterop
     {
-        public const int PGNFieldSize = 48;
+        private const int PGNFieldSize = 48;
 
         public static tCZoneCustomPGNSwitchFieldConfig* CustomPGNFieldAt(CustomPGNFieldConfigVector* v, uint i) => (tCZoneCustomPGNSwitchFieldConfig*)VectorBody.At(v, i, sizeof(tCZoneCustomPGNSwitchFieldConfig));
 
@@ -117,8 +117,6 @@ namespace BeldaNo
             float value = raw * field->resolution + (hysteresis ? 0f : field->offset);
             return value * (float)units[2] + (hysteresis ? 0f : (float)units[3]);
         }
-
-        public static float ConvertRawToDisplay(float raw, _tPGNField* field, uint unit, bool hysteresis) => ConvertRawToDisplay(raw, field, unit, null, hysteresis);
 
         public static uint ConvertDisplayToRaw(float display, _tPGNField* field, uint unit, bool hysteresis)
         {
