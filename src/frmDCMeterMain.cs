@@ -1244,10 +1244,10 @@ namespace BeldaNo
             if (cbMeterInput.Items.Count <= 0)
                 return;
 
-            g_FrmDcVoltageCalibration.SetCalRawDataSource((UInt16)api.avail_channels_array(m_AvailableChannels, (UInt32)cbMeterInput.SelectedIndex)->channel_TypeAndSensor, m_ModuleType);
+            g_FrmDcVoltageCalibration.SetCalRawDataSource((UInt16)api.avail_channels_array(m_AvailableChannels, (UInt32)cbMeterInput.SelectedIndex)->channel_TypeAndSensor, (tModuleType)m_ModuleType);
             if (g_FrmDcVoltageCalibration.ShowDialog() != System.Windows.Forms.DialogResult.OK)
             {
-                g_FrmDcVoltageCalibration.SetCalibration(g_pDcMeterConfig);
+                g_FrmDcVoltageCalibration.SetCalibration((tZoneMeterDcChannelConfig*)g_pDcMeterConfig);
             }
         }
 
@@ -1256,10 +1256,10 @@ namespace BeldaNo
             if (cbMeterInput.Items.Count <= 0)
                 return;
 
-            g_FrmDcCurrentCalibration.SetCalRawDataSource((UInt16)api.avail_channels_array(m_AvailableChannels, (UInt32)cbMeterInput.SelectedIndex)->channel_TypeAndSensor, m_ModuleType);
+            g_FrmDcCurrentCalibration.SetCalRawDataSource((UInt16)api.avail_channels_array(m_AvailableChannels, (UInt32)cbMeterInput.SelectedIndex)->channel_TypeAndSensor, (tModuleType)m_ModuleType);
             if (g_FrmDcCurrentCalibration.ShowDialog() != System.Windows.Forms.DialogResult.OK)
             {
-                g_FrmDcCurrentCalibration.SetCalibration(g_pDcMeterConfig);
+                g_FrmDcCurrentCalibration.SetCalibration((tZoneMeterDcChannelConfig*)g_pDcMeterConfig);
             }
         }
 
@@ -1274,10 +1274,10 @@ namespace BeldaNo
             g_FrmDCMeterBatterySettings.UpdateName(cbMeterName.Text);
             // This indexes the channel list without a bounds check, relying on the button only
             // being visible when UpdateDisplayOptions found a valid input.
-            g_FrmDCMeterBatterySettings.SetCalRawDataSource(m_ModuleType, (UInt16)api.avail_channels_array(m_AvailableChannels, (UInt32)cbMeterInput.SelectedIndex)->channel_TypeAndSensor);
+            g_FrmDCMeterBatterySettings.SetCalRawDataSource((tModuleType)m_ModuleType, (UInt16)api.avail_channels_array(m_AvailableChannels, (UInt32)cbMeterInput.SelectedIndex)->channel_TypeAndSensor);
             if (g_FrmDCMeterBatterySettings.ShowDialog() != System.Windows.Forms.DialogResult.OK)
             {
-                g_FrmDCMeterBatterySettings.SetBatterySettings(g_pMeterConfig, g_pDcMeterConfig);
+                g_FrmDCMeterBatterySettings.SetBatterySettings((tZoneMeterConfig*)g_pMeterConfig, (tZoneMeterDcChannelConfig*)g_pDcMeterConfig);
             }
         }
 
@@ -1348,7 +1348,7 @@ namespace BeldaNo
         {
             if (m_FrmDCMeterNoiseFloor.ShowDialog() != System.Windows.Forms.DialogResult.OK)
             {
-                m_FrmDCMeterNoiseFloor.SetNoiseFloorSettings(g_pMeterConfig, g_pDcMeterConfig);
+                m_FrmDCMeterNoiseFloor.SetNoiseFloorSettings((tZoneMeterConfig*)g_pMeterConfig, (tZoneMeterDcChannelConfig*)g_pDcMeterConfig);
             }
         }
 

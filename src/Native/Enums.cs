@@ -172,12 +172,13 @@ namespace scada
     }
 }
 
-// The api flavour (frmDCMeterMain) reaches its types through a global static class.
+// The api flavour (frmDCMeterMain) reaches its types through a global static class. frmDCMeterMain casts
+// its module type to BeldaNo.tModuleType, so the names both have share the value.
 public static partial class api
 {
     public enum tModuleType
     {
-        MTYPE_UNKNOWN, MTYPE_IOM, MTYPE_JALNELOR_MASTERBUS, MTYPE_WSM, MTYPE_ST_CURRENT_MONITOR, MTYPE_INTELLICLAMP,
+        MTYPE_UNKNOWN = BeldaNo.tModuleType.eM_NONE, MTYPE_IOM = BeldaNo.tModuleType.eM_IOM44, MTYPE_JALNELOR_MASTERBUS = 100, MTYPE_WSM, MTYPE_ST_CURRENT_MONITOR, MTYPE_INTELLICLAMP,
         MTYPE_INTELLICLAMP_2, MTYPE_SMARTPOD2, MTYPE_LNI_PM_DC, MTYPE_LNI_PM_DC_FLOW, MTYPE_LNI_PM_PRESSURE,
         MTYPE_LNI_PM_HIM_DC, MTYPE_LNI_PM_HIW_DC
     }
