@@ -264,13 +264,10 @@ namespace BeldaNo
     public struct d_ModuleConfigQueue { private std.VectorBody body; } // module configurations
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct d_ChannelDeque { private std.VectorBody body; } // byte channels
+    public struct d_ChannelDeque { private std.VectorBody body; } // uint channels
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct d_AcDisplayDeque { private std.VectorBody body; } // byte instances / line bitmasks
-
-    [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct d_EventConfigList { private std.VectorBody body; } // MasterBus event configurations
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct d_CircuitConfigVector { private std.VectorBody body; } // tCircuitConfig

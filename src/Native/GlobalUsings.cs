@@ -10,3 +10,4 @@ global using t_available_input = BeldaNo.t_available_output;
 global using t_module_available_outputs = BeldaNo.tModuleConfig;
 global using CopiedCircuitLoadVector = std.LoadVector;
 global using tJalneLorCustomPGNSwitchFieldConfig = BeldaNo.tCZoneCustomPGNSwitchFieldConfig;
+global using d_EventConfigList = std.MasterBusDeviceVector; // frmACMIContactorConfig's MasterBus device list

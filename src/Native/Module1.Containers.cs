@@ -161,7 +161,7 @@ namespace BeldaNo
         public static uint size(d_ChannelDeque* v) => VectorBody.Size(v);
         public static uint size(d_AcDisplayDeque* v) => VectorBody.Size(v);
         public static uint size(d_CircuitConfigVector* v) => VectorBody.Size(v);
-        public static byte* at(d_ChannelDeque* v, uint i) => VectorBody.At(v, i, 1);
+        public static uint* at(d_ChannelDeque* v, uint i) => (uint*)VectorBody.At(v, i, sizeof(uint));
         public static byte* at(d_AcDisplayDeque* v, uint i) => VectorBody.At(v, i, 1);
         public static void removeModuleConfigVectorAll(d_AcmiModuleConfigVector* v) => VectorBody.Clear(v);
         public static void removeDisplayList(d_ModuleConfigQueue* v) => VectorBody.Clear(v);
