@@ -153,21 +153,21 @@ namespace BeldaNo {
 				 this.lblDCMeterName.Location = new System.Drawing.Point(12, 9);
 				 this.lblDCMeterName.Name = "lblDCMeterName";
 				 this.lblDCMeterName.Text = "Unnamed Meter:";
-				 AddHeading(this.lblAlarm, "lblAlarm", "Alarm", 150, font);
-				 AddHeading(this.lblOn, "lblOn", "On", 330, font);
-				 AddHeading(this.lblOff, "lblOff", "Off", 420, font);
+				 AddHeading(this.lblAlarm, "lblAlarm", "Alarm", 170, font);
+				 AddHeading(this.lblOn, "lblOn", "On", 350, font);
+				 AddHeading(this.lblOff, "lblOff", "Off", 440, font);
 				 AddRow(this, this.lblHighVoltage = new Label(), "lblHighVoltage", "High Voltage (V):", this.cbHighVoltageAlarmSeverity = new ComboBox(), "cbHighVoltageAlarmSeverity",
 					 this.nbHighVoltageOn = new NumericUpDown(), "nbHighVoltageOn", this.nbHighVoltageOff = new NumericUpDown(), "nbHighVoltageOff", 60, 1, font);
 				 AddRow(this, this.lblLowVoltage = new Label(), "lblLowVoltage", "Low Voltage (V):", this.cbLowVoltageAlarmSeverity = new ComboBox(), "cbLowVoltageAlarmSeverity",
 					 this.nbLowVoltageOn = new NumericUpDown(), "nbLowVoltageOn", this.nbLowVoltageOff = new NumericUpDown(), "nbLowVoltageOff", 95, 1, font);
 				 this.pnlPower.Location = new System.Drawing.Point(0, 125);
 				 this.pnlPower.Name = "pnlPower";
-				 this.pnlPower.Size = new System.Drawing.Size(520, 35);
+				 this.pnlPower.Size = new System.Drawing.Size(540, 35);
 				 AddRow(this.pnlPower, this.lblLowCapacity = new Label(), "lblLowCapacity", "Low Capacity (%):", this.cbLowCapacityAlarmSeverity = new ComboBox(), "cbLowCapacityAlarmSeverity",
 					 this.nbLowCapacityOn = new NumericUpDown(), "nbLowCapacityOn", this.nbLowCapacityOff = new NumericUpDown(), "nbLowCapacityOff", 5, 0, font);
 				 this.pnlLoadShedding.Location = new System.Drawing.Point(0, 160);
 				 this.pnlLoadShedding.Name = "pnlLoadShedding";
-				 this.pnlLoadShedding.Size = new System.Drawing.Size(520, 35);
+				 this.pnlLoadShedding.Size = new System.Drawing.Size(540, 35);
 				 this.chkbLoadShedding.AutoSize = true;
 				 this.chkbLoadShedding.Font = font;
 				 this.chkbLoadShedding.Location = new System.Drawing.Point(12, 5);
@@ -177,18 +177,18 @@ namespace BeldaNo {
 				 AddRow(this.pnlLoadShedding, null, null, null, null, null,
 					 this.nbLoadSheddingOn = new NumericUpDown(), "nbLoadSheddingOn", this.nbLoadSheddingOff = new NumericUpDown(), "nbLoadSheddingOff", 5, 1, font);
 				 this.btnDcAlarmSwitchSettingsOk.Font = font;
-				 this.btnDcAlarmSwitchSettingsOk.Location = new System.Drawing.Point(330, 205);
+				 this.btnDcAlarmSwitchSettingsOk.Location = new System.Drawing.Point(350, 205);
 				 this.btnDcAlarmSwitchSettingsOk.Name = "btnDcAlarmSwitchSettingsOk";
 				 this.btnDcAlarmSwitchSettingsOk.Size = new System.Drawing.Size(80, 26);
 				 this.btnDcAlarmSwitchSettingsOk.Text = "OK";
 				 this.btnDcAlarmSwitchSettingsOk.Click += new System.EventHandler(this.btnDcAlarmSwitchSettingsOk_Click);
 				 this.btnDcAlarmSwitchSettingsCancel.Font = font;
-				 this.btnDcAlarmSwitchSettingsCancel.Location = new System.Drawing.Point(420, 205);
+				 this.btnDcAlarmSwitchSettingsCancel.Location = new System.Drawing.Point(440, 205);
 				 this.btnDcAlarmSwitchSettingsCancel.Name = "btnDcAlarmSwitchSettingsCancel";
 				 this.btnDcAlarmSwitchSettingsCancel.Size = new System.Drawing.Size(80, 26);
 				 this.btnDcAlarmSwitchSettingsCancel.Text = "Cancel";
 				 this.btnDcAlarmSwitchSettingsCancel.Click += new System.EventHandler(this.btnDcAlarmSwitchSettingsCancel_Click);
-				 this.ClientSize = new System.Drawing.Size(520, 245);
+				 this.ClientSize = new System.Drawing.Size(540, 245);
 				 this.Controls.Add(this.lblDCMeterName);
 				 this.Controls.Add(this.lblAlarm);
 				 this.Controls.Add(this.lblOn);
@@ -230,7 +230,7 @@ namespace BeldaNo {
 					 parent.Controls.Add(label);
 					 severity.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 					 severity.Font = font;
-					 severity.Location = new System.Drawing.Point(150, y);
+					 severity.Location = new System.Drawing.Point(170, y);
 					 severity.Name = severityName;
 					 severity.Size = new System.Drawing.Size(170, 26);
 					 parent.Controls.Add(severity);
@@ -243,9 +243,9 @@ namespace BeldaNo {
 					 nb.Size = new System.Drawing.Size(80, 25);
 					 parent.Controls.Add(nb);
 				 }
-				 on.Location = new System.Drawing.Point(330, y);
+				 on.Location = new System.Drawing.Point(350, y);
 				 on.Name = onName;
-				 off.Location = new System.Drawing.Point(420, y);
+				 off.Location = new System.Drawing.Point(440, y);
 				 off.Name = offName;
 			 }
 
