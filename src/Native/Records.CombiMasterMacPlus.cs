@@ -54,7 +54,7 @@ namespace BeldaNo
 
     public partial struct tZoneMeterAcChannelConfig
     {
-        [FieldOffset(84)] public byte nmea2000Instance;
+        [FieldOffset(82)] public byte nmea2000Instance; // as Nmea2kInstance (Meters.cs)
     }
 
     // The battery types of a MasterBus charger's DC channel (tZoneMeterDcChannelConfig.batteryType):
