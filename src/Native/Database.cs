@@ -128,6 +128,7 @@ namespace BeldaNo
             { 1104, MeteringSourceVector.ElementSize }, { 1116, MeteringSourceVector.ElementSize },
             { 1128, ConfigTextVector.ElementSize }, { 1140, ConfigTextVector.ElementSize },
             { 764, CustomPGNVector.ElementSize },
+            { 728, RGBLightingVector.ElementSize }, { 740, RGBSequenceVector.ElementSize }, { 752, RGBSceneVector.ElementSize },
         };
 
         // Containers inside records: { database container offset, offset in the element, element size }.
