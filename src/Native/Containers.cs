@@ -129,7 +129,7 @@ namespace std
     public struct ef { private VectorBody body; public const int ElementSize = 56; } // tZoneOutputChannelConfig
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct ej { private VectorBody body; } // module configurations
+    public unsafe partial struct ej { private VectorBody body; } // module configurations
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct ed { private VectorBody body; } // meter configurations
@@ -148,7 +148,7 @@ namespace std
     {
         private VectorBody body;
         public uint size() => (uint)body.count;
-        public byte* at(int index) { fixed (cs* self = &this) return VectorBody.At(self, (uint)index, 1); }
+        public ref byte at(int index) { fixed (cs* self = &this) return ref *VectorBody.At(self, (uint)index, 1); }
     }
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
@@ -288,5 +288,5 @@ namespace BeldaNo
     public struct UIntList { private std.VectorBody body; } // uint
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct ModuleConfigMap { private std.VectorBody body; public const int ElementSize = 64; } // module configurations
+    public struct ModuleConfigMap { private std.VectorBody body; public const int ElementSize = 84; } // module configurations
 }

@@ -58,7 +58,7 @@ namespace BeldaNo
 
     public enum t_HeatTypes
     {
-        CZ_HEAT_PUMP
+        CZ_HEAT_PUMP, CZ_HEAT_ELECTRIC_ELEMENT, CZ_HEAT_ENGINE_COOLANT
     }
 
     public enum tCustomPGNThrow

@@ -92,13 +92,13 @@ namespace BeldaNo
     public struct IoBoardList { private VectorBody body; public const int ElementSize = 44; } // tThirdPartyGeneratorTime: +1 name
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct AudioControls { private VectorBody body; public const int ElementSize = 36; } // +1 name
+    public struct AudioControls { private VectorBody body; public const int ElementSize = 44; } // +1 name
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct RenewableLoadList { private VectorBody body; public const int ElementSize = 40; } // +1 name, +36 address
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct InternalReg { private VectorBody body; public const int ElementSize = 36; } // +1 name
+    public struct InternalReg { private VectorBody body; public const int ElementSize = 40; } // +1 name
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct tLoadList { private VectorBody body; } // configurable loads

@@ -299,8 +299,8 @@ namespace BeldaNo
         [FieldOffset(44)] public tWattsOnCircuitsInfo m_watts_on_circuits_info;
     }
 
-    [StructLayout(LayoutKind.Explicit, Size = 64)]
-    public partial struct tDometicHvacConfig
+    [StructLayout(LayoutKind.Explicit, Size = 84)]
+    public unsafe partial struct tDometicHvacConfig
     {
         [FieldOffset(0)] public byte ubDefaultHvac;
         [FieldOffset(2)] public short setPointAbsoluteMinimum;
@@ -578,14 +578,14 @@ namespace BeldaNo
 namespace BeldaNo
 {
     // Records the forms only hold and hand on: a name, then the settings their dialogs keep.
-    [StructLayout(LayoutKind.Explicit, Size = 36)]
+    [StructLayout(LayoutKind.Explicit, Size = 44)]
     public unsafe partial struct tAudioControlConfig
     {
         [FieldOffset(0)] public byte nameLength;
         [FieldOffset(1)] public fixed sbyte name[33];
     }
 
-    [StructLayout(LayoutKind.Explicit, Size = 36)]
+    [StructLayout(LayoutKind.Explicit, Size = 40)]
     public unsafe partial struct tLevelControlConfig
     {
         [FieldOffset(0)] public byte nameLength;

@@ -78,7 +78,7 @@ namespace BeldaNo
         [FieldOffset(3)] public byte m_BankNum;
     }
 
-    [StructLayout(LayoutKind.Explicit, Size = 36)]
+    [StructLayout(LayoutKind.Explicit, Size = 52)]
     public unsafe partial struct tZipdeeAwning
     {
         [FieldOffset(0)] public byte nameLength;
@@ -87,7 +87,7 @@ namespace BeldaNo
         public string getName() { fixed (sbyte* p = name) return Module1.xdu(p, 32u); }
     }
 
-    [StructLayout(LayoutKind.Explicit, Size = 36)]
+    [StructLayout(LayoutKind.Explicit, Size = 48)]
     public unsafe partial struct tFantasticFan
     {
         [FieldOffset(0)] public byte nameLength;
@@ -96,7 +96,7 @@ namespace BeldaNo
         public string getName() { fixed (sbyte* p = name) return Module1.xdu(p, 32u); }
     }
 
-    [StructLayout(LayoutKind.Explicit, Size = 36)]
+    [StructLayout(LayoutKind.Explicit, Size = 40)]
     public unsafe partial struct tRemoteControl
     {
         [FieldOffset(0)] public byte nameLength;
@@ -122,13 +122,13 @@ namespace YamlData
 namespace std
 {
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct ZipdeeAwningVector { private VectorBody body; public const int ElementSize = 36; } // tZipdeeAwning
+    public struct ZipdeeAwningVector { private VectorBody body; public const int ElementSize = 52; } // tZipdeeAwning
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct FantasticFanVector { private VectorBody body; public const int ElementSize = 36; } // tFantasticFan
+    public struct FantasticFanVector { private VectorBody body; public const int ElementSize = 48; } // tFantasticFan
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct RemoteControlVector { private VectorBody body; public const int ElementSize = 36; } // tRemoteControl
+    public struct RemoteControlVector { private VectorBody body; public const int ElementSize = 40; } // tRemoteControl
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct MeteringSourceVector { private VectorBody body; public const int ElementSize = 4; } // tMeteringSource
