@@ -129,6 +129,7 @@ namespace BeldaNo
             { 1128, ConfigTextVector.ElementSize }, { 1140, ConfigTextVector.ElementSize },
             { 764, CustomPGNVector.ElementSize },
             { 728, RGBLightingVector.ElementSize }, { 740, RGBSequenceVector.ElementSize }, { 752, RGBSceneVector.ElementSize },
+            { 632, TyrePressureVector.ElementSize },
         };
 
         // Containers inside records: { database container offset, offset in the element, element size }.
