@@ -25,7 +25,7 @@ namespace BeldaNo
 			{
 				try
 				{
-					this.ReleaseComponents();
+					this.ReleaseResources();
 				}
 				finally
 				{
@@ -91,12 +91,12 @@ namespace BeldaNo
 				switch (this.cbThirdPartyAnalogueType.SelectedIndex)
 				{
 				case 0:
-					// Pressure on an extension gets zero as its last range argument, while the
-					// volume case passes the tank capacity.
-					this.g_FrmSetSwitchThresholds.SetSignalDetails(this.tbChannelName.Text, this.m_ImperialUnits ? _tDisplayUnits.UNITS_PRESSURE_IMPERIAL : _tDisplayUnits.UNITS_PRESSURE_METRIC, 25000u, 0u, 0u, this.m_ModuleType);
+					// A fluid level on an extension gets no tank capacity, so its levels show as
+					// percentages.
+					this.g_FrmSetSwitchThresholds.SetSignalDetails(this.tbChannelName.Text, this.m_ImperialUnits ? _tDisplayUnits.UNITS_VOLUME_IMPERIAL : _tDisplayUnits.UNITS_VOLUME_METRIC, 25000u, 0u, 0u, this.m_ModuleType);
 					break;
 				case 1:
-					this.g_FrmSetSwitchThresholds.SetSignalDetails(this.tbChannelName.Text, this.m_ImperialUnits ? _tDisplayUnits.UNITS_VOLUME_IMPERIAL : _tDisplayUnits.UNITS_VOLUME_METRIC, 2000000000u, 0u, this.m_TankCapacity, this.m_ModuleType);
+					this.g_FrmSetSwitchThresholds.SetSignalDetails(this.tbChannelName.Text, this.m_ImperialUnits ? _tDisplayUnits.UNITS_PRESSURE_IMPERIAL : _tDisplayUnits.UNITS_PRESSURE_METRIC, 2000000000u, 0u, this.m_TankCapacity, this.m_ModuleType);
 					break;
 				case 2:
 					this.g_FrmSetSwitchThresholds.SetSignalDetails(this.tbChannelName.Text, this.m_ImperialUnits ? _tDisplayUnits.UNITS_TEMPERATURE_IMPERIAL : _tDisplayUnits.UNITS_TEMPERATURE_METRIC, (uint)this.m_TempMax, (uint)this.m_TempMin, this.m_TankCapacity, this.m_ModuleType);
@@ -155,10 +155,10 @@ namespace BeldaNo
 					switch (this.GetAnalogueDataType())
 					{
 					case 1:
-						this.g_FrmSetSwitchThresholds.SetSignalDetails(this.tbChannelName.Text, this.m_ImperialUnits ? _tDisplayUnits.UNITS_PRESSURE_IMPERIAL : _tDisplayUnits.UNITS_PRESSURE_METRIC, 25000u, 0u, this.m_TankCapacity, this.m_ModuleType);
+						this.g_FrmSetSwitchThresholds.SetSignalDetails(this.tbChannelName.Text, this.m_ImperialUnits ? _tDisplayUnits.UNITS_VOLUME_IMPERIAL : _tDisplayUnits.UNITS_VOLUME_METRIC, 25000u, 0u, this.m_TankCapacity, this.m_ModuleType);
 						break;
 					case 2:
-						this.g_FrmSetSwitchThresholds.SetSignalDetails(this.tbChannelName.Text, this.m_ImperialUnits ? _tDisplayUnits.UNITS_VOLUME_IMPERIAL : _tDisplayUnits.UNITS_VOLUME_METRIC, (uint)this.m_TempMax, (uint)this.m_TempMin, this.m_TankCapacity, this.m_ModuleType);
+						this.g_FrmSetSwitchThresholds.SetSignalDetails(this.tbChannelName.Text, this.m_ImperialUnits ? _tDisplayUnits.UNITS_PRESSURE_IMPERIAL : _tDisplayUnits.UNITS_PRESSURE_METRIC, (uint)this.m_TempMax, (uint)this.m_TempMin, this.m_TankCapacity, this.m_ModuleType);
 						break;
 					case 3:
 						// Fluid type 14 without extended range uses the alternate temperature

@@ -96,7 +96,7 @@ namespace BeldaNo
 
         protected void SetAnalogueMode(byte analogueMode)
         {
-            cbInterfaceType.SelectedValue = analogueMode;
+            cbInterfaceType.SelectedValue = (int)analogueMode;
 
             if (cbInterfaceType.SelectedIndex < 0)
             {

@@ -134,6 +134,7 @@ namespace BeldaNo
         {
             { 64, 52, sc.ElementSize }, { 356, 52, el.ElementSize }, { 356, 64, LoadVector.ElementSize },
             { 332, 128, 48 },
+            { 396, 52, 8 },
         };
 
         private static tZoneConfigFileData* s_Database = (tZoneConfigFileData*)@new((uint)sizeof(tZoneConfigFileData));

@@ -92,7 +92,7 @@ namespace BeldaNo
 
     public enum tAnalogueType
     {
-        DataProvided_AnalogueFluid, DataProvided_AnalogueTemperature, DataProvided_AnalogueTrim
+        DataProvided_AnalogueFluid = 1, DataProvided_AnaloguePressure, DataProvided_AnalogueTemperature, DataProvided_AnalogueTrim // the data types (low 3 bits of +40)
     }
 
     // Channel data types (the forms return them as bytes and switch on them, so constants, not an enum).
@@ -102,8 +102,8 @@ namespace BeldaNo
         public const byte kChannelConfigurationViewCalibrateFluidLevel = 1;
         public const byte kChannelConfigurationViewCalibratePressure = 2;
         public const byte kChannelConfigurationViewCalibrateTemperature = 3;
-        public const byte kChannelConfigurationViewCalibrateGenericPercentageLevel = 4;
-        public const byte kChannelConfigurationViewCalibrateTrimLevel = 5;
+        public const byte kChannelConfigurationViewCalibrateGenericPercentageLevel = 5;
+        public const byte kChannelConfigurationViewCalibrateTrimLevel = 4;
     }
 
     public enum enum_display_icon

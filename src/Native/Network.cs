@@ -217,7 +217,7 @@ namespace BeldaNo
             switch (liveReading)
             {
                 case LiveReading.AdRaw:
-                    Callback<tAdUpdateRawCalibrationDataDelegate>()?.Invoke(text, colour, liveAnalogueMode, data ? (ushort)bus.InputCounts(channel) : (ushort)0);
+                    Callback<tAdUpdateRawCalibrationDataDelegate>()?.Invoke(data ? SenderOutputText(liveAnalogueMode, (ushort)bus.InputCounts(channel)) : text, colour, liveAnalogueMode, data ? (ushort)bus.InputCounts(channel) : (ushort)0);
                     break;
                 case LiveReading.AcCurrent:
                     Callback<tAcCurrentUpdateRawCalibrationDataDelegate>()?.Invoke(text, colour, 0, data ? (uint)bus.AcCurrentCounts(channel) : 0u);
