@@ -62,7 +62,7 @@ namespace BeldaNo
         public unsafe void SetChannelAddress(ushort channelAddress)
         {
             g_ChannelAddress = channelAddress;
-            t_available_output* input = Module1.FindModuleInput(channelAddress);
+            t_available_output* input = Native.FindInput(channelAddress);
             Module1.SetNumericUpDownValue(nbCountDivisor, input == null ? 1 : Math.Max((int)input->m_CountDivisor, 1));
         }
 
@@ -122,7 +122,7 @@ namespace BeldaNo
 
         private unsafe void btnOk_Click(object sender, EventArgs e)
         {
-            t_available_output* input = Module1.FindModuleInput(g_ChannelAddress);
+            t_available_output* input = Native.FindInput(g_ChannelAddress);
             if (input == null)
             {
                 frmDialog.ShowDialogForm(this, "The Module this Input is configured for cannot be found.", "Whoops!...", MessageBoxButtons.OK);

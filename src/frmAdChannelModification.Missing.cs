@@ -89,7 +89,7 @@ namespace BeldaNo
                         VectorBody.PushBack(&module.channels, input, sc.ElementSize);
                     }
                 }
-                if (module.analogue_count > 0)
+                if (VectorBody.Size(&module.channels) > 0)
                 {
                     VectorBody.PushBack(m_AllAvailableChannels, &module, bfy.ElementSize);
                 }

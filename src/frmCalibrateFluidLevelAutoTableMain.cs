@@ -177,7 +177,7 @@ namespace BeldaNo
                 return;
             }
             tAnalogueModuleCalibrationPoint point = new tAnalogueModuleCalibrationPoint();
-            point.m_RawValue = chkbUseLiveData.Checked ? m_LiveRawData : Module1.TextBoxSenderOutputStringToRawValue(tbSenderOutput, m_AnalogueMode, Module1.GetMaxResistance(tModuleType.AD_RES, m_AnalogueMode));
+            point.m_RawValue = chkbUseLiveData.Checked ? m_LiveRawData : Module1.TextBoxSenderOutputStringToRawValue(tbSenderOutput, m_AnalogueMode, float.MaxValue);
             point.m_Level = StepLevel();
             m_CalibrationPoints->Add(point);
             if (m_CalibrationPoints->Count < (uint)m_NumberOfPoints)

@@ -43,7 +43,16 @@ namespace BeldaNo
         [FieldOffset(0)] public byte zone_id; // the dipswitch
         [FieldOffset(10)] public fixed sbyte instance_name[33];
 
-        public int analogue_count { get { fixed (tModuleConfig* self = &this) return (int)VectorBody.Size(&self->channels); } }
+        // The inputs the module has in the configuration (the dialog's copy lists only the free ones).
+        public int analogue_count
+        {
+            get
+            {
+                tModuleConfig* module = Module1.FindModule(zone_id);
+                fixed (tModuleConfig* self = &this)
+                    return (int)VectorBody.Size(module != null ? &module->channels : &self->channels);
+            }
+        }
     }
 
     // An input's on-time or pulse count setting, kept in the module's channel entry.
@@ -167,19 +176,6 @@ namespace BeldaNo
         {
             double scale = SenderScale(mode);
             return (raw / scale).ToString(scale == 10.0 ? "F1" : scale < 1.0 ? "F0" : "F3", System.Globalization.CultureInfo.InvariantCulture);
-        }
-
-        // The module channel entry of an input address; null when the configuration has none.
-        public static t_available_output* FindModuleInput(ushort address)
-        {
-            tModuleConfig* module = FindModule((byte)(address >> 8));
-            for (uint i = 0; module != null && i < VectorBody.Size(&module->channels); i++)
-            {
-                t_available_output* input = (t_available_output*)VectorBody.At(&module->channels, i, sc.ElementSize);
-                if ((byte)input->channelAddress == (byte)address)
-                    return input;
-            }
-            return null;
         }
     }
 }

@@ -164,7 +164,7 @@ namespace BeldaNo.Tests
                 Ui.Press(form, "On-Time Settings");
             });
             Assert.True(Modify(channel));
-            Assert.Equal(60, Module1.FindModuleInput(0x0201)->m_CountDivisor);
+            Assert.Equal(60, Native.FindInput(0x0201)->m_CountDivisor);
         }
 
         // The input reads back its own output, driven at 50 %: 2047 of 4095, 204.7 ohms.
