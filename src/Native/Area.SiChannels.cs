@@ -2,7 +2,6 @@
 // calibration dialogs keep, the SI channel dialog's view controller (its NMEA 2000 type and instance lists),
 // and the core functions those dialogs call. An SI channel sits on an input of a module of the
 // configuration: the module's channel list (+52) holds its inputs, each at address dipswitch << 8 | channel.
-using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using std;

@@ -217,7 +217,8 @@ namespace BeldaNo
             switch (liveReading)
             {
                 case LiveReading.AdRaw:
-                    Callback<tAdUpdateRawCalibrationDataDelegate>()?.Invoke(data ? SenderOutputText(liveAnalogueMode, (ushort)bus.InputCounts(channel)) : text, colour, liveAnalogueMode, data ? (ushort)bus.InputCounts(channel) : (ushort)0);
+                    ushort raw = data ? (ushort)bus.InputCounts(channel) : (ushort)0;
+                    Callback<tAdUpdateRawCalibrationDataDelegate>()?.Invoke(data ? SenderOutputText(liveAnalogueMode, raw) : text, colour, liveAnalogueMode, raw);
                     break;
                 case LiveReading.AcCurrent:
                     Callback<tAcCurrentUpdateRawCalibrationDataDelegate>()?.Invoke(text, colour, 0, data ? (uint)bus.AcCurrentCounts(channel) : 0u);
