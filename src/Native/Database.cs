@@ -138,6 +138,7 @@ namespace BeldaNo
             { 64, 52, sc.ElementSize }, { 356, 52, el.ElementSize }, { 356, 64, LoadVector.ElementSize },
             { 332, 128, 48 },
             { 764, 100, 16 }, { 764, 172, 16 }, { 764, 244, 16 }, { 764, 316, 16 }, { 764, 388, 16 }, { 764, 460, 16 }, { 764, 532, 16 }, { 764, 604, 16 }, { 764, 676, 16 },
+            { 396, 52, 8 },
         };
 
         private static tZoneConfigFileData* s_Database = (tZoneConfigFileData*)@new((uint)sizeof(tZoneConfigFileData));
