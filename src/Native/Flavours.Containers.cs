@@ -86,7 +86,7 @@ namespace BeldaNo
     public struct ScheduleList { private VectorBody body; public const int ElementSize = 40; } // +0 name, +36 address
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct SupplementaryGeneratorList { private VectorBody body; public const int ElementSize = 48; } // +0 name, +34 address, +44 channel
+    public struct SupplementaryGeneratorList { private VectorBody body; public const int ElementSize = 104; } // +0 name, +34 address, +44 channel, +48 generator control
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct IoBoardList { private VectorBody body; public const int ElementSize = 44; } // tThirdPartyGeneratorTime: +1 name

@@ -545,20 +545,6 @@ namespace BeldaNo
         }
     }
 
-    // Generator control records of the older managed configuration.
-    public class tCZoneGeneratorConfig
-    {
-        public ushort m_Gen1StartCircuit, m_Gen1StopCircuit, m_Gen2StartCircuit, m_Gen2StopCircuit;
-        public int m_Gen1RunLogic, m_Gen1LockoutLogic, m_Gen2RunLogic, m_Gen2LockoutLogic;
-        public uint m_Gen1MinRunTimeMaxRunTimeMinRunTimeAfterSplitterFireInMin, m_Gen1GearingAndStartupFailOverloadGearingInSec;
-        public uint m_Gen1OverloadLoadSplitterSplitterGearingInSec, m_Gen1MinOffTimeMinimumTimeBeforeSwappingInMin;
-        public uint m_Gen2GearingAndStartupFailOverloadGearingInSec, m_Gen2OverloadLoadSplitterSplitterGearingInSec;
-        public uint m_Flags;
-        public byte m_DeviceInstance;
-        public byte[] m_Contactor = new byte[2];
-        public char[] m_Name = new char[33];
-    }
-
     public class tCZoneCircuitConfig
     {
         public ushort m_InstanceNumber;

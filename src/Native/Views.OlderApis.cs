@@ -12,7 +12,7 @@ namespace BeldaNo
         public static readonly ConfigurationApi m_API = new ConfigurationApi();
     }
 
-    public sealed unsafe class ConfigurationApi
+    public sealed unsafe partial class ConfigurationApi
     {
         public readonly CircuitConfigList m_CircuitConfigs = new CircuitConfigList();
 

@@ -56,7 +56,7 @@ namespace BeldaNo
     }
 
     // Element of m_NativeGenerators (+656): the generators with automatic start/stop.
-    [StructLayout(LayoutKind.Explicit, Size = 48)]
+    [StructLayout(LayoutKind.Explicit, Size = 104)]
     public partial struct tAutoGeneratorControllerConfig
     {
     }

@@ -55,7 +55,7 @@ namespace BeldaNo
 
     // A generator (genset) of the generator list (+656): its name, the dipswitch of the module it runs on
     // (+34, the board byte of its enable channels) and the supply slot it stands in for, plus 16.
-    [StructLayout(LayoutKind.Explicit, Size = 48)]
+    [StructLayout(LayoutKind.Explicit, Size = 104)]
     public unsafe partial struct tGensetConfig
     {
         [FieldOffset(0)] public fixed sbyte m_description[33];
