@@ -20,7 +20,7 @@ namespace BeldaNo.Tests
             tModuleConfig module = new tModuleConfig { dipswitch = 5 };
             Module1.xdr("Engine room", module.name, 32u);
             tModuleConfig* added = Module1.AddModule(&module);
-            t_available_output channel = new t_available_output { logicAddress = 0x0501 };
+            t_available_output channel = new t_available_output { logicAddress = 0x0501, channelAddress = 0x0507 };
             Module1.xdr("Low battery", channel.name, 32u);
             VectorBody.PushBack(&added->channels, &channel, sc.ElementSize);
             tCZoneACMIModuleConfig acmi = new tCZoneACMIModuleConfig { dipswitch = 5 };
@@ -106,6 +106,31 @@ namespace BeldaNo.Tests
             Assert.Equal(Module1.CircuitAt(0u)->id | Module1.CircuitAt(1u)->id << 16, record->circuitIds);
             Assert.Equal(2 | 3 << 2, record->outputConfig);
             Assert.Equal("Bow thruster genset", Module1.xdu(record->name, 32u));
+        }
+    
+        [Fact]
+        public void AutoGeneratorNeedsAFreeNameAndItsEnableChannelIsWrittenOnOk()
+        {
+            Setup();
+            tAutoGeneratorControllerConfig generator = new tAutoGeneratorControllerConfig { dipswitch = 5 };
+            tAutoGeneratorControllerConfig* record = (tAutoGeneratorControllerConfig*)Module1.AddRecord(656, &generator);
+            string message = null;
+            using (frmAutoGeneratorControl form = new frmAutoGeneratorControl())
+            {
+                Ui.WhenShown<frmAutoGeneratorControl>(f =>
+                {
+                    Ui.WhenShown<frmDialog>(d => { message = Ui.Get<Label>(d, "lblText").Text; Ui.Press(d, "OK"); });
+                    Ui.Get<ComboBox>(f, "cbName").Text = "Port generator";
+                    Ui.Press(f, "OK");
+                    Ui.Get<ComboBox>(f, "cbName").Text = "Stbd generator";
+                    Ui.Get<ComboBox>(f, "cbEnableChannel").SelectedIndex = 1;
+                    Ui.Press(f, "OK");
+                });
+                Assert.True(form.ModifyConfig(null, record));
+            }
+            Assert.StartsWith("'Port generator' already used.", message);
+            Assert.Equal("Stbd generator", Module1.xdu(record->name, 32u));
+            Assert.Equal(7, record->enableChannel);
         }
     }
 }
