@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace BeldaNo
 {
-	public class frmFathom2Advanced : Form
+	public partial class frmFathom2Advanced : Form
 	{
 		/// <summary>
 		/// The success flag makes the finally block dispose the half-built form only when a step

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace BeldaNo
 {
-    public unsafe class frmFathom2AdvancedFullAutoMode : Form
+    public unsafe partial class frmFathom2AdvancedFullAutoMode : Form
     {
         protected std.sc* m_available_logic;
         protected std.vh* m_circuit_ids;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace BeldaNo
 {
-    public class frmFathom2UIConfig : Form
+    public partial class frmFathom2UIConfig : Form
     {
         unsafe protected tZoneMeterDcChannelConfig* m_dc_meter_config;
         unsafe protected tFathomGeneratorConfig* m_fathom_generator_config;
@@ -233,9 +233,10 @@ namespace BeldaNo
             CopyList(watts_on_load_circuits, m_watts_on_load_circuits);
             CopyList(watts_on_meter_circuits, m_watts_on_meter_circuits);
             
-            // These four fields come from the form's own config block, which the watts-on
-            // sub-dialog may have updated. They overwrite whatever the caller's struct held, so
-            // the dialog is their only source here.
+            // These fields come from the form's own config block, which the watts-on sub-dialog
+            // may have updated (m_watts_on_circuits_info). They overwrite whatever the caller's
+            // struct held, so the dialog is their only source here.
+            fathom_generator_config->m_watts_on_circuits_info = m_fathom_generator_config->m_watts_on_circuits_info;
             fathom_generator_config->smart_chargers_supported = m_fathom_generator_config->smart_chargers_supported;
             fathom_generator_config->smart_inverters_supported = m_fathom_generator_config->smart_inverters_supported;
             fathom_generator_config->vessel_propulsion_configuration = m_fathom_generator_config->vessel_propulsion_configuration;

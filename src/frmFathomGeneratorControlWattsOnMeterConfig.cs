@@ -10,7 +10,7 @@ namespace BeldaNo
     /// Edit returns true only when the dialog closes with OK. GetConfig then copies the current
     /// selections into a caller-owned record.
     /// </summary>
-    public class frmFathomGeneratorControlWattsOnMeterConfig : Form
+    public partial class frmFathomGeneratorControlWattsOnMeterConfig : Form
     {
          protected unsafe ef* m_meter_configs;
         private Button btnCancel;

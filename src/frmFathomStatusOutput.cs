@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace BeldaNo
 {
-    public class frmFathomStatusOutput : Form
+    public partial class frmFathomStatusOutput : Form
     {
         private Label lblFathomStatusOutput;
         /// <summary>

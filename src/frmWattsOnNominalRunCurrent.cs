@@ -6,7 +6,7 @@ using std;
 
 namespace BeldaNo
 {
-    public class frmWattsOnNominalRunCurrent : Form
+    public partial class frmWattsOnNominalRunCurrent : Form
     {
          protected unsafe ef* m_load_configs;
         private Label lblNominalRunCurrent;

@@ -133,6 +133,7 @@ namespace BeldaNo
         public static readonly int[,] NestedContainers =
         {
             { 64, 52, sc.ElementSize }, { 356, 52, el.ElementSize }, { 356, 64, LoadVector.ElementSize },
+            { 464, 52, WattsOnCircuitList.ElementSize }, { 464, 64, WattsOnCircuitList.ElementSize },
         };
 
         private static tZoneConfigFileData* s_Database = (tZoneConfigFileData*)@new((uint)sizeof(tZoneConfigFileData));

@@ -132,5 +132,165 @@ namespace BeldaNo.Tests
             Assert.Equal("Stbd generator", Module1.xdu(record->name, 32u));
             Assert.Equal(7, record->enableChannel);
         }
+    
+        // A Fathom generator beside the generator setup: an output (a load), a meter that is a 12V DC source, and the Fathom record.
+        private static tFathomGeneratorConfig* FathomSetup()
+        {
+            Setup();
+            tZoneOutputChannelConfig load = new tZoneOutputChannelConfig { outputNumber = 0x0503 };
+            Module1.xdr("Water heater", load.name, 32u);
+            Module1.AddRecord(376, &load);
+            tZoneMeterConfig meter = new tZoneMeterConfig { m_DipswitchChannel = 0x0601 };
+            Module1.xdr("House 12V", meter.Name, 32u);
+            Module1.AddRecord(308, &meter);
+            tMeteringSource source = new tMeteringSource { m_Address = 0x0601, m_LogicIndex = 4 };
+            Module1.AddRecord(1104, &source);
+            tFathomGeneratorConfig fathom = new tFathomGeneratorConfig { DipSwitch = 9 };
+            return (tFathomGeneratorConfig*)Module1.AddRecord(464, &fathom);
+        }
+
+        private static bool ModifyFathom(tFathomGeneratorConfig* record, string button, System.Action<Form> inMain, string close = "OK")
+        {
+            using (frmFathom2Main form = new frmFathom2Main())
+            {
+                Ui.WhenShown<frmFathom2Main>(m =>
+                {
+                    inMain(m);
+                    Ui.Press(m, button);
+                    Ui.Press(m, close);
+                });
+                return form.Modify(null, record);
+            }
+        }
+
+        [Fact]
+        public void FathomUserInterfaceSettingsAreWrittenOnOk()
+        {
+            tFathomGeneratorConfig* record = FathomSetup();
+            Assert.True(ModifyFathom(record, "User Interface Settings", m => Ui.WhenShown<frmFathom2UIConfig>(u =>
+            {
+                Ui.Get<ComboBox>(u, "cbFathomEnableCircuit").SelectedIndex = 1;
+                Ui.Get<ComboBox>(u, "cbHouse12VDCMeter").SelectedIndex = 0;
+                Ui.Press(u, "OK");
+            })));
+            Assert.Equal(Module1.CircuitAt(0u)->id, record->circuit_fathom_enable);
+            Assert.Equal(0xFFFF, record->circuit_auto_stop_enable);
+            Assert.Equal(4, record->battery_2_instance);
+        }
+
+        [Fact]
+        public void WattsOnLoadWithItsNominalRunCurrentIsWrittenToTheFathomRecordOnOk()
+        {
+            tFathomGeneratorConfig* record = FathomSetup();
+            Assert.True(ModifyFathom(record, "User Interface Settings", m => Ui.WhenShown<frmFathom2UIConfig>(u =>
+            {
+                Ui.WhenShown<frmFathomUIWattsOnConfig>(w =>
+                {
+                    Ui.WhenShown<frmWattsOnNominalRunCurrent>(n =>
+                    {
+                        Ui.Get<ComboBox>(n, "cbLoads").SelectedIndex = 0;
+                        Ui.Get<NumericUpDown>(n, "nbNominalRunCurrent").Value = 12.5m;
+                        Ui.Press(n, "OK");
+                    });
+                    Ui.Get<Button>(w, "btnAdd48VLoad").PerformClick();
+                    Ui.Get<NumericUpDown>(w, "nb48VLoadCurrentCapacity").Value = 250;
+                    Ui.Press(w, "OK");
+                });
+                Ui.Press(u, "Watts On Configuration");
+                Ui.Press(u, "OK");
+            })));
+            Assert.Equal(1u, VectorBody.Size(&record->m_watts_on_loads));
+            tWattsOnCircuit* circuit = (tWattsOnCircuit*)VectorBody.At(&record->m_watts_on_loads, 0u, WattsOnCircuitList.ElementSize);
+            Assert.Equal(0x0503, circuit->m_output.CircuitOutput);
+            Assert.Equal(125, Module1.NominalRunCurrent(&circuit->m_output));
+            Assert.Equal(0, circuit->m_bus);
+            Assert.Equal(250, record->m_watts_on_circuits_info.m_watts_on_load_current_capacity);
+        }
+
+        [Fact]
+        public void WattsOnMeterIsListedOnItsBusWithItsPolarityOnOk()
+        {
+            tFathomGeneratorConfig* record = FathomSetup();
+            var loads = new System.Collections.Generic.List<frmCustomWattsOnMatrixConfig.clsLoadTurnOnWatts>();
+            var meters = new System.Collections.Generic.List<frmCustomWattsOnMatrixConfig.clsLoadTurnOnWatts>();
+            using (frmFathomUIWattsOnConfig form = new frmFathomUIWattsOnConfig(loads, meters, record))
+            {
+                Ui.WhenShown<frmFathomUIWattsOnConfig>(w =>
+                {
+                    Ui.WhenShown<frmFathomGeneratorControlWattsOnMeterConfig>(d =>
+                    {
+                        Ui.Get<ComboBox>(d, "cbMeters").SelectedIndex = 0;
+                        Ui.Get<ComboBox>(d, "cbPolarity").SelectedIndex = 1;
+                        Ui.Press(d, "OK");
+                    });
+                    Ui.Get<TabControl>(w, "tcWattsOnCircuits").SelectedIndex = 1;
+                    Ui.Get<Button>(w, "btnAdd12VMeter").PerformClick();
+                    Ui.Press(w, "OK");
+                });
+                Assert.True(form.Edit(null));
+                form.GetConfig(loads, meters, record);
+            }
+            Assert.Empty(loads);
+            Assert.Equal(1u, Assert.Single(meters).m_bus);
+            Assert.Equal(0x0601, meters[0].m_output.CircuitOutput);
+            Assert.Equal(1, meters[0].m_output.m_VoltageData);
+        }
+
+        [Fact]
+        public void FathomAdvancedSettingsAreWrittenOnOk()
+        {
+            tFathomGeneratorConfig* record = FathomSetup();
+            Assert.True(ModifyFathom(record, "Advanced Settings", m => Ui.WhenShown<frmFathom2Advanced>(a =>
+            {
+                Ui.Get<NumericUpDown>(a, "nbBoostModeRPM").Value = 1800;
+                Ui.Get<ComboBox>(a, "cbAutoStopEnableVS").SelectedIndex = 0;
+                Ui.Press(a, "OK");
+            })));
+            byte* config = (byte*)record;
+            Assert.Equal(1800, *(ushort*)(config + 96));
+            Assert.Equal(0x0501, *(ushort*)(config + 88));
+            Assert.Equal(0xFFFF, *(ushort*)(config + 102));
+        }
+
+        // The advanced dialog's full-auto button is hidden in its designer; this takes the steps of its handler.
+        [Fact]
+        public void FathomFullAutoSettingsAreWrittenOnOk()
+        {
+            tFathomGeneratorConfig* record = FathomSetup();
+            sc* logic = (sc*)Module1.@new(12u);
+            Module1.AvailableLogic(logic);
+            using (frmFathom2AdvancedFullAutoMode form = new frmFathom2AdvancedFullAutoMode(logic))
+            {
+                form.SetConfig(record);
+                Ui.WhenShown<frmFathom2AdvancedFullAutoMode>(f =>
+                {
+                    Ui.Get<CheckBox>(f, "chkbUseFullAutoMode").Checked = true;
+                    Ui.Get<ComboBox>(f, "cbFullAutoModeRunCondition").SelectedIndex = 0;
+                    Ui.Press(f, "OK");
+                });
+                Assert.True(form.Edit(null));
+                form.GetConfig(record);
+            }
+            VectorBody.Delete(logic, 1u);
+            byte* config = (byte*)record;
+            Assert.Equal(24, *(short*)(config + 116));
+            Assert.Equal(0x0501, *(ushort*)(config + 118));
+            Assert.Equal(0, *(ushort*)(config + 120));
+        }
+
+        [Fact]
+        public void FathomStatusOutputIsWrittenOnOkAndCancelLeavesTheRecord()
+        {
+            tFathomGeneratorConfig* record = FathomSetup();
+            System.Action<Form> pickOutput = m => Ui.WhenShown<frmFathomStatusOutput>(d =>
+            {
+                Ui.Get<ComboBox>(d, "cbFathomStatusOutputs").SelectedIndex = 1;
+                Ui.Press(d, "OK");
+            });
+            Assert.False(ModifyFathom(record, "Status Output", pickOutput, "Cancel"));
+            Assert.Equal(0, record->m_status_output);
+            Assert.True(ModifyFathom(record, "Status Output", pickOutput));
+            Assert.Equal(0x0503, record->m_status_output);
+        }
     }
 }

@@ -1,0 +1,231 @@
+namespace BeldaNo
+{
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Runtime.ExceptionServices;
+    using System.Runtime.InteropServices;
+    using System.Windows.Forms;
+    using clsLoadTurnOnWatts = frmCustomWattsOnMatrixConfig.clsLoadTurnOnWatts;
+
+    /// <summary>
+    /// A Fathom generator: its engine configuration, and the Fathom 2 dialogs that edit the rest of it.
+    /// They work on a copy of the record, which OK writes back.
+    /// </summary>
+    public partial class frmFathom2Main : Form
+    {
+        private unsafe tFathomGeneratorConfig* m_FathomConfig;
+        private unsafe std.sc* m_AvailableLogic;
+        private List<clsLoadTurnOnWatts> m_WattsOnLoadCircuits;
+        private List<clsLoadTurnOnWatts> m_WattsOnMeterCircuits;
+        private Label lblEngineConfiguration;
+        private ComboBox cbEngineConfiguration;
+        private Button btnUIConfig;
+        private Button btnAdvanced;
+        private Button btnStatusOutput;
+        private Button btnOk;
+        private Button btnCancel;
+        private Container components;
+
+        public unsafe frmFathom2Main()
+        {
+            bool flag = false;
+            try
+            {
+                this.InitializeComponent();
+                this.m_FathomConfig = (tFathomGeneratorConfig*) Module1.@new((uint) sizeof(tFathomGeneratorConfig));
+                this.m_AvailableLogic = (std.sc*) Module1.@new(12u);
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    base.Dispose(true);
+                }
+            }
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    this.ReleaseResources();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+
+        private unsafe void ReleaseResources()
+        {
+            if (this.components != null)
+            {
+                this.components.Dispose();
+            }
+            // The copy shares the record's containers, so only the block itself is freed.
+            if (this.m_FathomConfig != null)
+            {
+                Module1.delete(this.m_FathomConfig);
+            }
+            if (this.m_AvailableLogic != null)
+            {
+                std.VectorBody.Delete(this.m_AvailableLogic, 1u);
+            }
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool Modify(IWin32Window owner, tFathomGeneratorConfig* fathomControl)
+        {
+            if (fathomControl == null)
+            {
+                frmDialog.ShowDialogForm(this, "Error: 'Modify' Called with 'fathomControl == nullptr' !!", "Whoops!...", MessageBoxButtons.OK);
+                return false;
+            }
+            *this.m_FathomConfig = *fathomControl;
+            Module1.AvailableLogic(this.m_AvailableLogic);
+            this.m_WattsOnLoadCircuits = Module1.ReadWattsOnCircuits(&fathomControl->m_watts_on_loads);
+            this.m_WattsOnMeterCircuits = Module1.ReadWattsOnCircuits(&fathomControl->m_watts_on_meters);
+            this.cbEngineConfiguration.SelectedIndex = Math.Min(3, (int) fathomControl->vessel_propulsion_configuration);
+            if (this.ShowDialog(owner) != DialogResult.OK)
+            {
+                return false;
+            }
+            *fathomControl = *this.m_FathomConfig;
+            Module1.WriteWattsOnCircuits(this.m_WattsOnLoadCircuits, &fathomControl->m_watts_on_loads);
+            Module1.WriteWattsOnCircuits(this.m_WattsOnMeterCircuits, &fathomControl->m_watts_on_meters);
+            return true;
+        }
+
+        private void InitializeComponent()
+        {
+            ComponentResourceManager manager = new ComponentResourceManager(typeof(frmFathom2Main));
+            this.lblEngineConfiguration = new Label();
+            this.cbEngineConfiguration = new ComboBox();
+            this.btnUIConfig = new Button();
+            this.btnAdvanced = new Button();
+            this.btnStatusOutput = new Button();
+            this.btnOk = new Button();
+            this.btnCancel = new Button();
+            base.SuspendLayout();
+            this.lblEngineConfiguration.AutoSize = true;
+            this.lblEngineConfiguration.Location = new Point(12, 12);
+            this.lblEngineConfiguration.Name = "lblEngineConfiguration";
+            this.lblEngineConfiguration.Text = "Vessel Propulsion Configuration:";
+            this.cbEngineConfiguration.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cbEngineConfiguration.Items.AddRange(new object[] { "Single Engine", "Twin Engines", "Triple Engines", "Quad Engines" });
+            this.cbEngineConfiguration.Location = new Point(12, 33);
+            this.cbEngineConfiguration.Name = "cbEngineConfiguration";
+            this.cbEngineConfiguration.Size = new Size(318, 26);
+            this.cbEngineConfiguration.TabIndex = 0;
+            this.cbEngineConfiguration.SelectedIndexChanged += new EventHandler(this.cbEngineConfiguration_SelectedIndexChanged);
+            this.btnUIConfig.Location = new Point(12, 75);
+            this.btnUIConfig.Name = "btnUIConfig";
+            this.btnUIConfig.Size = new Size(318, 26);
+            this.btnUIConfig.TabIndex = 1;
+            this.btnUIConfig.Text = "User Interface Settings";
+            this.btnUIConfig.Click += new EventHandler(this.btnUIConfig_Click);
+            this.btnAdvanced.Location = new Point(12, 107);
+            this.btnAdvanced.Name = "btnAdvanced";
+            this.btnAdvanced.Size = new Size(318, 26);
+            this.btnAdvanced.TabIndex = 2;
+            this.btnAdvanced.Text = "Advanced Settings";
+            this.btnAdvanced.Click += new EventHandler(this.btnAdvanced_Click);
+            this.btnStatusOutput.Location = new Point(12, 139);
+            this.btnStatusOutput.Name = "btnStatusOutput";
+            this.btnStatusOutput.Size = new Size(318, 26);
+            this.btnStatusOutput.TabIndex = 3;
+            this.btnStatusOutput.Text = "Status Output";
+            this.btnStatusOutput.Click += new EventHandler(this.btnStatusOutput_Click);
+            this.btnOk.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.btnOk.Location = new Point(144, 220);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new Size(90, 26);
+            this.btnOk.TabIndex = 5;
+            this.btnOk.Text = "OK";
+            this.btnOk.Click += new EventHandler(this.btnOk_Click);
+            this.btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.btnCancel.Location = new Point(240, 220);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new Size(90, 26);
+            this.btnCancel.TabIndex = 6;
+            this.btnCancel.Text = "Cancel";
+            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+            base.ClientSize = new Size(342, 258);
+            base.Controls.Add(this.lblEngineConfiguration);
+            base.Controls.Add(this.cbEngineConfiguration);
+            base.Controls.Add(this.btnUIConfig);
+            base.Controls.Add(this.btnAdvanced);
+            base.Controls.Add(this.btnStatusOutput);
+            base.Controls.Add(this.btnOk);
+            base.Controls.Add(this.btnCancel);
+            this.Font = new Font("Calibri", 11f, FontStyle.Bold);
+            base.FormBorderStyle = FormBorderStyle.FixedDialog;
+            base.Icon = (Icon) manager.GetObject("$this.Icon");
+            base.Name = "frmFathom2Main";
+            base.ShowInTaskbar = false;
+            base.SizeGripStyle = SizeGripStyle.Hide;
+            base.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "Fathom Generator Control";
+            base.ResumeLayout(false);
+            base.PerformLayout();
+        }
+
+        private unsafe void cbEngineConfiguration_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.m_FathomConfig->vessel_propulsion_configuration = (byte) Math.Max(0, this.cbEngineConfiguration.SelectedIndex);
+        }
+
+        private unsafe void btnUIConfig_Click(object sender, EventArgs e)
+        {
+            using (frmFathom2UIConfig form = new frmFathom2UIConfig())
+            {
+                form.SetConfig(this.m_FathomConfig, this.m_WattsOnLoadCircuits, this.m_WattsOnMeterCircuits);
+                if (form.Edit(this))
+                {
+                    form.GetConfig(this.m_FathomConfig, this.m_WattsOnLoadCircuits, this.m_WattsOnMeterCircuits);
+                }
+            }
+        }
+
+        private unsafe void btnAdvanced_Click(object sender, EventArgs e)
+        {
+            using (frmFathom2Advanced form = new frmFathom2Advanced(this.m_AvailableLogic, this.m_FathomConfig->vessel_propulsion_configuration))
+            {
+                form.SetConfig(this.m_FathomConfig, null);
+                if (form.Edit(this))
+                {
+                    form.GetConfig(this.m_FathomConfig, null);
+                }
+            }
+        }
+
+        private unsafe void btnStatusOutput_Click(object sender, EventArgs e)
+        {
+            using (frmFathomStatusOutput form = new frmFathomStatusOutput())
+            {
+                form.Edit(this, this.m_FathomConfig);
+            }
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            base.DialogResult = DialogResult.OK;
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            base.DialogResult = DialogResult.Cancel;
+        }
+    }
+}
