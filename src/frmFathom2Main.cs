@@ -24,6 +24,7 @@ namespace BeldaNo
         private Button btnUIConfig;
         private Button btnAdvanced;
         private Button btnStatusOutput;
+        private Button btnIOTest;
         private Button btnOk;
         private Button btnCancel;
         private Container components;
@@ -115,6 +116,7 @@ namespace BeldaNo
             this.btnUIConfig = new Button();
             this.btnAdvanced = new Button();
             this.btnStatusOutput = new Button();
+            this.btnIOTest = new Button();
             this.btnOk = new Button();
             this.btnCancel = new Button();
             base.SuspendLayout();
@@ -147,6 +149,12 @@ namespace BeldaNo
             this.btnStatusOutput.TabIndex = 3;
             this.btnStatusOutput.Text = "Status Output";
             this.btnStatusOutput.Click += new EventHandler(this.btnStatusOutput_Click);
+            this.btnIOTest.Location = new Point(12, 171);
+            this.btnIOTest.Name = "btnIOTest";
+            this.btnIOTest.Size = new Size(318, 26);
+            this.btnIOTest.TabIndex = 4;
+            this.btnIOTest.Text = "I/O Test";
+            this.btnIOTest.Click += new EventHandler(this.btnIOTest_Click);
             this.btnOk.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.btnOk.Location = new Point(144, 220);
             this.btnOk.Name = "btnOk";
@@ -167,6 +175,7 @@ namespace BeldaNo
             base.Controls.Add(this.btnUIConfig);
             base.Controls.Add(this.btnAdvanced);
             base.Controls.Add(this.btnStatusOutput);
+            base.Controls.Add(this.btnIOTest);
             base.Controls.Add(this.btnOk);
             base.Controls.Add(this.btnCancel);
             this.Font = new Font("Calibri", 11f, FontStyle.Bold);
@@ -215,6 +224,14 @@ namespace BeldaNo
             using (frmFathomStatusOutput form = new frmFathomStatusOutput())
             {
                 form.Edit(this, this.m_FathomConfig);
+            }
+        }
+
+        private unsafe void btnIOTest_Click(object sender, EventArgs e)
+        {
+            using (frmFathom2IOTest form = new frmFathom2IOTest())
+            {
+                form.ShowIOTest(this, this.m_FathomConfig->DipSwitch, this.m_FathomConfig->vessel_propulsion_configuration + 1u);
             }
         }
 

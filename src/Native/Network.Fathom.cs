@@ -1,7 +1,11 @@
 // Fathom diagnostics through the network layer (frmFathom2IOTest): the messages the interface passes up
-// and the switches the dialog turns. The simulated bus holds no Fathom controller, so no status arrives.
+// and the switches the dialog turns. The simulated bus holds no Fathom controller, so no Fathom status,
+// alternator status or debug message arrives; the status bits and the output test work on the channels
+// of the module at the Fathom's dipswitch.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using BeldaNo;
 using System.Runtime.InteropServices;
 using std;
 
@@ -73,5 +77,60 @@ public static class CZoneConfigTool
         watchVariables.Remove(owner);
     }
 
-    public static void SetFathom2Diagnostics(bool on) => Fathom2Diagnostics = on;
+    public delegate void tFathom2StatusBitDelegate(uint statusBitExtendedAddress, bool state);
+
+    public static tFathom2StatusBitDelegate OnStatusBit;
+
+    static System.Windows.Forms.Timer diagnosticsPoll;
+    static readonly Dictionary<uint, bool> statusBits = new Dictionary<uint, bool>();
+
+    // While diagnostics are on, each watched status bit is reported once and then whenever it changes.
+    public static void SetFathom2Diagnostics(bool on)
+    {
+        Fathom2Diagnostics = on;
+        diagnosticsPoll?.Dispose();
+        diagnosticsPoll = null;
+        statusBits.Clear();
+        if (!on)
+            return;
+        diagnosticsPoll = new System.Windows.Forms.Timer { Interval = 200 };
+        diagnosticsPoll.Tick += (s, e) => ReportStatusBits();
+        diagnosticsPoll.Start();
+    }
+
+    // Status bit (item) i of the Fathom at a dipswitch is channel i + 1 of that module: per engine (Stbd,
+    // Port, Stbd Inner, Port Inner) Key ACC in, Key ON/Wake in, wake relay out, AMS 12V and 48V request
+    // outs, then one output-test lockout per engine.
+    public static uint Fathom2StatusBitAddress(byte dipswitch, uint item) => (uint)(dipswitch << 8) | (item + 1);
+
+    static void ReportStatusBits()
+    {
+        foreach (WatchVariable variable in watchVariables.Values.SelectMany(v => v).ToList())
+        {
+            bool state = Module1.NetworkInterface != null && Module1.NetworkInterface.InputCounts((ushort)variable.ExtendedAddress) > 0;
+            if (statusBits.TryGetValue(variable.ExtendedAddress, out bool last) && last == state)
+                continue;
+            statusBits[variable.ExtendedAddress] = state;
+            OnStatusBit?.Invoke(variable.ExtendedAddress, state);
+        }
+    }
+
+    // The output test of an engine (0..3): an AMS request (0 = 12V, 1 = 48V, 2 = open) sets its two request
+    // outputs (both off = 12V, the 12V output alone = open, both = 48V); 3 switches its wake relay.
+    public static void SendFathom2OutputTest(byte dipswitch, uint engine, uint request, bool on)
+    {
+        if (request == 3)
+        {
+            DriveOutput(dipswitch, 5 * engine + 2, on);
+            return;
+        }
+        DriveOutput(dipswitch, 5 * engine + 3, on && request != 0);
+        DriveOutput(dipswitch, 5 * engine + 4, on && request == 1);
+    }
+
+    static void DriveOutput(byte dipswitch, uint item, bool on)
+    {
+        ushort output = (ushort)Fathom2StatusBitAddress(dipswitch, item);
+        Module1.NetworkInterface?.SetCircuit(output, on, on ? (byte)100 : (byte)0, new[] { output });
+    }
 }

@@ -292,5 +292,33 @@ namespace BeldaNo.Tests
             Assert.True(ModifyFathom(record, "Status Output", pickOutput));
             Assert.Equal(0x0503, record->m_status_output);
         }
+    
+        [Fact]
+        public void FathomIOTestRequestsReachTheBusAndItsStatusBitsShowTheRequest()
+        {
+            tFathomGeneratorConfig* record = FathomSetup();
+            Module1.NetworkModuleFile = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllLines(Module1.NetworkModuleFile, new[] { "eM_DCM44 9 30 6.12.4" });
+            Assert.True(Module1.ConnectNetwork());
+            string request = null;
+            bool diagnosticsOn = false;
+            ModifyFathom(record, "I/O Test", m => Ui.WhenShown<frmFathom2IOTest>(t =>
+            {
+                Ui.Get<CheckBox>(t, "chkbStbdEngineRequest48V").Checked = true;
+                Timer wait = new Timer { Interval = 600 };
+                wait.Tick += (s, e) =>
+                {
+                    wait.Dispose();
+                    request = Ui.Get<Label>(t, "lblStbdAMSRequestState").Text;
+                    diagnosticsOn = CZoneConfigTool.Fathom2Diagnostics;
+                    Ui.Press(t, "OK");
+                };
+                wait.Start();
+            }));
+            Module1.DisconnectNetwork();
+            Assert.Equal("48V", request);
+            Assert.True(diagnosticsOn);
+            Assert.False(CZoneConfigTool.Fathom2Diagnostics);
+        }
     }
 }
