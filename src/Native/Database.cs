@@ -139,6 +139,7 @@ namespace BeldaNo
             { 332, 128, 48 },
             { 764, 100, 16 }, { 764, 172, 16 }, { 764, 244, 16 }, { 764, 316, 16 }, { 764, 388, 16 }, { 764, 460, 16 }, { 764, 532, 16 }, { 764, 604, 16 }, { 764, 676, 16 },
             { 396, 52, 8 },
+            { 464, 52, WattsOnCircuitList.ElementSize }, { 464, 64, WattsOnCircuitList.ElementSize },
         };
 
         private static tZoneConfigFileData* s_Database = (tZoneConfigFileData*)@new((uint)sizeof(tZoneConfigFileData));
