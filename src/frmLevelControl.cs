@@ -12,7 +12,7 @@ namespace BeldaNo
     {
         private Label lblName;
         private ComboBox cbName;
-        private Label lblInstance;
+        protected Label lblInstance;
         private ComboBox cbInstance;
         private Button btnOk;
         private Button btnCancel;
@@ -40,21 +40,26 @@ namespace BeldaNo
         /// Writes back to the config only when the user confirms with OK. A null pointer shows an
         /// error and returns false without showing the dialog.
         /// </summary>
-        public unsafe bool Modify(IWin32Window owner, tLevelControlConfig* levelControl)
+        public unsafe bool Modify(IWin32Window owner, tLevelControlConfig* levelControl) =>
+            levelControl == null ? NoRecord("Modify", "levelControl") : EditNameAndInstance(owner, &levelControl->nameLength, levelControl->name, &levelControl->instance);
+
+        protected bool NoRecord(string entry, string record)
         {
-            if (levelControl == null)
-            {
-                frmDialog.ShowDialogForm(this, "Error: 'Modify' Called with 'levelControl == nullptr' !!", "Whoops!...", MessageBoxButtons.OK);
-                return false;
-            }
-            cbName.Text = Module1.ReadChars(levelControl->name, 32u);
-            cbInstance.SelectedIndex = levelControl->instance < cbInstance.Items.Count ? levelControl->instance : 0;
+            frmDialog.ShowDialogForm(this, "Error: '" + entry + "' Called with '" + record + " == nullptr' !!", "Whoops!...", MessageBoxButtons.OK);
+            return false;
+        }
+
+        // The name (33 bytes after its length) and the instance byte of a record that has both.
+        protected unsafe bool EditNameAndInstance(IWin32Window owner, byte* nameLength, sbyte* name, byte* instance)
+        {
+            cbName.Text = Module1.ReadChars(name, 32u);
+            cbInstance.SelectedIndex = *instance < cbInstance.Items.Count ? *instance : 0;
             if (ShowDialog(owner) != DialogResult.OK)
             {
                 return false;
             }
-            levelControl->nameLength = (byte)Module1.WriteChars(cbName.Text, levelControl->name, 32u);
-            levelControl->instance = (byte)cbInstance.SelectedIndex;
+            *nameLength = (byte)Module1.WriteChars(cbName.Text, name, 32u);
+            *instance = (byte)cbInstance.SelectedIndex;
             return true;
         }
 
