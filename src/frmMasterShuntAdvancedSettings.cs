@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace BeldaNo
 {
-    public class frmMasterShuntAdvancedSettings : Form
+    public partial class frmMasterShuntAdvancedSettings : Form
     {
         /// <summary>
         /// If building the form fails, the controls created so far are disposed before the

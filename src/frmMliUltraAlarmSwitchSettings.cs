@@ -6,7 +6,7 @@ namespace BeldaNo
     /// Dialog for one module's alarm severities, trigger values and switch levels. The "apply to
     /// cluster" choice is kept in m_ApplyMasterAlarmSwitchSettings.
     /// </summary>
-    public class frmMliUltraAlarmSwitchSettings : Form
+    public partial class frmMliUltraAlarmSwitchSettings : Form
     {
         public bool m_ApplyMasterAlarmSwitchSettings;
 

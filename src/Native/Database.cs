@@ -127,6 +127,7 @@ namespace BeldaNo
             { 1068, ZipdeeAwningVector.ElementSize }, { 1080, FantasticFanVector.ElementSize }, { 1092, RemoteControlVector.ElementSize },
             { 1104, MeteringSourceVector.ElementSize }, { 1116, MeteringSourceVector.ElementSize },
             { 1128, ConfigTextVector.ElementSize }, { 1140, ConfigTextVector.ElementSize },
+            { 248, MliUltraVector.ElementSize },
         };
 
         // Containers inside records: { database container offset, offset in the element, element size }.

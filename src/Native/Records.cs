@@ -447,7 +447,7 @@ namespace BeldaNo
     [StructLayout(LayoutKind.Explicit, Size = 40)]
     public unsafe partial struct tInputChannelData
     {
-        [FieldOffset(0)] public byte byuInputType; // 8 = MasterBus interface
+        [FieldOffset(36)] public byte byuInputType; // 8 = MasterBus interface
         [FieldOffset(1)] public fixed sbyte byaEnable[33];
     }
 
