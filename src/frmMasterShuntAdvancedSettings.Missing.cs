@@ -20,6 +20,7 @@ namespace BeldaNo
             nbDod.Value = Module1.ClampToRange(nbDod, options & 0xff);
             chkbReverseCurrent.Checked = (options & (1 << 8)) != 0;
             chkbShowBatteryTemp.Checked = (*(int*)((byte*)pDcMeterConfig + 0x54) & (1 << 11)) != 0;
+            cbDeviceMode.SelectedIndex = 0;
             UpdateBatteryPresets(pDcMeterConfig);
             UpdateBatteryFullCurrent(pDcMeterConfig->batteryFullCurrent);
         }
