@@ -28,7 +28,6 @@ namespace BeldaNo
                 this.InitializeComponent();
                 this.m_MeterConfig = (tZoneMeterConfig*)Module1.@new((uint)sizeof(tZoneMeterConfig));
                 this.m_DcInstances = (std.ByteVector*)std.VectorBody.Construct(Module1.@new(12u));
-                Module1.FillDcInstances(this.m_DcInstances);
                 this.m_FrmMasterShuntAdvancedSettings = new frmMasterShuntAdvancedSettings();
             }
             catch
@@ -83,14 +82,14 @@ namespace BeldaNo
         }
 
         /// <summary>
-        /// The float voltage range follows the battery's nominal voltage (12, 24 or 48 V), which
-        /// the stored float voltage shows.
+        /// The float voltage range follows the meter's nominal voltage (12, 24 or 48 V); the
+        /// instances offered are those no other DC meter uses.
         /// </summary>
         private void btnAdvancedSettings_Click(object sender, EventArgs e)
         {
             tZoneMeterDcChannelConfig* dc = &this.m_MeterConfig->Dc;
-            decimal floatVoltage = this.m_FrmMasterShuntAdvancedSettings.CheckFloatVoltageDecimal(dc->batteryFullVoltage);
-            this.m_FrmMasterShuntAdvancedSettings.UpdateFloatVoltageLimits((byte)(floatVoltage > 45m ? 4 : floatVoltage > 22m ? 2 : 1));
+            Module1.GetAvailableMeterInstances(this.m_DcInstances, false, (tZoneMeterConfig*)Module1.FindRecord(308, 36, this.m_MeterConfig->m_DipswitchChannel, true));
+            this.m_FrmMasterShuntAdvancedSettings.UpdateFloatVoltageLimits((byte)(1 << dc->NominalVoltage));
             this.m_FrmMasterShuntAdvancedSettings.SetUserDefinedBattery(true);
             this.m_FrmMasterShuntAdvancedSettings.UpdateFromConfig(dc, this.m_DcInstances);
             if (this.m_FrmMasterShuntAdvancedSettings.ShowDialog(this) == DialogResult.OK)

@@ -40,7 +40,6 @@ namespace BeldaNo
                 this.m_ClusterMeter = (tZoneMeterConfig*)Module1.@new((uint)sizeof(tZoneMeterConfig));
                 this.m_ClusterInfo = (std.UIntVector*)std.VectorBody.Construct(Module1.@new(12u));
                 this.m_DcInstances = (std.ByteVector*)std.VectorBody.Construct(Module1.@new(12u));
-                Module1.FillDcInstances(this.m_DcInstances);
                 this.m_FrmMliUltraAdvancedSettings = new frmMliUltraAdvancedSettings();
                 this.m_FrmMliUltraAlarmSwitchSettings = new frmMliUltraAlarmSwitchSettings();
             }
@@ -173,6 +172,7 @@ namespace BeldaNo
         private void btnAdvancedSettings_Click(object sender, EventArgs e)
         {
             frmMliUltraAdvancedSettings settings = this.m_FrmMliUltraAdvancedSettings;
+            Module1.GetAvailableMeterInstances(this.m_DcInstances, false, (tZoneMeterConfig*)Module1.FindRecord(308, 36, this.m_ClusterMeter->m_DipswitchChannel, true));
             settings.SetFormName(this.tbModuleName.Text);
             settings.SetConfigData(this.m_MliUltra, this.m_DcInstances, this.m_ClusterInfo, this.m_ClusterMeter->Dc.nmea2000Instance);
             settings.SetClusterName(this.m_ClusterMeter);

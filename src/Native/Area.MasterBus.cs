@@ -59,6 +59,30 @@ namespace BeldaNo
         [FieldOffset(184)] public byte m_Dipswitch; // the device's module
     }
 
+    // The same record as a MasterBus inverter/charger's setup dialog keeps it. 255 (0xFFFF for circuits)
+    // = none; AC lines are a bit per line; MasterBus items are an index | 0x10000, 0 = not used.
+    public unsafe partial struct tJalneLorMBInverterChargerConfig
+    {
+        [FieldOffset(8)] public byte m_Device; // MasterVolt device (cbMB_Device)
+        [FieldOffset(9)] public byte m_Item; // 0 = not fitted, 1 = fitted
+        [FieldOffset(10)] public byte m_ChargerInstance;
+        [FieldOffset(11)] public byte m_InverterInstance;
+        [FieldOffset(12)] public byte m_InputAcInstance;
+        [FieldOffset(13)] public byte m_InputAcLines;
+        [FieldOffset(14)] public byte m_OutputAcInstance;
+        [FieldOffset(15)] public byte m_OutputAcLines;
+        [FieldOffset(16)] public fixed byte m_DcInstances[3];
+        [FieldOffset(19)] public byte m_DataSource; // the MasterBus interface's dipswitch
+        [FieldOffset(20)] public ushort m_ChargerControlCircuit;
+        [FieldOffset(22)] public ushort m_InverterControlCircuit;
+        [FieldOffset(24)] public uint m_InverterEnable;
+        [FieldOffset(28)] public uint m_ChargerEnable;
+        [FieldOffset(32)] public uint m_InverterStatus;
+        [FieldOffset(36)] public uint m_ChargerStatus;
+        [FieldOffset(40)] public uint m_Type;
+        [FieldOffset(184)] public byte m_Dipswitch;
+    }
+
     public unsafe partial class Module1
     {
         // The record of the database container at this offset whose key (a byte, or a ushort when wide) at
@@ -75,21 +99,22 @@ namespace BeldaNo
             return null;
         }
 
-        // A working copy of that record; zeros holding only the key when there is none yet.
-        public static void LoadRecord(int databaseOffset, int keyOffset, ushort key, bool wide, void* copy)
+        // A working copy of that record; zeros holding only the key when there is none yet (false).
+        public static bool LoadRecord(int databaseOffset, int keyOffset, ushort key, bool wide, void* copy)
         {
             byte* record = FindRecord(databaseOffset, keyOffset, key, wide);
             uint size = (uint)DatabaseElementSize(databaseOffset);
             if (record != null)
             {
                 memcpy(copy, record, size);
-                return;
+                return true;
             }
             memset(copy, 0, size);
             if (wide)
                 *(ushort*)((byte*)copy + keyOffset) = key;
             else
                 ((byte*)copy)[keyOffset] = (byte)key;
+            return false;
         }
 
         // Writes a working copy back over its record, or adds it when there is none.
@@ -116,14 +141,6 @@ namespace BeldaNo
 {
     public unsafe partial class Module1
     {
-        // Every NMEA 2000 DC instance a MasterBus device may take (0 to 252).
-        public static void FillDcInstances(std.ByteVector* instances)
-        {
-            std.VectorBody.Clear(instances);
-            for (int instance = 0; instance <= 252; instance++)
-                std.VectorBody.PushBack(instances, &instance, 1);
-        }
-
         // A module's name written into its record (length byte, then the characters).
         public static void SetModuleName(tModuleConfig* module, string name)
         {

@@ -156,6 +156,35 @@ namespace BeldaNo.Tests
         }
 
         [Fact]
+        public void InverterChargerMasterBusValuesMarkTheItemFitted()
+        {
+            Module1.NewConfiguration();
+            AddModule(7, (int)tModuleType.BMK25, "Combi");
+            using (frmMBInverterCharger form = new frmMBInverterCharger())
+            {
+                Ui.WhenShown<frmMBInverterCharger>(f =>
+                {
+                    Ui.Get<ComboBox>(f, "cbMB_Device").SelectedIndex = 1;
+                    Ui.Get<ComboBox>(f, "cbInverterInstance").SelectedIndex = 3;
+                    Ui.WhenShown<frmMBInverterChargerValues>(v =>
+                    {
+                        Ui.Get<CheckBox>(v, "chkbChargerEnable").Checked = true;
+                        Ui.Get<NumericUpDown>(v, "nbChargerEnable").Value = 3;
+                        Ui.Press(v, "OK");
+                    });
+                    Ui.Press(f, "Edit MasterBus Values");
+                    Ui.Press(f, "OK");
+                });
+                Assert.True(form.ModifyInverterCharger(null, Module1.FindModule(7), null, null));
+            }
+            tJalneLorMBInverterChargerConfig* charger = (tJalneLorMBInverterChargerConfig*)Module1.FindRecord(552, 184, 7, false);
+            Assert.Equal(0x10003u, charger->m_ChargerEnable);
+            Assert.Equal(1, charger->m_Item);
+            Assert.Equal(2, charger->m_InverterInstance);
+            Assert.Equal(255, charger->m_InputAcInstance);
+        }
+
+        [Fact]
         public void RepeatDataWithoutANameTakesTheProposedOneOnAFreeChannel()
         {
             Module1.NewConfiguration();
