@@ -68,10 +68,10 @@ namespace BeldaNo
             }
         }
 
-        public bool Modify(IWin32Window owner, tModuleConfig* moduleConfig)
+        public bool Edit(IWin32Window owner, tModuleConfig* moduleConfig)
         {
             Module1.LoadRecord(308, 36, (ushort)(moduleConfig->dipswitch << 8), true, this.m_MeterConfig);
-            Module1.LoadRecord(552, 184, moduleConfig->dipswitch, false, this.m_InverterChargerConfig);
+            Module1.LoadRecord(552, 8, moduleConfig->dipswitch, false, this.m_InverterChargerConfig);
             this.tbModuleName.Text = moduleConfig->getName();
             if (this.ShowDialog(owner) != DialogResult.OK)
             {
@@ -80,7 +80,7 @@ namespace BeldaNo
             Module1.SetModuleName(moduleConfig, this.tbModuleName.Text);
             this.m_MeterConfig->NameLength = (byte)Module1.StringToNative(this.tbModuleName.Text, this.m_MeterConfig->Name, 32u);
             Module1.StoreRecord(308, 36, true, this.m_MeterConfig);
-            Module1.StoreRecord(552, 184, false, this.m_InverterChargerConfig);
+            Module1.StoreRecord(552, 8, false, this.m_InverterChargerConfig);
             return true;
         }
 

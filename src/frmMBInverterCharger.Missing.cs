@@ -30,7 +30,7 @@ namespace BeldaNo {
         /// </summary>
         public unsafe bool ModifyInverterCharger(IWin32Window owner, tModuleConfig* moduleConfig, AutoCompleteStringCollection acLabels, AutoCompleteStringCollection dcLabels) {
             tJalneLorMBInverterChargerConfig config;
-            if (!Module1.LoadRecord(552, 184, moduleConfig->dipswitch, false, &config)) {
+            if (!Module1.LoadRecord(552, 8, moduleConfig->dipswitch, false, &config)) {
                 Module1.memset(&config.m_ChargerInstance, 255, 10u);
                 config.m_InputAcLines = config.m_OutputAcLines = 0;
                 config.m_ChargerControlCircuit = config.m_InverterControlCircuit = 0xFFFF;
@@ -44,7 +44,7 @@ namespace BeldaNo {
                     return false;
                 UpdateToConfig();
                 Module1.SetModuleName(moduleConfig, cbInverterChargerName.Text);
-                Module1.StoreRecord(552, 184, false, &config);
+                Module1.StoreRecord(552, 8, false, &config);
                 return true;
             } finally {
                 g_pInverterChargerConfig = null;

@@ -67,7 +67,7 @@ namespace BeldaNo
             }
         }
 
-        public bool Modify(IWin32Window owner, tModuleConfig* moduleConfig)
+        public bool Edit(IWin32Window owner, tModuleConfig* moduleConfig)
         {
             Module1.LoadRecord(308, 36, (ushort)(moduleConfig->dipswitch << 8), true, this.m_MeterConfig);
             this.tbModuleName.Text = moduleConfig->getName();

@@ -89,7 +89,7 @@ namespace BeldaNo
 
         private static tMliUltra* BatteryAt(uint i) => (tMliUltra*)std.VectorBody.At(&Module1.coo->m_MliUltras, i, std.MliUltraVector.ElementSize);
 
-        public bool Modify(IWin32Window owner, tModuleConfig* moduleConfig)
+        public bool Edit(IWin32Window owner, tModuleConfig* moduleConfig)
         {
             this.m_Dipswitch = moduleConfig->dipswitch;
             Module1.LoadRecord(248, 41, this.m_Dipswitch, false, this.m_MliUltra);

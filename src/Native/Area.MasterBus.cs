@@ -54,33 +54,30 @@ namespace BeldaNo
         [FieldOffset(41)] public byte m_Dipswitch; // the battery's module
     }
 
-    public partial struct tCZoneMBInverterChargerConfig
-    {
-        [FieldOffset(184)] public byte m_Dipswitch; // the device's module
-    }
-
-    // The same record as a MasterBus inverter/charger's setup dialog keeps it. 255 (0xFFFF for circuits)
-    // = none; AC lines are a bit per line; MasterBus items are an index | 0x10000, 0 = not used.
+    // The inverter/charger record (found by its module's dipswitch at +8; +9, the device kind of the
+    // CombiMaster and MacPlus dialogs, stays 0) as a MasterBus inverter/charger's setup dialog keeps it.
+    // 255 (0xFFFF for circuits) = none; AC lines are a bit per line; MasterBus items are an index | 0x10000,
+    // 0 = not used.
     public unsafe partial struct tJalneLorMBInverterChargerConfig
     {
-        [FieldOffset(8)] public byte m_Device; // MasterVolt device (cbMB_Device)
-        [FieldOffset(9)] public byte m_Item; // 0 = not fitted, 1 = fitted
-        [FieldOffset(10)] public byte m_ChargerInstance;
-        [FieldOffset(11)] public byte m_InverterInstance;
-        [FieldOffset(12)] public byte m_InputAcInstance;
-        [FieldOffset(13)] public byte m_InputAcLines;
-        [FieldOffset(14)] public byte m_OutputAcInstance;
-        [FieldOffset(15)] public byte m_OutputAcLines;
-        [FieldOffset(16)] public fixed byte m_DcInstances[3];
-        [FieldOffset(19)] public byte m_DataSource; // the MasterBus interface's dipswitch
-        [FieldOffset(20)] public ushort m_ChargerControlCircuit;
-        [FieldOffset(22)] public ushort m_InverterControlCircuit;
-        [FieldOffset(24)] public uint m_InverterEnable;
-        [FieldOffset(28)] public uint m_ChargerEnable;
-        [FieldOffset(32)] public uint m_InverterStatus;
-        [FieldOffset(36)] public uint m_ChargerStatus;
-        [FieldOffset(40)] public uint m_Type;
-        [FieldOffset(184)] public byte m_Dipswitch;
+        [FieldOffset(8)] public byte dipswitch;
+        [FieldOffset(10)] public byte m_Device; // MasterVolt device (cbMB_Device)
+        [FieldOffset(11)] public byte m_Item; // 0 = not fitted, 1 = fitted
+        [FieldOffset(12)] public byte m_ChargerInstance;
+        [FieldOffset(13)] public byte m_InverterInstance;
+        [FieldOffset(14)] public byte m_InputAcInstance;
+        [FieldOffset(15)] public byte m_InputAcLines;
+        [FieldOffset(16)] public byte m_OutputAcInstance;
+        [FieldOffset(17)] public byte m_OutputAcLines;
+        [FieldOffset(18)] public fixed byte m_DcInstances[3];
+        [FieldOffset(21)] public byte m_DataSource; // the MasterBus interface's dipswitch
+        [FieldOffset(22)] public ushort m_ChargerControlCircuit;
+        [FieldOffset(24)] public ushort m_InverterControlCircuit;
+        [FieldOffset(28)] public uint m_InverterEnable;
+        [FieldOffset(32)] public uint m_ChargerEnable;
+        [FieldOffset(36)] public uint m_InverterStatus;
+        [FieldOffset(40)] public uint m_ChargerStatus;
+        [FieldOffset(44)] public uint m_Type;
     }
 
     public unsafe partial class Module1

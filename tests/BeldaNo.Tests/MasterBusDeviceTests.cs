@@ -50,7 +50,7 @@ namespace BeldaNo.Tests
                     Ui.Get<NumericUpDown>(f, "nbDod").Value = 80;
                     Ui.Press(f, "OK");
                 });
-                Assert.True(form.Modify(null, Module1.FindModule(3)));
+                Assert.True(form.Edit(null, Module1.FindModule(3)));
             }
             Assert.Equal(50m, shown);
             Assert.Equal(80, Battery(3)->m_Dod);
@@ -69,7 +69,7 @@ namespace BeldaNo.Tests
                     Ui.Get<ComboBox>(f, "cbOverCurrentAlarmSeverity").SelectedIndex = 2;
                     Ui.Press(f, "OK");
                 });
-                Assert.True(form.Modify(null, Module1.FindModule(3)));
+                Assert.True(form.Edit(null, Module1.FindModule(3)));
             }
             Assert.Equal(2, Battery(3)->m_OverCurrentAlarmSeverity);
             Assert.Equal(124u, Battery(3)->m_LowVoltageAlarmOn);
@@ -96,7 +96,7 @@ namespace BeldaNo.Tests
                     Ui.Press(f, "Configure Topology");
                     Ui.Press(f, "OK");
                 });
-                Assert.True(form.Modify(null, Module1.FindModule(3)));
+                Assert.True(form.Edit(null, Module1.FindModule(3)));
             }
             Assert.True(Battery(3)->m_ClusterMaster);
             Assert.Equal(2u, Battery(3)->m_ClusterConfiguration);
@@ -121,14 +121,14 @@ namespace BeldaNo.Tests
             using (frmMasterShuntConfiguration form = new frmMasterShuntConfiguration())
             {
                 Ui.WhenShown<frmMasterShuntConfiguration>(f => Ui.Press(f, "Cancel"));
-                Assert.False(form.Modify(null, Module1.FindModule(5)));
+                Assert.False(form.Edit(null, Module1.FindModule(5)));
                 Assert.Equal(0, dc->zeroCurrentCalibrationValue);
                 Through<frmMasterShuntConfiguration, frmMasterShuntAdvancedSettings>("Advanced Settings", f =>
                 {
                     Ui.Get<NumericUpDown>(f, "nbDod").Value = 60;
                     Ui.Press(f, "OK");
                 });
-                Assert.True(form.Modify(null, Module1.FindModule(5)));
+                Assert.True(form.Edit(null, Module1.FindModule(5)));
             }
             Assert.Equal(60, dc->zeroCurrentCalibrationValue & 0xFF);
             Assert.Equal(2, dc->nmea2000Instance);
@@ -148,9 +148,9 @@ namespace BeldaNo.Tests
                     Ui.Get<NumericUpDown>(f, "nuHighVoltageAlarmOn").Value = 15.5m;
                     Ui.Press(f, "OK");
                 });
-                Assert.True(form.Modify(null, Module1.FindModule(6)));
+                Assert.True(form.Edit(null, Module1.FindModule(6)));
             }
-            tJalneLorMBInverterChargerConfig* charger = (tJalneLorMBInverterChargerConfig*)Module1.FindRecord(552, 184, 6, false);
+            tJalneLorMBInverterChargerConfig* charger = (tJalneLorMBInverterChargerConfig*)Module1.FindRecord(552, 8, 6, false);
             Assert.Equal(2, charger->m_BitDeviceParameter3);
             Assert.Equal(155, ((tZoneMeterConfig*)Module1.FindRecord(308, 36, 0x600, true))->Dc.HighLimitSetPt);
         }
@@ -177,7 +177,7 @@ namespace BeldaNo.Tests
                 });
                 Assert.True(form.ModifyInverterCharger(null, Module1.FindModule(7), null, null));
             }
-            tJalneLorMBInverterChargerConfig* charger = (tJalneLorMBInverterChargerConfig*)Module1.FindRecord(552, 184, 7, false);
+            tJalneLorMBInverterChargerConfig* charger = (tJalneLorMBInverterChargerConfig*)Module1.FindRecord(552, 8, 7, false);
             Assert.Equal(0x10003u, charger->m_ChargerEnable);
             Assert.Equal(1, charger->m_Item);
             Assert.Equal(2, charger->m_InverterInstance);
