@@ -9,7 +9,8 @@ namespace BeldaNo
     /// The module-type dialog of an MLI Ultra battery: its name, its record (advanced and alarm
     /// settings) and, when it is the primary of a cluster, the cluster's meter (name and instance on
     /// the module's channel 0xFF) and which batteries are its replicas. All are edited in copies that
-    /// only OK writes; OK then joins the replicas to the cluster and releases the ones taken out.
+    /// only OK writes; OK then joins the replicas to the cluster and releases the ones taken out (a
+    /// battery that is no longer a primary drops its cluster's meter).
     /// </summary>
     public unsafe partial class frmMliUltraConfiguration : Form
     {
@@ -115,6 +116,17 @@ namespace BeldaNo
             if (this.m_MliUltra->m_ClusterMaster)
             {
                 Module1.StoreRecord(308, 36, true, this.m_ClusterMeter);
+            }
+            else
+            {
+                for (uint i = 0; i < Module1.MeterCount(); i++)
+                {
+                    if (Module1.MeterAt(i)->m_DipswitchChannel == this.m_ClusterMeter->m_DipswitchChannel)
+                    {
+                        Module1.RemoveRecord(308, i);
+                        break;
+                    }
+                }
             }
             this.UpdateReplicas();
             return true;

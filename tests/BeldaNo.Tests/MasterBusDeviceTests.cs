@@ -109,6 +109,31 @@ namespace BeldaNo.Tests
         }
 
         [Fact]
+        public void PrimaryTakenOutOfItsClusterReleasesTheReplicaAndTheClusterMeter()
+        {
+            Module1.NewConfiguration();
+            AddBattery(3);
+            AddBattery(4);
+            *Battery(3) = new tMliUltra { m_Dipswitch = 3, m_ClusterMaster = true, m_ClusterMember = true, m_ClusterConfiguration = 2, m_ClusterTopology = 1, m_ClusterId = 3 };
+            *Battery(4) = new tMliUltra { m_Dipswitch = 4, m_ClusterMember = true, m_ClusterConfiguration = 2, m_ClusterTopology = 1, m_ClusterId = 3, m_ClusterIndex = 1 };
+            tZoneMeterConfig cluster = new tZoneMeterConfig { m_DipswitchChannel = 0x3FF };
+            Module1.AddRecord(308, &cluster);
+            using (frmMliUltraConfiguration form = new frmMliUltraConfiguration())
+            {
+                Through<frmMliUltraConfiguration, frmMliUltraAdvancedSettings>("Advanced Settings", f =>
+                {
+                    Ui.Get<ComboBox>(f, "cbClusterType").SelectedIndex = 0;
+                    Ui.Press(f, "OK");
+                });
+                Assert.True(form.Edit(null, Module1.FindModule(3)));
+            }
+            Assert.False(Battery(3)->m_ClusterMaster);
+            Assert.False(Battery(4)->m_ClusterMember);
+            Assert.Equal(0, Battery(4)->m_ClusterId);
+            Assert.Equal(0u, Module1.MeterCount());
+        }
+
+        [Fact]
         public void MasterShuntAdvancedSettingsReachItsMeterAndCancelLeavesIt()
         {
             Module1.NewConfiguration();
