@@ -130,6 +130,7 @@ namespace BeldaNo
             { 764, CustomPGNVector.ElementSize },
             { 728, RGBLightingVector.ElementSize }, { 740, RGBSequenceVector.ElementSize }, { 752, RGBSceneVector.ElementSize },
             { 632, TyrePressureVector.ElementSize },
+            { 248, MliUltraVector.ElementSize },
         };
 
         // Containers inside records: { database container offset, offset in the element, element size }.
