@@ -25,12 +25,13 @@ namespace BeldaNo {
 
         /// <summary>
         /// Edits the MasterBus inverter/charger of a module (its record is found by the module's
-        /// dipswitch, and added on OK when it has none). OK writes the dialog into the record and
+        /// dipswitch with no device kind at +9, so a CombiMaster or MacPlus record of the same module is
+        /// not read as one, and added on OK when it has none). OK writes the dialog into the record and
         /// the module's name; Cancel leaves both.
         /// </summary>
         public unsafe bool ModifyInverterCharger(IWin32Window owner, tModuleConfig* moduleConfig, AutoCompleteStringCollection acLabels, AutoCompleteStringCollection dcLabels) {
             tJalneLorMBInverterChargerConfig config;
-            if (!Module1.LoadRecord(552, 8, moduleConfig->dipswitch, false, &config)) {
+            if (!Module1.LoadRecord(552, 8, moduleConfig->dipswitch, true, &config)) {
                 Module1.memset(&config.m_ChargerInstance, 255, 10u);
                 config.m_InputAcLines = config.m_OutputAcLines = 0;
                 config.m_ChargerControlCircuit = config.m_InverterControlCircuit = 0xFFFF;
@@ -44,7 +45,7 @@ namespace BeldaNo {
                     return false;
                 UpdateToConfig();
                 Module1.SetModuleName(moduleConfig, cbInverterChargerName.Text);
-                Module1.StoreRecord(552, 8, false, &config);
+                Module1.StoreRecord(552, 8, true, &config);
                 return true;
             } finally {
                 g_pInverterChargerConfig = null;
