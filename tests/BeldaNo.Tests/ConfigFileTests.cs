@@ -51,7 +51,9 @@ namespace BeldaNo.Tests
             std.VectorBody.PushBack(&Module1.m_ZoneSystem->m_ZoneMeters, &meter, sizeof(tZoneMeterConfig));
             tZoneAdChannelConfig si = new tZoneAdChannelConfig { zone_id = 0x2102 };
             si.nameLength = (byte)Module1.xdr("Fuel tank", si.name, 32u);
-            std.VectorBody.PushBack(&Module1.m_ZoneSystem->m_AdChannels, &si, sizeof(tZoneAdChannelConfig));
+            byte* storedSi = std.VectorBody.PushBack(&Module1.m_ZoneSystem->m_AdChannels, &si, sizeof(tZoneAdChannelConfig));
+            tAnalogueModuleCalibrationPoint point = new tAnalogueModuleCalibrationPoint { m_RawData = 410, m_RealData = 25000 };
+            std.VectorBody.PushBack(storedSi + 52, &point, sizeof(tAnalogueModuleCalibrationPoint));
             tCZoneACMIContactorConfig contactor = new tCZoneACMIContactorConfig { address = 0x2103 };
             std.VectorBody.PushBack(&Module1.m_ZoneSystem->m_ACMIContactors, &contactor, sizeof(tCZoneACMIContactorConfig));
             tJalneLorPGNSwitchConfig pgnSwitch = new tJalneLorPGNSwitchConfig { pgn = 127501, m_DipswitchChannel = 0x2104 };
@@ -76,6 +78,8 @@ namespace BeldaNo.Tests
             Assert.Equal(0x2103, ((tZoneCircuitOutputConfig*)std.VectorBody.At(&circuit->m_Loads, 0u, sizeof(tZoneCircuitOutputConfig)))->CircuitOutput);
             Assert.Equal("House battery", Module1.xdu(Module1.MeterVectorAt(&Module1.m_ZoneSystem->m_ZoneMeters, 0u)->Name, 32u));
             Assert.Equal("1234", Module1.xdu(Module1.m_ZoneSystem->Password, 32u));
+            byte* si = std.VectorBody.At(&Module1.m_ZoneSystem->m_AdChannels, 0u, sizeof(tZoneAdChannelConfig));
+            Assert.Equal(25000, ((tAnalogueModuleCalibrationPoint*)std.VectorBody.At(si + 52, 0u, sizeof(tAnalogueModuleCalibrationPoint)))->m_RealData);
             Assert.Equal(saved, Save());
         }
 
