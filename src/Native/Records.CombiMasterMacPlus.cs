@@ -261,15 +261,7 @@ namespace BeldaNo
             return null;
         }
 
-        public static tZoneMeterConfig* FindMeter(byte dipswitch, int channel)
-        {
-            for (uint i = 0; i < VectorBody.Size(&coo->m_ZoneMeters); i++)
-            {
-                tZoneMeterConfig* meter = MeterVectorAt(&coo->m_ZoneMeters, i);
-                if (meter->m_DipswitchChannel == (dipswitch << 8 | channel))
-                    return meter;
-            }
-            return null;
-        }
+        public static tZoneMeterConfig* FindMeter(byte dipswitch, int channel) =>
+            (tZoneMeterConfig*)FindRecord(308, 36, (ushort)(dipswitch << 8 | channel), true);
     }
 }
