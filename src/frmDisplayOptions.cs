@@ -6,7 +6,7 @@ using std;
 
 namespace BeldaNo
 {
-    public class frmDisplayOptions : Form
+    public partial class frmDisplayOptions : Form
     {
          unsafe ago* m_CheckBoxIndexes;
         private Label lblDisplayCategories;

@@ -176,7 +176,7 @@ namespace std
     public struct bgc { private VectorBody body; public const int ElementSize = 24; } // tUIRelationship
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct awg { private VectorBody body; } // local/remote circuit items
+    public struct awg { private VectorBody body; public const int ElementSize = 4; } // tLocalRemoteCircuit
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct awf { private VectorBody body; } // supported products

@@ -131,6 +131,7 @@ namespace BeldaNo
             { 728, RGBLightingVector.ElementSize }, { 740, RGBSequenceVector.ElementSize }, { 752, RGBSceneVector.ElementSize },
             { 632, TyrePressureVector.ElementSize },
             { 248, MliUltraVector.ElementSize },
+            { 176, awg.ElementSize },
         };
 
         // Containers inside records: { database container offset, offset in the element, element size }.
