@@ -48,6 +48,7 @@ namespace BeldaNo
                 cbkbbItems.Items.Add(name, (displayCategories & (1u << bit)) != 0);
                 VectorBody.PushBack(m_CheckBoxIndexes, &bit, 4);
             }
+            cbkbbItems.Height = btnOk.Top - cbkbbItems.Top - 6;
             return ShowDialog(owner) == DialogResult.OK;
         }
     }

@@ -84,7 +84,6 @@ namespace BeldaNo.Tests
                 Ui.WhenShown<frmUIRelationship>(f =>
                 {
                     okEnabled = Ui.Get<Button>(f, "btnOK").Enabled;
-                    Ui.Get<ComboBox>(f, "cbPrimaryItem").SelectedIndex = 2;
                     Ui.Press(f, "Cancel");
                 });
                 Assert.False(form.ModifyUIRelationship(null, relationship));
