@@ -88,6 +88,7 @@ namespace BeldaNo
             ClearDatabase(s_Database);
             memcpy(s_Database, db, (uint)sizeof(tZoneConfigFileData));
             delete(db);
+            z.New.usCclUnit.accessList = 1;
             return null;
         }
 

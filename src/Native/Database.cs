@@ -159,6 +159,7 @@ namespace BeldaNo
         public static void NewConfiguration()
         {
             ClearDatabase(s_Database);
+            z.New.usCclUnit.accessList = 0;
         }
 
         public static void ClearDatabase(tZoneConfigFileData* db)
