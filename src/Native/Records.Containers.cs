@@ -49,5 +49,5 @@ namespace std
     public struct MBValueVector { private VectorBody body; public const int ElementSize = 56; } // tMBValueConfig
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct VSRVector { private VectorBody body; public const int ElementSize = 8; } // tVSRConfig
+    public struct VSRVector { private VectorBody body; public const int ElementSize = 12; } // tVSRConfig
 }

@@ -441,7 +441,7 @@ namespace BeldaNo
         [FieldOffset(1)] public fixed sbyte byaEnable[33];
     }
 
-    [StructLayout(LayoutKind.Explicit, Size = 8)]
+    [StructLayout(LayoutKind.Explicit, Size = 12)]
     public partial struct tVSRConfig
     {
         [FieldOffset(0)] public uint thresholds; // charging | flat << 16
