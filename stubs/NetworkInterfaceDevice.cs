@@ -10,7 +10,8 @@
 //   so live readings follow the outputs: bus voltage 12.80 V less 0.02 V per amp on the bus,
 //   AC mains 230 V, current from the output level;
 // - calibration requests move the module's own calibration of that channel;
-// - a firmware image sent to a module type replaces the firmware version of those modules.
+// - a firmware image sent to a module type replaces the firmware version of those modules;
+// - a dipswitch forced on a module address becomes that module's dipswitch.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -151,6 +152,16 @@ namespace BeldaNo.Stubs
             calibrations[channel] = c;
             framesSent++;
             return true;
+        }
+
+        // Gives the module at this NMEA 2000 address a dipswitch (a module without switches takes it from the bus).
+        public bool ForceDipswitch(byte sourceAddress, byte dipswitch)
+        {
+            NetworkModule module = Modules.FirstOrDefault(m => m.SourceAddress == sourceAddress);
+            framesSent++;
+            if (module != null)
+                module.Dipswitch = dipswitch;
+            return module != null;
         }
 
         // A manufacturer test command: the module answers with the command and argument it received.
