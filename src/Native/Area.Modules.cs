@@ -62,7 +62,7 @@ namespace BeldaNo
             new ModuleTypeInfo(tModuleType.WTMI_MODTYPE_MCZ1CH20A, "Single Channel 20A", 1, 200, -1, ModuleFeatures.DcSource),
             new ModuleTypeInfo(tModuleType.AD_8_10_I_II, "Signal Interface", 8, 0, 11, ModuleFeatures.None),
             new ModuleTypeInfo(tModuleType.eModuleType_COI, "COI", 0, 0, -1, ModuleFeatures.CoiType),
-            new ModuleTypeInfo(tModuleType.BMK25, "Keypad", 0, 0, -1, ModuleFeatures.BacklightZone | ModuleFeatures.Switches),
+            new ModuleTypeInfo(tModuleType.BMK25, "Keypad", 0, 0, 11, ModuleFeatures.BacklightZone | ModuleFeatures.Switches),
             new ModuleTypeInfo(tModuleType.TP_TYPE_EXTENSION, "Third-Party Interface", 0, 0, -1, ModuleFeatures.ThirdPartyInterface),
             new ModuleTypeInfo(tModuleType.ACM, "AC Mains Interface", 6, 300, -1, ModuleFeatures.AcmiContactors),
             new ModuleTypeInfo(MasterBusInterface, "MasterBus Interface", 0, 0, -1, ModuleFeatures.ForceDipswitch),
@@ -149,7 +149,7 @@ namespace BeldaNo
             Fill(&vc->Switches, 12, i => (i + 1).ToString(), i => i + 1);
             Fill(&vc->ControlInstances1, 253, i => i.ToString(), i => i);
             Fill(&vc->ControlInstances2, 253, i => i.ToString(), i => i);
-            vc->ModuleTypes.selected = ModuleTypeInfo.IndexOf(vc->Modified.moduleType);
+            vc->ModuleTypes.selected = module == null ? 0 : ModuleTypeInfo.IndexOf(vc->Modified.moduleType);
             SelectModuleType(vc, vc->ModuleTypes.selected, module == null);
             vc->DcSources.selected = vc->Modified.m_DcSource;
             vc->ThirdPartyInterfaces.selected = vc->Modified.thirdPartyType;
@@ -271,16 +271,17 @@ namespace BeldaNo
             vc->Modified.m_AvailableSwitches = (byte)(i + 1);
         }
 
-        // A new type starts with the type's defaults when reset; the options the type offers follow it.
+        // A new type (or a reset: COI set to Control) starts with the type's defaults; the options the type offers follow it.
         public static void SelectModuleType(ModulesViewController* vc, int index, bool reset)
         {
             if (index < 0)
                 return;
             vc->ModuleTypes.selected = index;
             ModuleTypeInfo info = ModuleTypeInfo.All[index];
-            if (reset || ModuleTypeInfo.IndexOf(vc->Modified.moduleType) != index)
+            bool newType = ModuleTypeInfo.IndexOf(vc->Modified.moduleType) != index;
+            if (reset || newType)
             {
-                vc->Modified.moduleType = info.Type;
+                vc->Modified.moduleType = newType ? info.Type : vc->Modified.moduleType;
                 vc->Modified.m_Options = 0;
                 vc->Modified.thirdPartyType = 0;
                 vc->Modified.m_AvailableSwitches = (byte)((info.Features & ModuleFeatures.Switches) != 0 ? 12 : 0);
@@ -302,16 +303,20 @@ namespace BeldaNo
             vc->Adding == 0 && dipswitch == vc->OriginalDipswitch ? null : Module1.FindModule(dipswitch);
 
         // Writes the copy into the configuration (over the original, or as a new module). Its channel list is
-        // rebuilt for its type when the module is new or its type or dipswitch changed.
+        // rebuilt for its type (a keypad has an input per available switch) when the module is new, or its type,
+        // dipswitch or channel count changed; circuit switches on inputs a keypad no longer has are removed.
         public static tModuleConfig* Commit(ModulesViewController* vc, string name)
         {
             Module1.SetModuleName(&vc->Modified, name);
+            ModuleTypeInfo info = ModuleTypeInfo.All[ModuleTypeInfo.IndexOf(vc->Modified.moduleType)];
+            bool switches = (info.Features & ModuleFeatures.Switches) != 0;
+            int count = switches ? vc->Modified.m_AvailableSwitches : info.Channels;
             tModuleConfig* module = vc->Adding != 0 ? null : Module1.FindModule(vc->OriginalDipswitch);
             if (module == null)
                 module = Module1.AddModule(&vc->Modified);
             else
             {
-                bool refill = module->moduleType != vc->Modified.moduleType || module->dipswitch != vc->Modified.dipswitch;
+                bool refill = module->moduleType != vc->Modified.moduleType || module->dipswitch != vc->Modified.dipswitch || VectorBody.Size(&module->channels) != count;
                 VectorBody body = *(VectorBody*)&module->channels;
                 *module = vc->Modified;
                 *(VectorBody*)&module->channels = body;
@@ -319,8 +324,7 @@ namespace BeldaNo
                     return module;
                 VectorBody.Clear(&module->channels);
             }
-            ModuleTypeInfo info = ModuleTypeInfo.All[ModuleTypeInfo.IndexOf(module->moduleType)];
-            for (int c = 1; c <= info.Channels; c++)
+            for (int c = 1; c <= count; c++)
             {
                 t_available_output channel = new t_available_output
                 {
@@ -329,6 +333,16 @@ namespace BeldaNo
                 };
                 Module1.xdr((info.InputType >= 0 ? "Input " : "Channel ") + c, channel.name, 32u);
                 VectorBody.PushBack(&module->channels, &channel, sc.ElementSize);
+            }
+            for (uint i = 0; switches && i < Module1.CircuitCount(); i++)
+            {
+                el* controls = &Module1.CircuitAt(i)->controls;
+                for (uint n = VectorBody.Size(controls); n-- > 0;)
+                {
+                    ushort address = (ushort)((tZoneCommanderConfig*)VectorBody.At(controls, n, el.ElementSize))->address;
+                    if (address >> 8 == module->dipswitch && (address & 0xFF) > count)
+                        VectorBody.Erase(controls, n, el.ElementSize);
+                }
             }
             return module;
         }
