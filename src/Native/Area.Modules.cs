@@ -147,8 +147,6 @@ namespace BeldaNo
             Fill(&vc->DcSources, 2, i => i == 0 ? "12 V" : "24 V", i => i);
             Fill(&vc->ThirdPartyInterfaces, 4, i => ((tThirdPartyType)i).ToString().Replace('_', ' '), i => i);
             Fill(&vc->Switches, 12, i => (i + 1).ToString(), i => i + 1);
-            Fill(&vc->ControlInstances1, 253, i => i.ToString(), i => i);
-            Fill(&vc->ControlInstances2, 253, i => i.ToString(), i => i);
             vc->ModuleTypes.selected = module == null ? 0 : ModuleTypeInfo.IndexOf(vc->Modified.moduleType);
             SelectModuleType(vc, vc->ModuleTypes.selected, module == null);
             vc->DcSources.selected = vc->Modified.m_DcSource;
