@@ -1208,20 +1208,20 @@ namespace BeldaNo
                 }
                 pdfPTable.SetWidths(singleArray);
                 pdfPCell = new PdfPCell(new Phrase(String.Concat("JalneLor Modes\n", this.m_SystemName), fontNormal));
-                pdfPCell.BackgroundColor = new iTextSharp.text.Color(240, 240, 240);
+                pdfPCell.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
                 pdfPCell.PaddingBottom = 4f;
                 pdfPTable.AddCell(pdfPCell);
                 for (i = 0; i < dgvConfigurableLoads.Columns.Count; i++)
                 {
                     pdfPCell = new PdfPCell(new Phrase(dgvConfigurableLoads.Columns[i].HeaderText, fontNormal));
-                    pdfPCell.BackgroundColor = new iTextSharp.text.Color(240, 240, 240);
+                    pdfPCell.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
                     pdfPCell.PaddingBottom = 4f;
                     pdfPTable.AddCell(pdfPCell);
                 }
                 for (i = 0; i < dgvConfigurableLoads.Rows.Count; i++)
                 {
                     pdfPCell = new PdfPCell(new Phrase(dgvConfigurableLoads.Rows[i].HeaderCell.Value.ToString(), fontNormal));
-                    pdfPCell.BackgroundColor = new iTextSharp.text.Color(240, 240, 240);
+                    pdfPCell.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
                     pdfPCell.PaddingBottom = 4f;
                     pdfPTable.AddCell(pdfPCell);
                     for (Int32 j = 0; j < dgvConfigurableLoads.Columns.Count; j++)
@@ -1242,7 +1242,7 @@ namespace BeldaNo
                         // Each cell's background is copied from its grid style, so the PDF shows
                         // the same On/Off/Not Used colours.
                         System.Drawing.Color backColor = dgvConfigurableLoads.Rows[i].Cells[j].Style.BackColor;
-                        pdfPCell.BackgroundColor = new iTextSharp.text.Color(backColor.R, backColor.G, backColor.B);
+                        pdfPCell.BackgroundColor = new iTextSharp.text.BaseColor(backColor.R, backColor.G, backColor.B);
                         pdfPTable.AddCell(pdfPCell);
                     }
                 }

@@ -238,11 +238,15 @@ namespace BeldaNo
         public static uint GetModeCount(tModeList* v) => VectorBody.Size(v);
         public static void DeleteLoadList(tLoadList* v) => VectorBody.Delete(v, 1u);
 
-        // each group's mode list first, then the group list
+        // each mode's outputs and each group's mode list first, then the group list
         public static void DeleteModeGroupList(tModeGroupList* v)
         {
             for (uint i = 0; i < VectorBody.Size(v); i++)
+            {
+                for (uint m = 0; m < GetModeCount(GetModeGroup(v, i)); m++)
+                    VectorBody.Clear(&GetMode(GetModeGroup(v, i), m)->m_Outputs);
                 VectorBody.Clear(GetModeGroup(v, i));
+            }
             VectorBody.Delete(v, 1u);
         }
     }
