@@ -68,6 +68,9 @@ namespace BeldaNo.Tests
                 Ui.WhenShown<frmModesGuruMain>(f =>
                 {
                     Ui.Get<ComboBox>(f, "cbModeGroup").SelectedIndex = 3;
+                    Ui.WhenShown<frmCircuitModification>(c => Ui.Press(c, "Cancel"));
+                    Ui.Press(f, "Add New...");
+                    Assert.Equal(0, Ui.Get<DataGridView>(f, "dgvConfigurableLoads").Columns.Count);
                     Ui.WhenShown<frmCircuitModification>(c =>
                     {
                         Ui.Get<ComboBox>(c, "cbCircuitName").Text = "Party";
@@ -80,6 +83,7 @@ namespace BeldaNo.Tests
                 });
                 Assert.True(guru.RunModesGuru(null, "", "Boat", (tCZCD*)Module1.coo));
             }
+            Assert.Equal(2u, Module1.CircuitCount());
             tCircuitConfig* party = Module1.CircuitAt(1);
             Assert.Equal("Party", party->getName());
             Assert.Equal(4, party->circuitType);
