@@ -34,7 +34,7 @@ namespace BeldaNo
             }
             if (args.Length != command.GetCmdNumOfArgs() || !args.All(a => uint.TryParse(a, out _)))
             {
-                frmDialog.ShowDialogForm(this, "\"" + command + "\" takes " + command.GetCmdNumOfArgs() + " argument(s), as whole numbers separated by commas.", "Whoops!...", MessageBoxButtons.OK);
+                frmDialog.ShowDialogForm(this, "\"" + command + "\" needs " + command.GetCmdNumOfArgs() + " argument(s):\nwhole numbers separated by commas.", "Whoops!...", MessageBoxButtons.OK);
                 txtArgs.Focus();
                 return;
             }

@@ -145,7 +145,7 @@ namespace BeldaNo.Tests
                 f.Close();
             });
             new frmATE(null).ShowATEDialog((NetworkModuleConfigVector*)&Module1.coo->m_Modules);
-            Assert.Contains("takes 1 argument", messages[0]);
+            Assert.Contains("needs 1 argument", messages[0]);
             Assert.Contains("No answer from the module with dipswitch 9", messages[1]);
             Assert.Equal(new[] { "eM_UIO88 5: command 3 argument 7 done" }, replies);
         }
