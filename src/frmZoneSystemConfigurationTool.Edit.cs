@@ -260,7 +260,7 @@ namespace BeldaNo
                 return;
 
             tTODSwitchConfig* pSwitch = Module1.TODSwitchVectorAt(&Module1.m_ZoneSystem->m_TODSwitchConfigs, (uint)(int)tvTimeOfDaySwitching.SelectedNode.Tag);
-            RemoveSwitchReferences((ushort)((pSwitch->m_DipswitchChannel >> 8 & 0xff) << 8 | (pSwitch->m_DipswitchChannel & 0xff)));
+            RemoveSwitchReferences(pSwitch->m_DipswitchChannel);
             DeleteSelectedRecord(tvTimeOfDaySwitching, 344, UpdateTvTODSwitches);
         }
 
