@@ -41,7 +41,7 @@ namespace BeldaNo
 			int jalneLorSleepDelay = 0;
 			double buttonPressDelay = 2.5;
             nbSmoothStartConstant.Value = enableSleepMode;
-			nbJalneLorSleepDelay.Value = jalneLorSleepDelay;
+			nbCZoneSleepDelay.Value = jalneLorSleepDelay;
 			nbLongPressDelay.Value = (decimal)buttonPressDelay;
 			Module1.m_ZoneSystem->m_SoftStartTime = 15000;
 			Module1.m_ZoneSystem->m_PowerUpDelay = 20000;
@@ -49,7 +49,7 @@ namespace BeldaNo
 			Module1.m_ZoneSystem->m_WakeDelay = 7000;
 			Module1.m_ZoneSystem->m_SleepMode = 0;
 			Module1.m_ZoneSystem->m_GlobalFlags |= (1 << 16);
-			chkbEnableJalneLorSleep.Checked = true;
+			chkbEnableCZoneSleep.Checked = true;
 			Module1.m_ZoneSystem->m_ConfigFlags &= ~(1 << 21);
 			nbMinimumDimLevel.Value = (decimal)jalneLorSleepDelay;
 		}
@@ -770,7 +770,7 @@ namespace BeldaNo
 			if (((Module1.m_ZoneSystem->m_SleepCircuitIds >> 16) & 0xffff) == circuitId)
 			{
 				Module1.m_ZoneSystem->m_SleepCircuitIds |= unchecked((int)(0xFFFF0000));
-				cbJalneLorSleepCircuit.SelectedIndex = 0;
+				cbCZoneSleepCircuit.SelectedIndex = 0;
 			}
 
 			// The wake circuit id sits in the lower 16 bits, and only those bits are set to

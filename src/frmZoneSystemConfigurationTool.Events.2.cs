@@ -343,7 +343,7 @@ namespace BeldaNo
     /// <summary>
     /// The circuit views are refreshed only when the guru returns true.
     /// </summary>
-    private void btnRunModesGuru_Click(object sender, EventArgs e)
+    private unsafe void btnRunModesGuru_Click(object sender, EventArgs e)
     {
       if (m_FrmModesGuruMain.RunModesGuru(this, m_ConfigFileStartFolder, lblSystemConfigName.Text, m_Db))
       {
