@@ -215,7 +215,7 @@ namespace BeldaNo
             Marshal.Copy(file, 0, (IntPtr)bytes->first, file.Length);
             if (!ShowConfiguration(Module1.ConfigurationFromBytes(m_ConfigFileBytes), Path.GetFileNameWithoutExtension(path)))
                 return;
-            m_ConfigFileStartName = lblSystemConfigName.Text;
+            m_ConfigFileStartName = Path.GetFileNameWithoutExtension(path);
             if (m_ConfigFileStartFolder != Path.GetDirectoryName(path) + "\\")
             {
                 m_ConfigFileStartFolder = Path.GetDirectoryName(path) + "\\";
