@@ -122,7 +122,6 @@ namespace BeldaNo
                 m_OutputModificationUpdateLiveCurrentDelegate = Registered(new tOutputModificationUpdateLiveCurrentDelegate(frmOutputModificationAdvancedCurrentCal.UpdateLiveCurrent));
 
                 Shown += (sender, e) => Module1.ConnectNetwork();
-                AllowDrop = true;
                 DragDrop += frmZoneSystemConfigurationTool_DragDrop;
                 constructed = true;
             }
