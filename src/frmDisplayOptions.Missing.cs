@@ -8,7 +8,7 @@ namespace BeldaNo
     {
         // The display categories by bit number (the order of frmModifyDisplayGroups); bits 23-27 are
         // the user's categories, listed only when the configuration names them.
-        private static readonly string[] s_CategoryNames =
+        internal static readonly string[] s_CategoryNames =
         {
             "House/Habitat", "Vessel Critical", "Navigation", "Electronics", "24-Hour Circuits",
             "Communications", "Accessories", "Indicators and Alarms", "Engine Management", "Fans/Ventilation",
