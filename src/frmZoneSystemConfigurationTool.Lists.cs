@@ -9,9 +9,10 @@ namespace BeldaNo
     /// <summary>
     /// The lists of the main window, each refilled from the one configuration. Every Tag is an int: a
     /// leaf's Tag is the record's index in its container (the Fathom tree: the controller's dipswitch;
-    /// the circuit lists: the circuit id), a group node's Tag is -1. The rows of a circuit's switch,
-    /// output and logic input lists have no Tag: row i is the circuit's switch or output i. A refilled
-    /// tree keeps the selected Tag selected, or selects its first node.
+    /// the circuit, category and local/remote lists: the circuit id), a group node's Tag is -1, and a
+    /// module on the bus that the configuration lacks (gray) has the module count. The rows of a
+    /// circuit's switch, output and logic input lists have no Tag: row i is the circuit's switch or
+    /// output i. A refilled tree keeps the selected Tag selected, or selects its first node.
     /// </summary>
     public unsafe partial class frmZoneSystemConfigurationTool : Form
     {
@@ -20,8 +21,6 @@ namespace BeldaNo
             List<TreeNode> roots = new List<TreeNode>();
             for (uint i = 0; i < m_Db->getModuleConfigCount(); i++)
                 Group(roots, m_Db->getModuleConfig(i)->getModuleType().ToString()).Nodes.Add(Leaf(m_Db->getModuleConfig(i)->getName(), (int)i));
-            // A module on the bus that the configuration lacks is gray; its Tag, the module count, is
-            // past the configured modules, so it has no details.
             if (chkbShowUnconfiguredModules.Checked)
                 foreach (NetworkModule module in Module1.NetworkModules)
                     if (Module1.FindModule(module.Dipswitch) == null)
@@ -84,7 +83,9 @@ namespace BeldaNo
             for (uint i = 0; i < Module1.CircuitConfigs_Count(m_CircuitConfigs); i++)
             {
                 tCircuitConfig* circuit = Module1.CircuitConfigs_Item(m_CircuitConfigs, i);
-                items.Add(new ListViewItem(circuit->getName()) { Tag = (int)circuit->CircuitId, ForeColor = circuit->circuitType >= 1 && circuit->circuitType <= 4 ? Color.Blue : lvCircuits.ForeColor });
+                bool mode = circuit->circuitType >= 1 && circuit->circuitType <= 4;
+                string type = circuit->circuitType == 0 ? "Standard" : mode ? "Mode" : circuit->circuitType.ToString();
+                items.Add(new ListViewItem(new[] { circuit->getName(), type, circuit->CircuitId.ToString() }) { Tag = (int)circuit->CircuitId, ForeColor = mode ? Color.Blue : lvCircuits.ForeColor });
             }
             if (cbCircuitDisplayOrder.SelectedIndex == 0)
                 items.Sort((a, b) => ((int)a.Tag).CompareTo((int)b.Tag));
@@ -106,10 +107,10 @@ namespace BeldaNo
                 tZoneCommanderConfig* commander = (tZoneCommanderConfig*)Module1.pej(&circuit->controls, i);
                 ushort address = (ushort)commander->address;
                 t_available_output* input = Native.FindInput(address);
-                string name = Module1.xdu(commander->name, 32u);
-                if (name == "" && input != null)
-                    name = Module1.xdu(input->name, 32u);
-                lvCircuitSwitches.Items.Add(new ListViewItem(new[] { name, GetModuleNameForDipswitch((byte)(address >> 8)), ((address & 0xFF) + 1).ToString(), (commander->configOptions & 63).ToString() }));
+                string channel = Module1.xdu(commander->name, 32u);
+                if (channel == "")
+                    channel = input != null ? Module1.xdu(input->name, 32u) : ((address & 0xFF) + 1).ToString();
+                lvCircuitSwitches.Items.Add(new ListViewItem(new[] { GetModuleNameForDipswitch((byte)(address >> 8)), channel, (commander->configOptions & 63).ToString(), address.ToString("X4") }));
             }
             lvCircuitSwitches.EndUpdate();
         }
