@@ -72,9 +72,10 @@ namespace BeldaNo
         List, Number, Signed, Instance, ListValue, Pgn
     }
 
+    // Nothing sets the main window's level, so its unset value (0) must not be the view-only reseller mode.
     public enum eUserLevel
     {
-        ResellerMode
+        ResellerMode = 1
     }
 
     public enum tBinaryItemType

@@ -7,14 +7,6 @@ namespace BeldaNo.Tests
 {
     public unsafe class AlarmReportTests
     {
-        // Types the path into the file dialog that opens next and confirms it.
-        private static void WhenFileDialogShown(string path) => Ui.WhenShown<Form>(d =>
-        {
-            Label fileName = d.Controls.OfType<Label>().Single(l => l.Text == "File name:");
-            d.Controls.OfType<ComboBox>().Single(c => c.Top == fileName.Top).Text = path;
-            Ui.Press(d, d.Text == "Save As" ? "Save" : "Open");
-        });
-
         // A module (dipswitch 3) with a fresh water tank on its second SI channel.
         private static void AddTank()
         {
@@ -26,7 +18,7 @@ namespace BeldaNo.Tests
             Module1.AddRecord(396, &tank);
         }
 
-        private static string TempPath(string name) => Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + name);
+        private static string TempPath(string name) => Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName, name);
 
         [Fact]
         public void AlarmDetailsAreSavedToTheFileAndLoadedBack()
@@ -40,7 +32,7 @@ namespace BeldaNo.Tests
                     Assert.Equal("Fresh Water", Ui.Get<ComboBox>(f, "cbSelectedChannel").Text);
                     Ui.Get<ComboBox>(f, "cbAlarmType").SelectedIndex = 1;
                     Ui.Get<TextBox>(f, "txtBoxAlarmDetails").Text = "Check the tank sender.\r\nCall the yard.";
-                    WhenFileDialogShown(path);
+                    Ui.WhenFileDialogShown(path);
                     Ui.Press(f, "Save");
                     Ui.Press(f, "OK");
                 });
@@ -53,7 +45,7 @@ namespace BeldaNo.Tests
             {
                 Ui.WhenShown<frmAlarmDetailsEditor>(f =>
                 {
-                    WhenFileDialogShown(path);
+                    Ui.WhenFileDialogShown(path);
                     Ui.Press(f, "Load");
                     Ui.Get<ComboBox>(f, "cbAlarmType").SelectedIndex = 1;
                     loaded = Ui.Get<TextBox>(f, "txtBoxAlarmDetails").Text;
@@ -78,7 +70,7 @@ namespace BeldaNo.Tests
                 {
                     Ui.Get<TextBox>(f, "txtBoxAlarmDetails").Text = "Kept";
                     Ui.Get<ComboBox>(f, "cbAlarmType").SelectedIndex = 1;
-                    WhenFileDialogShown(notAlarms);
+                    Ui.WhenFileDialogShown(notAlarms);
                     Ui.WhenShown<frmDialog>(d =>
                     {
                         shown = Ui.Get<Label>(d, "lblText").Text;
@@ -131,7 +123,7 @@ namespace BeldaNo.Tests
             {
                 Ui.Get<TextBox>(f, "txtInspectedBy").Text = "J. Smith";
                 Ui.Get<TextBox>(f, "txtModel").Text = "Sea 40";
-                WhenFileDialogShown(report);
+                Ui.WhenFileDialogShown(report);
                 Ui.Press(f, "OK");
             });
             Assert.True(commissioning.Run(null, "", "Sea Breeze", "Yard", "Sea 38", "B7", "France", firmware, bytes));

@@ -103,7 +103,7 @@ namespace BeldaNo.Tests
             {
                 Ui.WhenShown<frmModesGuruMain>(f =>
                 {
-                    Ui.WhenShown<Form>(d => Ui.Press(d, "Save"));
+                    Ui.WhenFileDialogShown(null);
                     Ui.Press(f, "Save PDF");
                     Ui.Press(f, "Cancel");
                 });

@@ -30,6 +30,25 @@ namespace BeldaNo.Tests
             timer.Start();
         }
 
+        /// <summary>Types the path (null keeps the dialog's own name) into the file dialog that opens next and confirms it.
+        /// It waits a second first: mono's file dialog lists the folder on a worker thread that fails if the dialog
+        /// closes before the list is in.</summary>
+        public static void WhenFileDialogShown(string path) => WhenShown<Form>(d =>
+        {
+            Timer wait = new Timer { Interval = 1000 };
+            wait.Tick += (s, e) =>
+            {
+                wait.Dispose();
+                if (path != null)
+                {
+                    Label fileName = d.Controls.OfType<Label>().Single(l => l.Text == "File name:");
+                    d.Controls.OfType<ComboBox>().Single(c => c.Top == fileName.Top).Text = path;
+                }
+                Press(d, d.Text == "Save As" || path == null ? "Save" : "Open");
+            };
+            wait.Start();
+        });
+
         public static C Get<C>(Form form, string name) where C : Control
         {
             return (C)form.Controls.Find(name, true).Single();
