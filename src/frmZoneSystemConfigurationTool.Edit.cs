@@ -81,7 +81,7 @@ namespace BeldaNo
         private void DeleteOutputChannels(ushort address)
         {
             RemoveCircuitOutputReferencesForIndex(address);
-            Module1.RemoveKeyedRecords(376, 36, address);
+            Module1.RemoveKeyedRecords(376, 36, address, true);
         }
 
         private unsafe void EditSiChannel()
@@ -231,7 +231,7 @@ namespace BeldaNo
                 return;
 
             tModuleConfig* module = m_Db->getModuleConfig((uint)(int)tvConfiguredInverterChargers.SelectedNode.Tag);
-            Module1.RemoveKeyedRecords(552, 8, module->dipswitch);
+            Module1.RemoveKeyedRecords(552, 8, module->dipswitch, true);
             m_FrmModuleModification.RemoveModule(module);
             UpdateAllLists();
         }
@@ -320,7 +320,7 @@ namespace BeldaNo
                 return;
 
             DeleteOutputChannels((ushort)(int)tvDometicHVACs.SelectedNode.Tag);
-            Module1.RemoveKeyedRecords(696, 36, (ushort)(int)tvDometicHVACs.SelectedNode.Tag);
+            Module1.RemoveKeyedRecords(696, 36, (ushort)(int)tvDometicHVACs.SelectedNode.Tag, true);
             UpdateTvDometicHvac();
             UpdateLvLoads();
         }
@@ -393,7 +393,7 @@ namespace BeldaNo
 
             tWiperControlConfig* wiper = (tWiperControlConfig*)VectorBody.At(&Module1.coo->m_WiperControls, (uint)(int)tvWipers.SelectedNode.Tag, WiperVector.ElementSize);
             DeleteOutputChannels(Module1.ovq((byte)wiper->channels, (uint)(wiper->channels >> 8)));
-            Module1.RemoveKeyedRecords(396, 36, Module1.ovq((byte)wiper->channels, (uint)wiper->inputs));
+            Module1.RemoveKeyedRecords(396, 36, Module1.ovq((byte)wiper->channels, (uint)wiper->inputs), true);
             DeleteSelectedRecord(tvWipers, 528, UpdateTvWipers);
             UpdateLvLoads();
             UpdateTvSiChannels();

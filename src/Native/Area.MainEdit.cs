@@ -1,4 +1,4 @@
-// The main window's edit and delete jobs on keyed records: the records an address (a ushort key) names,
+// The edit and delete jobs on keyed records: the records a key (an address or a dipswitch) names,
 // removed, and a working copy of one written back.
 using std;
 
@@ -6,13 +6,17 @@ namespace BeldaNo
 {
     public unsafe partial class Module1
     {
-        // Removes every record of the database container at this offset whose ushort key at keyOffset matches.
-        public static void RemoveKeyedRecords(int databaseOffset, int keyOffset, ushort key)
+        // Removes every record of the database container at this offset whose key (a byte, or a ushort when wide)
+        // at keyOffset matches, as FindRecord compares it.
+        public static void RemoveKeyedRecords(int databaseOffset, int keyOffset, ushort key, bool wide)
         {
             void* records = (byte*)s_Database + databaseOffset;
             for (uint i = VectorBody.Size(records); i-- > 0;)
-                if (*(ushort*)(VectorBody.At(records, i, DatabaseElementSize(databaseOffset)) + keyOffset) == key)
+            {
+                byte* record = VectorBody.At(records, i, DatabaseElementSize(databaseOffset));
+                if ((wide ? *(ushort*)(record + keyOffset) : record[keyOffset]) == key)
                     RemoveRecord(databaseOffset, i);
+            }
         }
 
         // Writes a working copy (LoadRecord's, key at +36) back over the record it was taken from, or adds it when

@@ -349,9 +349,9 @@ namespace BeldaNo
         {
             byte dipswitch = module->dipswitch;
             Module1.RemoveModule(dipswitch);
-            RemoveKeyedRecord(248, 41, dipswitch);
-            RemoveKeyedRecord(576, 204, dipswitch);
-            RemoveKeyedRecord(668, 8, dipswitch);
+            Module1.RemoveKeyedRecords(248, 41, dipswitch, false);
+            Module1.RemoveKeyedRecords(576, 204, dipswitch, false);
+            Module1.RemoveKeyedRecords(668, 8, dipswitch, false);
         }
 
         public static void RemoveModules(ModulesViewController* vc, tModuleType* moduleType)
@@ -359,14 +359,6 @@ namespace BeldaNo
             for (uint i = Module1.ModuleCount(); i-- > 0;)
                 if (i < Module1.ModuleCount() && Module1.ModuleAt(i)->moduleType == (int)*moduleType)
                     RemoveModule(vc, Module1.ModuleAt(i));
-        }
-
-        private static void RemoveKeyedRecord(int databaseOffset, int keyOffset, byte dipswitch)
-        {
-            void* records = (byte*)Module1.coo + databaseOffset;
-            for (uint i = VectorBody.Size(records); i-- > 0;)
-                if (VectorBody.At(records, i, Module1.DatabaseElementSize(databaseOffset))[keyOffset] == dipswitch)
-                    Module1.RemoveRecord(databaseOffset, i);
         }
     }
 }
