@@ -35,23 +35,33 @@ namespace BeldaNo
             UpdateAllLists();
         }
 
+        // The record index that the selected leaf of a grouped list stands for (a node under a group, with no
+        // nodes of its own and not gray); -1 when none is selected.
+        private static int SelectedLeaf(TreeView tree)
+        {
+            TreeNode node = tree.SelectedNode;
+            return (node == null) || (node.Parent == null) || (node.Nodes.Count > 0) || (node.ForeColor == System.Drawing.Color.Gray) ? -1 : (int)node.Tag;
+        }
+
         // Meter records with a module type are AC meters, the others DC meters.
         private unsafe void EditMeter()
         {
-            if ((tvPowerMetering.SelectedNode == null) || (tvPowerMetering.SelectedNode.Parent == null) || (tvPowerMetering.SelectedNode.Nodes.Count > 0))
+            int index = SelectedLeaf(tvPowerMetering);
+            if (index < 0)
                 return;
 
-            tZoneMeterConfig* meter = Module1.MeterConfigs_Item(m_MeterConfigs, (uint)(int)tvPowerMetering.SelectedNode.Tag);
+            tZoneMeterConfig* meter = Module1.MeterConfigs_Item(m_MeterConfigs, (uint)index);
             if (meter->m_ModuleType != 0 ? m_FrmACMeterMain.ModifyAcMeter(this, meter, m_AcLabels) : m_FrmDCMeterMain.ModifyDcMeter(this, meter, m_DcLabels))
                 UpdateTvMeters();
         }
 
         private void DeleteMeters()
         {
-            if ((tvPowerMetering.SelectedNode == null) || (tvPowerMetering.SelectedNode.Parent == null) || (tvPowerMetering.SelectedNode.Nodes.Count > 0))
+            int index = SelectedLeaf(tvPowerMetering);
+            if (index < 0)
                 return;
 
-            Module1.RemoveRecord(308, (uint)(int)tvPowerMetering.SelectedNode.Tag);
+            Module1.RemoveRecord(308, (uint)index);
             UpdateTvMeters();
         }
 
@@ -86,22 +96,24 @@ namespace BeldaNo
 
         private unsafe void EditSiChannel()
         {
-            if ((tvSignals.SelectedNode == null) || (tvSignals.SelectedNode.Parent == null) || (tvSignals.SelectedNode.Nodes.Count > 0) || (tvSignals.SelectedNode.ForeColor == System.Drawing.Color.Gray))
+            int index = SelectedLeaf(tvSignals);
+            if (index < 0)
                 return;
 
             m_FrmAdChannelModification.SetViewController(m_AdChannelViewController);
-            if (m_FrmAdChannelModification.ModifyAdChannel(this, Module1.SignalConfigs_Item(m_SignalConfigs, (uint)(int)tvSignals.SelectedNode.Tag)))
+            if (m_FrmAdChannelModification.ModifyAdChannel(this, Module1.SignalConfigs_Item(m_SignalConfigs, (uint)index)))
                 UpdateTvSiChannels();
         }
 
         // An SI channel goes with the circuit switches on it.
         private unsafe void DeleteSiChannels()
         {
-            if ((tvSignals.SelectedNode == null) || (tvSignals.SelectedNode.Parent == null) || (tvSignals.SelectedNode.Nodes.Count > 0) || (tvSignals.SelectedNode.ForeColor == System.Drawing.Color.Gray))
+            int index = SelectedLeaf(tvSignals);
+            if (index < 0)
                 return;
 
-            RemoveCircuitSwitchReferencesForIndex((ushort)Module1.SignalConfigs_Item(m_SignalConfigs, (uint)(int)tvSignals.SelectedNode.Tag)->zone_id);
-            Module1.RemoveRecord(396, (uint)(int)tvSignals.SelectedNode.Tag);
+            RemoveCircuitSwitchReferencesForIndex((ushort)Module1.SignalConfigs_Item(m_SignalConfigs, (uint)index)->zone_id);
+            Module1.RemoveRecord(396, (uint)index);
             UpdateTvSiChannels();
             UpdateLvCircuitSwitches();
         }
