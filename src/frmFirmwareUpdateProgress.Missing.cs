@@ -15,6 +15,7 @@ namespace BeldaNo
             {
                 case _tJalneLorFirmwareState.FirmwareWaitingForDevices:
                     form.lblFirmwareState.Text = "Waiting for Devices (manually repower if necessary)";
+                    form.btnFirmwareUpdate.Text = "Cancel";
                     break;
                 case _tJalneLorFirmwareState.FirmwareTransferring:
                     form.lblFirmwareState.Text = "Updating " + total + " device(s): " + progressBytes + " of " + totalBytes + " bytes";

@@ -9,7 +9,7 @@ namespace BeldaNo
     /// Dialog for choosing which listed devices to update and whether to read the configuration
     /// first.
     /// </summary>
-    public unsafe class frmFirmwareUpdateQuery : Form
+    public unsafe partial class frmFirmwareUpdateQuery : Form
     {
         /// <summary>
         /// These pointers are static and shared by all instances, but they are released when any

@@ -474,6 +474,7 @@ namespace BeldaNo
             this.btnRefreshFirmwareList.TabIndex = 2;
             this.btnRefreshFirmwareList.Text = "Refresh";
             this.btnRefreshFirmwareList.UseVisualStyleBackColor = true;
+            this.btnRefreshFirmwareList.Click += new System.EventHandler(this.btnRefreshFirmwareList_Click);
             // 
             // btnLoadFile
             // 
@@ -495,6 +496,7 @@ namespace BeldaNo
             this.btnStartReprogramming.TabIndex = 4;
             this.btnStartReprogramming.Text = "Reprogram";
             this.btnStartReprogramming.UseVisualStyleBackColor = true;
+            this.btnStartReprogramming.Click += new System.EventHandler(this.btnStartReprogramming_Click);
             // 
             // btnResetNmea2kAddresses
             // 
@@ -1144,6 +1146,7 @@ namespace BeldaNo
             this.btnCircuitUp.TabIndex = 5;
             this.btnCircuitUp.Text = "Up";
             this.btnCircuitUp.UseVisualStyleBackColor = true;
+            this.btnCircuitUp.Click += new System.EventHandler(this.btnCircuitUp_Click);
             // 
             // btnCircuitDown
             // 
@@ -1154,6 +1157,7 @@ namespace BeldaNo
             this.btnCircuitDown.TabIndex = 6;
             this.btnCircuitDown.Text = "Down";
             this.btnCircuitDown.UseVisualStyleBackColor = true;
+            this.btnCircuitDown.Click += new System.EventHandler(this.btnCircuitDown_Click);
             // 
             // lblCircuitDisplayOrder
             // 
@@ -2324,6 +2328,7 @@ namespace BeldaNo
             this.chkbUseLegacyFusing.Size = new System.Drawing.Size(300, 20);
             this.chkbUseLegacyFusing.TabIndex = 45;
             this.chkbUseLegacyFusing.Text = "Use Legacy Fusing";
+            this.chkbUseLegacyFusing.CheckedChanged += new System.EventHandler(this.chkbUseLegacyFusing_CheckedChanged);
             // 
             // lblLegacyFuseSettings
             // 
@@ -2340,6 +2345,7 @@ namespace BeldaNo
             this.chkbLegacyWelmelioMeteringSupport.Size = new System.Drawing.Size(300, 20);
             this.chkbLegacyWelmelioMeteringSupport.TabIndex = 47;
             this.chkbLegacyWelmelioMeteringSupport.Text = "Legacy Metering Support";
+            this.chkbLegacyWelmelioMeteringSupport.CheckedChanged += new System.EventHandler(this.chkbLegacyWelmelioMeteringSupport_CheckedChanged);
             // 
             // chkbLegacyOIFirmwareUpdate
             // 
@@ -3157,6 +3163,7 @@ namespace BeldaNo
             this.tpControl.Size = new System.Drawing.Size(978, 524);
             this.tpControl.TabIndex = 11;
             this.tpControl.Text = "Control";
+            this.tpControl.Enter += new System.EventHandler(this.tpControl_Enter);
             // 
             // lblCircuitControl
             // 
@@ -3207,6 +3214,7 @@ namespace BeldaNo
             this.btnControlOn.TabIndex = 5;
             this.btnControlOn.Text = "On";
             this.btnControlOn.UseVisualStyleBackColor = true;
+            this.btnControlOn.Click += new System.EventHandler(this.btnControlOn_Click);
             // 
             // btnControlOff
             // 
@@ -3217,6 +3225,7 @@ namespace BeldaNo
             this.btnControlOff.TabIndex = 6;
             this.btnControlOff.Text = "Off";
             this.btnControlOff.UseVisualStyleBackColor = true;
+            this.btnControlOff.Click += new System.EventHandler(this.btnControlOff_Click);
             // 
             // tpDebug
             // 
@@ -3564,6 +3573,7 @@ namespace BeldaNo
             this.btnToolSettingLogin.TabIndex = 8;
             this.btnToolSettingLogin.Text = "Login";
             this.btnToolSettingLogin.UseVisualStyleBackColor = true;
+            this.btnToolSettingLogin.Click += new System.EventHandler(this.btnToolSettingLogin_Click);
             // 
             // lblSystemConfigName
             // 

@@ -95,6 +95,7 @@ namespace BeldaNo
             foreach (ListViewItem item in items)
                 item.Selected = item.Tag.Equals(selected);
             lvCircuits.EndUpdate();
+            UpdateCircuitSettingLists();
         }
 
         private void UpdateLvCircuitSwitches()
@@ -215,6 +216,7 @@ namespace BeldaNo
         private void UpdateConfigInfo()
         {
             lblSystemConfigId.Text = "Config Id: " + Module1.coo->m_ConfigId;
+            UpdateGlobalSettingFlags();
         }
 
         private TreeNode GetSequentialCommanderNode(uint switchIndex)

@@ -1,0 +1,144 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BeldaNo.Tests
+{
+    public unsafe class NetworkTabTests
+    {
+        // The main window on a bus with one DC module at dipswitch 1, a new configuration made through
+        // its New button (which leaves the name unset); the action runs on it, then the window closes
+        // without saving and the bus goes.
+        private static void OnNewConfiguration(Action<frmZoneSystemConfigurationTool> act)
+        {
+            Module1.NewConfiguration();
+            string moduleFile = Module1.NetworkModuleFile;
+            Module1.NetworkModuleFile = Path.GetTempFileName();
+            File.WriteAllLines(Module1.NetworkModuleFile, new[] { "eM_DCM44 1 20 6.12.4" });
+            try
+            {
+                using (frmZoneSystemConfigurationTool form = new frmZoneSystemConfigurationTool())
+                {
+                    Ui.WhenShown<frmZoneSystemConfigurationTool>(f =>
+                    {
+                        Ui.WhenShown<frmSystemModification>(d => Ui.Press(d, "OK"));
+                        Ui.Get<Button>(f, "btnNewSystemConfig").PerformClick();
+                        act(f);
+                        if (Ui.Get<Label>(f, "lblSystemConfigName").Text != "Double-click here to load a CZone config file.")
+                            Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
+                        f.Close();
+                    });
+                    form.ShowDialog();
+                }
+            }
+            finally
+            {
+                Module1.DisconnectNetwork();
+                Module1.NetworkModuleFile = moduleFile;
+            }
+        }
+
+        // A circuit driving channel 2 of the module at dipswitch 1.
+        private static ushort AddCircuit(string name, byte type = 0)
+        {
+            tCircuitConfig* circuit = Module1.AddCircuit(Module1.NewCircuitConfig());
+            circuit->nameLength = (sbyte)Module1.xdr(name, circuit->name, 32u);
+            circuit->circuitType = type;
+            tZoneCircuitOutputConfig output = new tZoneCircuitOutputConfig { CircuitOutput = 0x0102 };
+            std.VectorBody.PushBack(&circuit->m_Loads, &output, std.LoadVector.ElementSize);
+            return circuit->id;
+        }
+
+        private static void Show(Form form, string page)
+        {
+            TabPage shown = Ui.Get<TabPage>(form, page);
+            ((TabControl)shown.Parent).SelectedTab = shown;
+            Application.DoEvents();
+        }
+
+        private static string[] Texts(ListView list, int column) => list.Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToArray();
+
+        [Fact]
+        public void ConfigurationWrittenToTheNetworkReadsBackThroughTheButtons()
+        {
+            string[] read = null;
+            OnNewConfiguration(f =>
+            {
+                AddCircuit("Anchor light");
+                Ui.Get<Button>(f, "btnWriteConfigDataToNetwork").PerformClick();
+                Module1.NewConfiguration();
+                Ui.Get<Button>(f, "btnReadConfigDataFromNetwork").PerformClick();
+                read = Texts(Ui.Get<ListView>(f, "lvCircuits"), 0);
+            });
+            Assert.Equal(new[] { "Anchor light" }, read);
+        }
+
+        [Fact]
+        public void ReprogrammingUpdatesTheCheckedModulesToTheLoadedFirmware()
+        {
+            string package = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName, "dcm.bin");
+            File.WriteAllBytes(package, Encoding.ASCII.GetBytes("eM_DCM44 6.13.0\n").Concat(new byte[1000]).ToArray());
+            string[] offered = null, versions = null;
+            OnNewConfiguration(f =>
+            {
+                Show(f, "tpFirmware");
+                Ui.WhenFileDialogShown(package);
+                Ui.Get<Button>(f, "btnLoadFile").PerformClick();
+                Ui.WhenShown<frmFirmwareUpdateQuery>(q =>
+                {
+                    CheckedListBox items = Ui.Get<CheckedListBox>(q, "cbkbbUpdateableItems");
+                    offered = items.Items.Cast<string>().ToArray();
+                    items.SetItemChecked(0, true);
+                    Ui.Press(q, "OK");
+                });
+                Ui.Get<Button>(f, "btnStartReprogramming").PerformClick();
+                versions = Texts(Ui.Get<ListView>(f, "lvFirmware"), 4);
+            });
+            Assert.Equal(new[] { "1 x eM_DCM44 -> 6.13.0" }, offered);
+            Assert.Equal(new[] { "6.13.0" }, versions);
+        }
+
+        [Fact]
+        public void ControlOnAndOffSwitchTheSelectedCircuitOnTheBus()
+        {
+            bool on = false, off = true;
+            OnNewConfiguration(f =>
+            {
+                ushort id = AddCircuit("Cabin lights");
+                Show(f, "tpControl");
+                TreeView circuits = Ui.Get<TreeView>(f, "tvControlCircuits");
+                circuits.SelectedNode = circuits.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Cabin lights");
+                Ui.Get<Button>(f, "btnControlOn").PerformClick();
+                on = Module1.NetworkInterface.Circuits[id].On && Module1.NetworkInterface.CurrentX10(0x0102) == 100;
+                Ui.Get<Button>(f, "btnControlOff").PerformClick();
+                off = Module1.NetworkInterface.Circuits[id].On;
+            });
+            Assert.True(on);
+            Assert.False(off);
+        }
+
+        [Fact]
+        public void AlarmCircuitBoxListsTheShownCircuitsAndSetsTheAlarmCircuit()
+        {
+            string[] listed = null;
+            ushort alarm = 0, horn = 0;
+            OnNewConfiguration(f =>
+            {
+                AddCircuit("Latch", (byte)JalneLorConfiguration.CircuitType.CzctSimpleLatchOnly);
+                horn = AddCircuit("Horn");
+                Show(f, "tpCircuits");
+                Show(f, "tpGlobalSettings");
+                ComboBox box = Ui.Get<ComboBox>(f, "cbCriticalAlarmCircuit");
+                listed = box.Items.Cast<string>().ToArray();
+                box.Focus();
+                box.SelectedIndex = 1;
+                alarm = JalneLorConfiguration.Instance.uiArrAlarmLoad[JalneLorConfiguration.C_CRITICAL_ALARM_LOAD];
+            });
+            Assert.Equal(new[] { "None", "Horn" }, listed);
+            Assert.Equal(horn, alarm);
+        }
+    }
+}
