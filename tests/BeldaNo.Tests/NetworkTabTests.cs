@@ -140,5 +140,41 @@ namespace BeldaNo.Tests
             Assert.Equal(new[] { "None", "Horn" }, listed);
             Assert.Equal(horn, alarm);
         }
+        [Fact]
+        public void CircuitUpMovesTheSelectedCircuitBeforeTheOneAboveIt()
+        {
+            string[] order = null;
+            OnNewConfiguration(f =>
+            {
+                AddCircuit("First");
+                AddCircuit("Second");
+                Show(f, "tpCircuits");
+                Ui.Get<ComboBox>(f, "cbCircuitDisplayOrder").SelectedIndex = 1;
+                ListView circuits = Ui.Get<ListView>(f, "lvCircuits");
+                circuits.SelectedItems.Clear();
+                circuits.Items[1].Selected = true;
+                Ui.Get<Button>(f, "btnCircuitUp").PerformClick();
+                order = Enumerable.Range(0, 2).Select(i => Module1.CircuitAt((uint)i)->getName()).ToArray();
+            });
+            Assert.Equal(new[] { "Second", "First" }, order);
+        }
+
+        [Fact]
+        public void LegacyFusingBoxSetsTheConfigurationsLegacyFuseFlag()
+        {
+            int flags = 0;
+            string label = null;
+            OnNewConfiguration(f =>
+            {
+                Show(f, "tpGlobalSettings");
+                CheckBox box = Ui.Get<CheckBox>(f, "chkbUseLegacyFusing");
+                box.Focus();
+                box.Checked = true;
+                flags = JalneLorConfiguration.Instance.uiPad2;
+                label = Ui.Get<Label>(f, "lblLegacyFuseSettings").Text;
+            });
+            Assert.Equal(1 << JalneLorConfiguration.C_UI_PAD2_LEGACY_FUSES_RLSHIFT, flags & 1 << JalneLorConfiguration.C_UI_PAD2_LEGACY_FUSES_RLSHIFT);
+            Assert.Equal("Using Legacy Fuse Settings", label);
+        }
     }
 }
