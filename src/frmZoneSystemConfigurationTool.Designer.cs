@@ -1478,6 +1478,7 @@ namespace BeldaNo
             this.btnAddACMIContactor.TabIndex = 2;
             this.btnAddACMIContactor.Text = "Add";
             this.btnAddACMIContactor.UseVisualStyleBackColor = true;
+            this.btnAddACMIContactor.Click += new System.EventHandler(this.btnAddACMIContactor_Click);
             // 
             // btnEditACMIContactor
             // 
@@ -1530,6 +1531,7 @@ namespace BeldaNo
             this.btnEditLocalCircuits.TabIndex = 1;
             this.btnEditLocalCircuits.Text = "Edit";
             this.btnEditLocalCircuits.UseVisualStyleBackColor = true;
+            this.btnEditLocalCircuits.Click += new System.EventHandler(this.btnEditLocalCircuits_Click);
             // 
             // tpItemDisplayCategories
             // 
@@ -1601,6 +1603,7 @@ namespace BeldaNo
             this.btnAddUIRelationship.TabIndex = 1;
             this.btnAddUIRelationship.Text = "Add";
             this.btnAddUIRelationship.UseVisualStyleBackColor = true;
+            this.btnAddUIRelationship.Click += new System.EventHandler(this.btnAddUIRelationship_Click);
             // 
             // btnEditUIRelationship
             // 
@@ -1611,6 +1614,7 @@ namespace BeldaNo
             this.btnEditUIRelationship.TabIndex = 2;
             this.btnEditUIRelationship.Text = "Edit";
             this.btnEditUIRelationship.UseVisualStyleBackColor = true;
+            this.btnEditUIRelationship.Click += new System.EventHandler(this.btnEditUIRelationship_Click);
             // 
             // btnRemoveUIRelationships
             // 
@@ -1621,6 +1625,7 @@ namespace BeldaNo
             this.btnRemoveUIRelationships.TabIndex = 3;
             this.btnRemoveUIRelationships.Text = "Remove";
             this.btnRemoveUIRelationships.UseVisualStyleBackColor = true;
+            this.btnRemoveUIRelationships.Click += new System.EventHandler(this.btnRemoveUIRelationships_Click);
             // 
             // tpInverterCharger
             // 
@@ -1672,6 +1677,7 @@ namespace BeldaNo
             this.btnAddInverterCharger.TabIndex = 2;
             this.btnAddInverterCharger.Text = "Add";
             this.btnAddInverterCharger.UseVisualStyleBackColor = true;
+            this.btnAddInverterCharger.Click += new System.EventHandler(this.btnAddInverterCharger_Click);
             // 
             // btnEditInverterCharger
             // 
@@ -1721,6 +1727,7 @@ namespace BeldaNo
             this.btnMBRepeatAdd.TabIndex = 7;
             this.btnMBRepeatAdd.Text = "Add";
             this.btnMBRepeatAdd.UseVisualStyleBackColor = true;
+            this.btnMBRepeatAdd.Click += new System.EventHandler(this.btnMBRepeatAdd_Click);
             // 
             // btnMBRepeatEdit
             // 
@@ -2430,6 +2437,7 @@ namespace BeldaNo
             this.btnAddGenerator.TabIndex = 2;
             this.btnAddGenerator.Text = "Add";
             this.btnAddGenerator.UseVisualStyleBackColor = true;
+            this.btnAddGenerator.Click += new System.EventHandler(this.btnAddGenerator_Click);
             // 
             // btnEditGenerator
             // 
@@ -2481,6 +2489,7 @@ namespace BeldaNo
             this.btnAddWaterMaker.TabIndex = 1;
             this.btnAddWaterMaker.Text = "Add";
             this.btnAddWaterMaker.UseVisualStyleBackColor = true;
+            this.btnAddWaterMaker.Click += new System.EventHandler(this.btnAddWaterMaker_Click);
             // 
             // btnEditWaterMaker
             // 
@@ -2532,6 +2541,7 @@ namespace BeldaNo
             this.btnAddDometicHVAC.TabIndex = 1;
             this.btnAddDometicHVAC.Text = "Add";
             this.btnAddDometicHVAC.UseVisualStyleBackColor = true;
+            this.btnAddDometicHVAC.Click += new System.EventHandler(this.btnAddDometicHVAC_Click);
             // 
             // btnEditDometicHVAC
             // 
@@ -2583,6 +2593,7 @@ namespace BeldaNo
             this.btnAddThirdPartyGenerator.TabIndex = 1;
             this.btnAddThirdPartyGenerator.Text = "Add";
             this.btnAddThirdPartyGenerator.UseVisualStyleBackColor = true;
+            this.btnAddThirdPartyGenerator.Click += new System.EventHandler(this.btnAddThirdPartyGenerator_Click);
             // 
             // btnEditThirdPartyGenerator
             // 
@@ -2634,6 +2645,7 @@ namespace BeldaNo
             this.btnAddZipdeeAwning.TabIndex = 1;
             this.btnAddZipdeeAwning.Text = "Add";
             this.btnAddZipdeeAwning.UseVisualStyleBackColor = true;
+            this.btnAddZipdeeAwning.Click += new System.EventHandler(this.btnAddZipdeeAwning_Click);
             // 
             // btnEditZipdeeAwning
             // 
@@ -2685,6 +2697,7 @@ namespace BeldaNo
             this.btnAddFantasticFan.TabIndex = 1;
             this.btnAddFantasticFan.Text = "Add";
             this.btnAddFantasticFan.UseVisualStyleBackColor = true;
+            this.btnAddFantasticFan.Click += new System.EventHandler(this.btnAddFantasticFan_Click);
             // 
             // btnEditFantasticFan
             // 
@@ -2736,6 +2749,7 @@ namespace BeldaNo
             this.btnAddRemoteControl.TabIndex = 1;
             this.btnAddRemoteControl.Text = "Add";
             this.btnAddRemoteControl.UseVisualStyleBackColor = true;
+            this.btnAddRemoteControl.Click += new System.EventHandler(this.btnAddRemoteControl_Click);
             // 
             // btnEditRemoteControl
             // 
@@ -2839,6 +2853,7 @@ namespace BeldaNo
             this.btnAddAutoGeneratorControl.TabIndex = 1;
             this.btnAddAutoGeneratorControl.Text = "Add";
             this.btnAddAutoGeneratorControl.UseVisualStyleBackColor = true;
+            this.btnAddAutoGeneratorControl.Click += new System.EventHandler(this.btnAddAutoGeneratorControl_Click);
             // 
             // btnEditAutoGeneratorControl
             // 
@@ -2890,6 +2905,7 @@ namespace BeldaNo
             this.btnAddAudioControl.TabIndex = 1;
             this.btnAddAudioControl.Text = "Add";
             this.btnAddAudioControl.UseVisualStyleBackColor = true;
+            this.btnAddAudioControl.Click += new System.EventHandler(this.btnAddAudioControl_Click);
             // 
             // btnEditAudioControl
             // 
@@ -2941,6 +2957,7 @@ namespace BeldaNo
             this.btnAddWiper.TabIndex = 1;
             this.btnAddWiper.Text = "Add";
             this.btnAddWiper.UseVisualStyleBackColor = true;
+            this.btnAddWiper.Click += new System.EventHandler(this.btnAddWiper_Click);
             // 
             // btnEditWiper
             // 
@@ -2992,6 +3009,7 @@ namespace BeldaNo
             this.btnAddLevelControl.TabIndex = 1;
             this.btnAddLevelControl.Text = "Add";
             this.btnAddLevelControl.UseVisualStyleBackColor = true;
+            this.btnAddLevelControl.Click += new System.EventHandler(this.btnAddLevelControl_Click);
             // 
             // btnEditLevelControl
             // 
@@ -3069,6 +3087,7 @@ namespace BeldaNo
             this.btnAddPGNSwitching.TabIndex = 3;
             this.btnAddPGNSwitching.Text = "Add";
             this.btnAddPGNSwitching.UseVisualStyleBackColor = true;
+            this.btnAddPGNSwitching.Click += new System.EventHandler(this.btnAddPGNSwitching_Click);
             // 
             // btnEditPGNSwitching
             // 
@@ -3118,6 +3137,7 @@ namespace BeldaNo
             this.btnAddTimeOfDaySwitching.TabIndex = 8;
             this.btnAddTimeOfDaySwitching.Text = "Add";
             this.btnAddTimeOfDaySwitching.UseVisualStyleBackColor = true;
+            this.btnAddTimeOfDaySwitching.Click += new System.EventHandler(this.btnAddTimeOfDaySwitching_Click);
             // 
             // btnEditTimeOfDaySwitching
             // 
@@ -3397,6 +3417,7 @@ namespace BeldaNo
             this.btnAddFathomGenerator.TabIndex = 2;
             this.btnAddFathomGenerator.Text = "Add";
             this.btnAddFathomGenerator.UseVisualStyleBackColor = true;
+            this.btnAddFathomGenerator.Click += new System.EventHandler(this.btnAddFathomGenerator_Click);
             // 
             // btnEditFathomGenerator
             // 

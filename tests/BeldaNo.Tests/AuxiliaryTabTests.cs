@@ -1,0 +1,160 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BeldaNo.Tests
+{
+    public unsafe class AuxiliaryTabTests
+    {
+        // The main window on a new configuration (New, the system details answered OK), then closed unsaved.
+        private static void OnNewConfiguration(Action<Form> act)
+        {
+            Module1.NewConfiguration();
+            using (frmZoneSystemConfigurationTool form = new frmZoneSystemConfigurationTool())
+            {
+                Ui.WhenShown<frmZoneSystemConfigurationTool>(f =>
+                {
+                    Ui.WhenShown<frmSystemModification>(d => Ui.Press(d, "OK"));
+                    Ui.Get<Button>(f, "btnNewSystemConfig").PerformClick();
+                    act(f);
+                    Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
+                    f.Close();
+                });
+                form.ShowDialog();
+            }
+        }
+
+        // Shows the tab pages the button is on, then clicks it.
+        private static void Click(Form form, string name)
+        {
+            Button button = Ui.Get<Button>(form, name);
+            for (Control c = button; c != null; c = c.Parent)
+                if (c is TabPage page)
+                    ((TabControl)page.Parent).SelectedTab = page;
+            button.PerformClick();
+        }
+
+        private static void AddModule(byte dipswitch, string name)
+        {
+            tModuleConfig module = new tModuleConfig { dipswitch = dipswitch, moduleType = (int)tModuleType.eM_IOM44 };
+            Module1.xdr(name, module.name, 32u);
+            Module1.AddModule(&module);
+        }
+
+        private static void AnswerName<T>(string name, string button = "OK") where T : Form
+        {
+            Ui.WhenShown<T>(d => { Ui.Get<ComboBox>(d, "cbName").Text = name; Ui.Press(d, button); });
+        }
+
+        private static string FirstNode(Form form, string tree)
+        {
+            TreeView view = Ui.Get<TreeView>(form, tree);
+            return view.Nodes.Count == 0 ? null : view.Nodes[0].Text;
+        }
+
+        [Fact]
+        public void UIRelationshipIsAddedEditedAndRemovedThroughItsButtons()
+        {
+            string added = null, edited = null, removed = "";
+            OnNewConfiguration(f =>
+            {
+                foreach (string name in new[] { "Cabin", "Deck" })
+                {
+                    tCircuitConfig* circuit = Module1.NewCircuitConfig();
+                    circuit->nameLength = (sbyte)Module1.xdr(name, circuit->name, 32u);
+                    Module1.AddCircuit(circuit);
+                    Module1.ooe(circuit, 1u);
+                }
+                Ui.WhenShown<frmUIRelationship>(d => { Ui.Get<ComboBox>(d, "cbPrimaryItem").SelectedIndex = 1; Ui.Get<ComboBox>(d, "cbSecondaryItem").SelectedIndex = 2; Ui.Press(d, "OK"); });
+                Click(f, "btnAddUIRelationship");
+                added = FirstNode(f, "tvEmpowerUIAssociations");
+                Ui.WhenShown<frmUIRelationship>(d => { Ui.Get<ComboBox>(d, "cbSecondaryItem").SelectedIndex = 3; Ui.Press(d, "OK"); });
+                Click(f, "btnEditUIRelationship");
+                edited = FirstNode(f, "tvEmpowerUIAssociations");
+                Click(f, "btnRemoveUIRelationships");
+                removed = FirstNode(f, "tvEmpowerUIAssociations");
+            });
+            Assert.Equal("Cabin - Deck", added);
+            Assert.Equal("Cabin - Display", edited);
+            Assert.Null(removed);
+            Assert.Equal(0u, Module1.afiq(&Module1.coo->m_UIRelationships));
+        }
+
+        [Fact]
+        public void InverterChargerIsAddedAsAModuleOfItsType()
+        {
+            string listed = null;
+            OnNewConfiguration(f =>
+            {
+                Ui.WhenShown<frmMBInverterCharger>(d => { Ui.Get<ComboBox>(d, "cbInverterChargerName").Text = "Inverter"; Ui.Press(d, "OK"); });
+                Click(f, "btnAddInverterCharger");
+                listed = FirstNode(f, "tvConfiguredInverterChargers");
+            });
+            Assert.Equal("Inverter", listed);
+            Assert.Equal((int)tModuleType.BMK25, Module1.ModuleAt(0)->moduleType);
+            Assert.True(Module1.FindRecord(552, 8, Module1.ModuleAt(0)->dipswitch, true) != null);
+        }
+
+        [Fact]
+        public void SwitchesAreAddedOnlyOnOK()
+        {
+            string pgn = "", tod = null;
+            OnNewConfiguration(f =>
+            {
+                AddModule(3, "Helm");
+                Ui.WhenShown<frmPGNSwitching>(d => Ui.Press(d, "Cancel"));
+                Click(f, "btnAddPGNSwitching");
+                pgn = FirstNode(f, "tvPGNSwitching");
+                AnswerName<frmTODSwitchConfig>("Deck timer");
+                Click(f, "btnAddTimeOfDaySwitching");
+                tod = FirstNode(f, "tvTimeOfDaySwitching");
+            });
+            Assert.Null(pgn);
+            Assert.Equal(0u, std.VectorBody.Size(&Module1.m_ZoneSystem->m_PGNSwitches));
+            Assert.Equal("Deck timer", tod);
+        }
+
+        [Fact]
+        public void LevelControlIsAddedEditedAndRemovedThroughItsButtons()
+        {
+            string added = null, edited = null, removed = "";
+            OnNewConfiguration(f =>
+            {
+                AnswerName<frmLevelControl>("Bow");
+                Click(f, "btnAddLevelControl");
+                added = FirstNode(f, "tvLevelControl");
+                AnswerName<frmLevelControl>("Stern");
+                Click(f, "btnEditLevelControl");
+                edited = FirstNode(f, "tvLevelControl");
+                Click(f, "btnRemoveLevelControl");
+                removed = FirstNode(f, "tvLevelControl");
+            });
+            Assert.Equal("Bow", added);
+            Assert.Equal("Stern", edited);
+            Assert.Null(removed);
+        }
+
+        // An HVAC is two records, its output channel and its settings, both added by one OK.
+        [Fact]
+        public void DometicHVACIsAddedAsItsOutputAndSettings()
+        {
+            string added = null, removed = "";
+            ushort address = 0;
+            OnNewConfiguration(f =>
+            {
+                AddModule(3, "Helm");
+                Ui.WhenShown<frmDometicHVAC>(d => { Ui.Get<ComboBox>(d, "cbModules").SelectedIndex = 0; Ui.Get<ComboBox>(d, "cbName").Text = "Saloon"; Ui.Press(d, "OK"); });
+                Click(f, "btnAddDometicHVAC");
+                added = FirstNode(f, "tvDometicHVACs");
+                address = (ushort)(int)Ui.Get<TreeView>(f, "tvDometicHVACs").Nodes[0].Tag;
+                Assert.True(Module1.FindRecord(696, 36, address, true) != null);
+                Click(f, "btnRemoveDometicHVAC");
+                removed = FirstNode(f, "tvDometicHVACs");
+            });
+            Assert.Equal("Saloon", added);
+            Assert.Equal(0x300, address);
+            Assert.Null(removed);
+            Assert.True(Module1.FindRecord(376, 36, address, true) == null && Module1.FindRecord(696, 36, address, true) == null);
+        }
+    }
+}
