@@ -152,12 +152,18 @@ namespace BeldaNo
                 UpdateTvAudioControls();
         }
 
-        // A wiper is the wiper, its motor output and its park input; the dialog gives all three their addresses.
+        // A wiper is the wiper, its motor output and its park input; the two channels are kept, as EditWiper keeps
+        // them, when the dialog gave them an address.
         private unsafe void AddWiper()
         {
-            if (AddRecordThroughDialog(528, wiper => AddRecordThroughDialog(376, output => AddRecordThroughDialog(396, park =>
-                m_FrmWiperControl.Modify(this, (tWiperControlConfig*)wiper, (tZoneOutputChannelConfig*)output, (tZoneAdChannelConfig*)park)))))
+            tZoneOutputChannelConfig output = default;
+            tZoneAdChannelConfig park = default;
+            tZoneOutputChannelConfig* pOutput = &output;
+            tZoneAdChannelConfig* pPark = &park;
+            if (AddRecordThroughDialog(528, wiper => m_FrmWiperControl.Modify(this, (tWiperControlConfig*)wiper, pOutput, pPark)))
             {
+                Module1.WriteBackRecord(376, null, pOutput);
+                Module1.WriteBackRecord(396, null, pPark);
                 UpdateTvWipers();
                 UpdateLvLoads();
                 UpdateTvSiChannels();
