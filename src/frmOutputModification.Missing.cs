@@ -52,7 +52,9 @@ namespace BeldaNo
                 m_LastLoadType = m_LoadType;
             }
             Module1.delete(m_ModifiedConfig);
-            ReleaseResources();
+            Module1.afrg(m_AllAvailableChannels, 1u);
+            Module1.aarw(g_AcInstancesDipswitches, 1u);
+            Module1.aarw(g_AcLoadGroupsLines, 1u);
             m_AllAvailableChannels = null;
             g_AcInstancesDipswitches = null;
             g_AcLoadGroupsLines = null;

@@ -716,6 +716,7 @@ namespace BeldaNo
 				lvCircuits.Items[0].Selected = true;
 			}
 
+			UpdateLvLogicBlocks();
 			UpdateLvLogicBlockInputs();
 			UpdateTvSiChannels();
 			UpdateLvCircuitSwitches();
@@ -794,8 +795,26 @@ namespace BeldaNo
 			}
 		}
 
-		 private void UpdateLvLogicBlocks()
+		 /// <summary>
+		 /// A logic block is a circuit whose first switch has a logic function (23 AND, 24 OR, 25 XOR; bit 6
+		 /// inverts it), as the logic block dialog reads it. The selected block stays selected.
+		 /// </summary>
+		 private unsafe void UpdateLvLogicBlocks()
 		{
+			string[] types = { "AND", "OR", "XOR", "NAND", "NOR", "NXOR" };
+			object selected = lvLogicBlocks.SelectedItems.Count > 0 ? lvLogicBlocks.SelectedItems[0].Tag : null;
+			lvLogicBlocks.BeginUpdate();
+			lvLogicBlocks.Items.Clear();
+			for (uint i = 0; i < Module1.CircuitCount(); i++)
+			{
+				tCircuitConfig* circuit = Module1.CircuitAt(i);
+				int options = circuit->NumCircuitSwitches > 0 ? ((tZoneCommanderConfig*)Module1.pej(&circuit->controls, 0u))->configOptions : 0;
+				if ((options & 63) >= 23 && (options & 63) <= 25)
+					lvLogicBlocks.Items.Add(new ListViewItem(new[] { circuit->getName(), types[(options & 63) - 23 + ((options & 64) != 0 ? 3 : 0)] }) { Tag = (int)circuit->id });
+			}
+			foreach (ListViewItem item in lvLogicBlocks.Items)
+				item.Selected = item.Tag.Equals(selected);
+			lvLogicBlocks.EndUpdate();
 		}
 
 		 /// <summary>

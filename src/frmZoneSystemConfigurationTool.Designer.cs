@@ -657,6 +657,7 @@ namespace BeldaNo
             this.btnAddModule.TabIndex = 2;
             this.btnAddModule.Text = "Add";
             this.btnAddModule.UseVisualStyleBackColor = true;
+            this.btnAddModule.Click += new System.EventHandler(this.btnAddModule_Click);
             // 
             // btnEditModule
             // 
@@ -766,6 +767,7 @@ namespace BeldaNo
             this.btnAddAcMeter.TabIndex = 2;
             this.btnAddAcMeter.Text = "Add AC Meter";
             this.btnAddAcMeter.UseVisualStyleBackColor = true;
+            this.btnAddAcMeter.Click += new System.EventHandler(this.btnAddAcMeter_Click);
             // 
             // btnAddDcMeter
             // 
@@ -775,6 +777,7 @@ namespace BeldaNo
             this.btnAddDcMeter.TabIndex = 3;
             this.btnAddDcMeter.Text = "Add DC Meter";
             this.btnAddDcMeter.UseVisualStyleBackColor = true;
+            this.btnAddDcMeter.Click += new System.EventHandler(this.btnAddDcMeter_Click);
             // 
             // btnEditMeter
             // 
@@ -873,6 +876,7 @@ namespace BeldaNo
             this.btnNewOutput.TabIndex = 2;
             this.btnNewOutput.Text = "New";
             this.btnNewOutput.UseVisualStyleBackColor = true;
+            this.btnNewOutput.Click += new System.EventHandler(this.btnNewOutput_Click);
             // 
             // btnEditOutput
             // 
@@ -1010,6 +1014,7 @@ namespace BeldaNo
             this.btnNewSiChannel.TabIndex = 2;
             this.btnNewSiChannel.Text = "New";
             this.btnNewSiChannel.UseVisualStyleBackColor = true;
+            this.btnNewSiChannel.Click += new System.EventHandler(this.btnNewSiChannel_Click);
             // 
             // btnEditSiChannel
             // 
@@ -1114,6 +1119,7 @@ namespace BeldaNo
             this.btnAddCircuit.TabIndex = 2;
             this.btnAddCircuit.Text = "Add";
             this.btnAddCircuit.UseVisualStyleBackColor = true;
+            this.btnAddCircuit.Click += new System.EventHandler(this.btnAddCircuit_Click);
             // 
             // btnEditCircuit
             // 
@@ -1261,6 +1267,7 @@ namespace BeldaNo
             this.btnNewCircuitSwitch.TabIndex = 2;
             this.btnNewCircuitSwitch.Text = "New";
             this.btnNewCircuitSwitch.UseVisualStyleBackColor = true;
+            this.btnNewCircuitSwitch.Click += new System.EventHandler(this.btnNewCircuitSwitch_Click);
             // 
             // btnEditCircuitSwitch
             // 
@@ -1323,6 +1330,7 @@ namespace BeldaNo
             this.btnAddCircuitOutput.TabIndex = 8;
             this.btnAddCircuitOutput.Text = "Add";
             this.btnAddCircuitOutput.UseVisualStyleBackColor = true;
+            this.btnAddCircuitOutput.Click += new System.EventHandler(this.btnAddCircuitOutput_Click);
             // 
             // btnEditCircuitOutput
             // 
@@ -1827,6 +1835,7 @@ namespace BeldaNo
             this.btnAddLogicBlock.TabIndex = 1;
             this.btnAddLogicBlock.Text = "Add";
             this.btnAddLogicBlock.UseVisualStyleBackColor = true;
+            this.btnAddLogicBlock.Click += new System.EventHandler(this.btnAddLogicBlock_Click);
             // 
             // btnEditLogicBlock
             // 
@@ -1871,6 +1880,7 @@ namespace BeldaNo
             this.btnAddLogicBlockInput.TabIndex = 5;
             this.btnAddLogicBlockInput.Text = "Add";
             this.btnAddLogicBlockInput.UseVisualStyleBackColor = true;
+            this.btnAddLogicBlockInput.Click += new System.EventHandler(this.btnAddLogicBlockInput_Click);
             // 
             // btnEditLogicBlockInput
             // 

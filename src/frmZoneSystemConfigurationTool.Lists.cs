@@ -37,6 +37,8 @@ namespace BeldaNo
                 roots[meter->m_ModuleType == 0 ? 0 : 1].Nodes.Add(Leaf(Module1.xdu(meter->Name, 32u), (int)i));
             }
             FillTree(tvPowerMetering, roots);
+            btnAddDcMeter.Enabled = enableAddDcMeter();
+            btnAddAcMeter.Enabled = enableAddAcMeter();
         }
 
         /// <summary>
