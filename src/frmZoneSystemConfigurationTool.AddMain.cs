@@ -93,8 +93,7 @@ namespace BeldaNo
         private unsafe void AddLogicBlock()
         {
             tCircuitConfig* pCircuit = Module1.NewCircuitConfig();
-            IntPtr circuit = (IntPtr)pCircuit;
-            if (AddRecordThroughDialog(376, output => m_FrmLogicBlockModification.ModifyLogicBlock(this, (tCircuitConfig*)circuit, (tZoneOutputChannelConfig*)output, m_AllLabels)))
+            if (AddRecordThroughDialog(376, output => m_FrmLogicBlockModification.ModifyLogicBlock(this, pCircuit, (tZoneOutputChannelConfig*)output, m_AllLabels)))
             {
                 Module1.AddCircuit(pCircuit);
                 UpdateLvLogicBlocks();

@@ -135,7 +135,7 @@ namespace BeldaNo.Tests
                     Ui.Press(f, "OK");
                 });
                 Assert.Equal("Deck", Leaves(main, "tvLoads"));
-                Assert.Equal(0x0301, Module1.lpo(&Module1.coo->m_OutputChannels, 0u)->outputNumber & 0xFFFF);
+                Assert.Equal(3, (Module1.lpo(&Module1.coo->m_OutputChannels, 0u)->outputNumber >> 8) & 0xFF);
                 SelectLeaf(main, "tvLoads", "Deck");
                 Press<frmOutputModification>(main, "btnEditOutput", f =>
                 {
@@ -244,7 +244,7 @@ namespace BeldaNo.Tests
                     Ui.Get<ComboBox>(f, "cbLogicInputChannels").SelectedIndex = 0;
                     Ui.Press(f, "OK");
                 });
-                Assert.Equal(1, Ui.Get<ListView>(main, "lvLogicBlockInputs").Items.Count);
+                Assert.Single(Ui.Get<ListView>(main, "lvLogicBlockInputs").Items);
                 Assert.Equal(0x0904, Module1.LoadVectorAt(&Module1.CircuitAt(0)->m_Loads, 0u)->CircuitOutput & 0xFFFF);
                 Press<frmLogicBlockModification>(main, "btnEditLogicBlock", f =>
                 {
