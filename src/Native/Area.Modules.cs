@@ -322,14 +322,14 @@ namespace BeldaNo
                     return module;
                 VectorBody.Clear(&module->channels);
             }
-            for (int c = 1; c <= count; c++)
+            for (int c = 0; c < count; c++)
             {
                 t_available_output channel = new t_available_output
                 {
                     channelAddress = module->dipswitch << 8 | c, logicAddress = (ushort)(module->dipswitch << 8 | c),
                     loadType = (int)_tLoadType._tLoadTypeGeneral, ratingX10 = info.RatingX10, inputType = info.InputType
                 };
-                Module1.xdr((info.InputType >= 0 ? "Input " : "Channel ") + c, channel.name, 32u);
+                Module1.xdr((info.InputType >= 0 ? "Input " : "Channel ") + (c + 1), channel.name, 32u);
                 VectorBody.PushBack(&module->channels, &channel, sc.ElementSize);
             }
             for (uint i = 0; switches && i < Module1.CircuitCount(); i++)
@@ -338,7 +338,7 @@ namespace BeldaNo
                 for (uint n = VectorBody.Size(controls); n-- > 0;)
                 {
                     ushort address = (ushort)((tZoneCommanderConfig*)VectorBody.At(controls, n, el.ElementSize))->address;
-                    if (address >> 8 == module->dipswitch && (address & 0xFF) > count)
+                    if (address >> 8 == module->dipswitch && (address & 0xFF) >= count)
                         VectorBody.Erase(controls, n, el.ElementSize);
                 }
             }

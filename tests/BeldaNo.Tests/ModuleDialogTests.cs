@@ -45,8 +45,8 @@ namespace BeldaNo.Tests
             Assert.Equal("Helm", module->getName());
             Assert.Equal((int)tModuleType.eM_DCM44, module->moduleType);
             Assert.Equal(4u, std.VectorBody.Size(&module->channels));
-            Assert.Equal(0x0504, Channel(module, 3)->logicAddress);
-            Assert.Equal(0x0504, Channel(module, 3)->channelAddress);
+            Assert.Equal(0x0503, Channel(module, 3)->logicAddress);
+            Assert.Equal(0x0503, Channel(module, 3)->channelAddress);
             Assert.Equal(150, Channel(module, 3)->ratingX10);
         }
 
