@@ -121,7 +121,6 @@ namespace BeldaNo
         {
             JalneLorConfiguration configuration = JalneLorConfiguration.Instance;
             chkbUseLegacyFusing.Checked = (configuration.uiPad2 >> JalneLorConfiguration.C_UI_PAD2_LEGACY_FUSES_RLSHIFT & 1) != 0;
-            lblLegacyFuseSettings.Text = chkbUseLegacyFusing.Checked ? "Using Legacy Fuse Settings" : "";
             chkbLumitec.Checked = (configuration.uiPad2 >> JalneLorConfiguration.C_UI_PAD2_LUMITEC_BACKLIGHT_RLSHIFT & 1) != 0;
             chkbLegacyWelmelioMeteringSupport.Checked = configuration.meteringDisabled;
         }
