@@ -15,6 +15,9 @@ namespace BeldaNo
         static ProgressBar ppbNetworkStatus => m_pFrmZoneSystemConfigurationTool.pbNetworkStatus;
         string m_ConfigFileStartName = "";
         readonly List<Form> m_Dialogs = new List<Form>();
+        // The views the custom PGN and RGB lighting tabs and their dialogs edit through.
+        unsafe CustomPGNViewController* m_CustomPGNViewController;
+        unsafe RGBLightingViewController* m_RGBLightingViewController;
 
         static class tOnlineFirmwareUpdate
         {
@@ -81,6 +84,8 @@ namespace BeldaNo
                 m_FrmConfigFilePassword = Owned(new frmConfigFilePassword());
                 m_FrmFathom2Main = Owned(new frmFathom2Main());
                 m_FrmUIRelationship = Owned(new frmUIRelationship());
+                m_CustomPGNViewController = CustomPGNViewController.New();
+                m_RGBLightingViewController = (RGBLightingViewController*)Module1.@new((uint)sizeof(RGBLightingViewController));
 
                 m_Db = (tCZCD*)Module1.coo;
                 m_NetworkModuleConfigs = (NetworkModuleConfigVector*)&Module1.coo->m_Modules;
@@ -99,6 +104,8 @@ namespace BeldaNo
 
                 InitializeComponent();
                 lblSystemConfigName.Text = m_init_string;
+                wCustomPGN.SetViewController(m_CustomPGNViewController);
+                wRGBLighting.SetViewController(m_RGBLightingViewController);
 
                 m_UpdateFirmwareDeviceListDelegate = Registered(new tUpdateFirmwareDeviceListDelegate(UpdateFirmwareDeviceList));
                 m_UpdateBusLoadDelegate = Registered(new tUpdateBusLoadDelegate((text, colour) => UpdateNetworkLabel(lblNetworkTraffic, text, colour)));
@@ -162,6 +169,10 @@ namespace BeldaNo
                 m_DelegateList.Clear();
                 Module1.DeleteByteVector(m_ConfigFileArrayBytes, 1u);
                 m_ConfigFileArrayBytes = null;
+                CustomPGNViewController.Delete(m_CustomPGNViewController);
+                Module1.delete(m_RGBLightingViewController);
+                m_CustomPGNViewController = null;
+                m_RGBLightingViewController = null;
                 if (m_pFrmZoneSystemConfigurationTool == this)
                 {
                     Module1.DeleteByteVector(m_ConfigFileBytes, 1u);

@@ -103,6 +103,16 @@ namespace BeldaNo
             vc->m_ModuleAndChannel.m_Index = -1;
             return vc;
         }
+
+        // Frees the working copy's fields and the message being edited, then the view (null: nothing).
+        public static void Delete(CustomPGNViewController* vc)
+        {
+            if (vc == null)
+                return;
+            Module1.FreeNestedContainers(Module1.CustomPGNs, (byte*)&vc->m_Config);
+            VectorBody.Clear(&vc->m_CustomPGNViewControllerMessage.fields);
+            Module1.delete(vc);
+        }
     }
 
     public unsafe partial class Module1

@@ -125,28 +125,52 @@ namespace BeldaNo.Tests
             Assert.Equal(6 * 60, edited->offTime);
         }
 
-        // The custom PGN list on a shown form, as the main window holds it.
-        private static T WithCustomPGNList<T>(System.Func<Form, CustomPGNControl, T> act)
+        // Shows the main window as the program runs it, starts a new configuration through its New button, adds
+        // what setup adds, lists it as the window's own refresh does and runs the steps on this page of the
+        // Advanced tab (0 Custom PGN, 1 RGB Lighting).
+        internal static void OnAdvancedPage(int page, System.Action setup, System.Action<Form> steps)
         {
-            using (Form host = new Form())
-            using (CustomPGNControl list = new CustomPGNControl())
+            using (frmZoneSystemConfigurationTool form = new frmZoneSystemConfigurationTool())
             {
-                host.Controls.Add(list);
-                list.SetViewController(CustomPGNViewController.New());
-                host.Show();
-                return act(host, list);
+                Ui.WhenShown<frmZoneSystemConfigurationTool>(f =>
+                {
+                    Ui.WhenShown<frmSystemModification>(d => Ui.Press(d, "OK"));
+                    Click(f, "btnNewSystemConfig");
+                    setup();
+                    Ui.Get<CustomPGNControl>(f, "wCustomPGN").UpdateCustomPGNView(false);
+                    Ui.Get<RGBLightingControl>(f, "wRGBLighting").UpdateRGBLighting(false);
+                    Ui.Get<TabControl>(f, "tcSystemConfigurationTool").SelectedIndex = 14;
+                    Ui.Get<TabControl>(f, "tcAdvanced").SelectedIndex = page;
+                    steps(f);
+                    f.Close();
+                });
+                form.ShowDialog();
             }
         }
+
+        // Saves the configuration with the main window's Save, empties it and loads the file with its Load;
+        // closing the window then asks to save the loaded file, which the test declines.
+        internal static void SaveAndLoad(Form main)
+        {
+            string path = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName, "boat.zcf");
+            Ui.WhenFileDialogShown(path);
+            Click(main, "btnSaveConfigDataToFile");
+            Module1.NewConfiguration();
+            Ui.WhenFileDialogShown(path);
+            Click(main, "btnLoadConfigFromFile");
+            Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
+        }
+
+        internal static string Nodes(Form main, string tree) => string.Join(",", Ui.Get<TreeView>(main, tree).Nodes.Cast<TreeNode>().Select(n => n.Text));
 
         private static void EditSlot(Form form, int slot) => Click(form.Controls.OfType<CustomPGNField>().ElementAt(slot), "btnEdit");
 
         [Fact]
-        public void CustomPgnAddedWithAFieldSentToADeviceAndItsFeedback()
+        public void CustomPgnAddedOnTheAdvancedTabWithAFieldSentToADeviceAndItsFeedbackIsKeptBySaveAndLoad()
         {
             Module1.NewConfiguration();
-            AddModule(3);
-            string memory = null;
-            WithCustomPGNList((host, list) =>
+            string memory = null, listed = null, reloaded = null;
+            OnAdvancedPage(0, () => AddModule(3), main =>
             {
                 Ui.WhenShown<frmCustomPGN>(f =>
                 {
@@ -178,13 +202,16 @@ namespace BeldaNo.Tests
                     EditSlot(f, 8);
                     Ui.Press(f, "OK");
                 });
-                Click(host, "btnAddCustomPGN");
-                return 0;
+                Click(main, "btnAddCustomPGN");
+                listed = Nodes(main, "tvCustomPGNs");
+                SaveAndLoad(main);
+                reloaded = Nodes(main, "tvCustomPGNs");
             });
             Assert.Equal("2 : 8 Bytes", memory);
+            Assert.Equal("Windlass (Module 3, Channel 1)", listed);
+            Assert.Equal(listed, reloaded);
             Assert.Equal(1u, Module1.CustomPGNCount());
             tCustomPGNConfig* added = Module1.CustomPGNAt(0u);
-            Assert.Equal("Windlass", Module1.xdu(added->name, added->nameLength));
             Assert.Equal(0x0300, added->m_DipswitchChannel);
             tCustomPGNMessage* sent = Module1.CustomPGNMessage(added, tCustomPGNThrow.CPN_OUT_THROW);
             Assert.Equal(65280u, sent->pgn);
@@ -200,95 +227,110 @@ namespace BeldaNo.Tests
         public void FieldThatDoesNotFitASingleFrameIsRefused()
         {
             Module1.NewConfiguration();
-            AddModule(3);
-            CustomPGNViewController* vc = CustomPGNViewController.New();
-            Module1.wrap_view_configure_add_custom_pgn(vc);
-            Globals.LoadPGNThrow(vc, tCustomPGNThrow.CPN_ON_THROW);
             string message = null;
-            using (frmCustomPGNFieldEditor editor = new frmCustomPGNFieldEditor())
+            decimal fields = -1;
+            OnAdvancedPage(0, () => AddModule(3), main =>
             {
-                editor.SetViewController(tCustomPGNThrow.CPN_ON_THROW, vc);
-                editor.Populate();
-                Ui.WhenShown<frmCustomPGNFieldEditor>(e =>
-                {
-                    Ui.Get<TextBox>(e, "tbBitWidth").Text = "60";
-                    Ui.Press(e, "Add Field");
-                    Ui.Get<TextBox>(e, "tbBitWidth").Text = "5";
-                    Ui.WhenShown<frmDialog>(d => { message = d.Controls.OfType<Control>().Select(c => c.Text).FirstOrDefault(t => t.Contains("memory")); Ui.Press(d, "OK"); });
-                    Ui.Press(e, "Add Field");
-                    Ui.Press(e, "Cancel");
-                });
-                editor.ShowDialog();
-            }
-            Assert.Equal("Insufficient memory to add this field.", message);
-            Assert.Equal(1u, std.VectorBody.Size(&vc->m_CustomPGNViewControllerMessage.fields));
-        }
-
-        [Fact]
-        public void CustomPgnNeedsANameAndIsRemovedFromTheList()
-        {
-            Module1.NewConfiguration();
-            AddModule(3);
-            CustomPGNViewController* vc = CustomPGNViewController.New();
-            Module1.wrap_view_configure_add_custom_pgn(vc);
-            Module1.wrap_view_configure_commit_custom_pgn(vc);
-            bool refused = false;
-            int left = WithCustomPGNList((host, list) =>
-            {
-                TreeView tree = Ui.Get<TreeView>(host, "tvCustomPGNs");
-                list.UpdateCustomPGNView(false);
-                tree.SelectedNode = tree.Nodes[0];
                 Ui.WhenShown<frmCustomPGN>(f =>
                 {
-                    Ui.WhenShown<frmDialog>(d => { refused = true; Ui.Press(d, "OK"); });
-                    Ui.Press(f, "OK");
+                    Ui.WhenShown<frmCustomPGNFieldEditor>(e =>
+                    {
+                        Ui.Get<TextBox>(e, "tbBitWidth").Text = "60";
+                        Ui.Press(e, "Add Field");
+                        Ui.Get<TextBox>(e, "tbBitWidth").Text = "5";
+                        Ui.WhenShown<frmDialog>(d => { message = d.Controls.OfType<Control>().Select(c => c.Text).FirstOrDefault(t => t.Contains("memory")); Ui.Press(d, "OK"); });
+                        Ui.Press(e, "Add Field");
+                        fields = Ui.Get<NumericUpDown>(e, "nbNumberOfFields").Value;
+                        Ui.Press(e, "Cancel");
+                    });
+                    EditSlot(f, 1);
                     Ui.Press(f, "Cancel");
                 });
-                Click(host, "btnEditCustomPGN");
-                Click(host, "btnRemoveCustomPGN");
-                return tree.Nodes.Count;
+                Click(main, "btnAddCustomPGN");
             });
-            Assert.True(refused);
-            Assert.Equal(0, left);
+            Assert.Equal("Insufficient memory to add this field.", message);
+            Assert.Equal(1m, fields);
             Assert.Equal(0u, Module1.CustomPGNCount());
         }
 
         [Fact]
-        public void CustomPgnExportImportsAsANewCopy()
+        public void CustomPgnNeedsANameIsRenamedByEditAndIsRemovedFromTheList()
         {
             Module1.NewConfiguration();
-            CustomPGNViewController* vc = CustomPGNViewController.New();
-            Module1.wrap_view_configure_add_custom_pgn(vc);
-            vc->m_View.nameLength = (byte)Module1.xdr("Horn", vc->m_View.name, 32u);
-            tCustomPGNField field = new tCustomPGNField { value = -3, bits = 8 | 128 };
-            std.VectorBody.PushBack(&Module1.CustomPGNMessage(&vc->m_Config, tCustomPGNThrow.CPN_HEARTBEAT)->fields, &field, 16);
-            Module1.wrap_view_configure_commit_custom_pgn(vc);
-            string path = Path.GetTempFileName();
-            ConfigurationDatClasses.Generated_Files.CustomPGNFile.Export(0u, path);
-
-            Assert.Null(ConfigurationDatClasses.Generated_Files.CustomPGNFile.Import(vc, path));
-            Module1.wrap_view_configure_commit_custom_pgn(vc);
-            File.WriteAllBytes(path, new byte[] { 1, 2, 3 });
-            Assert.Equal("The file is not a Custom PGN file.", ConfigurationDatClasses.Generated_Files.CustomPGNFile.Import(vc, path));
-            File.Delete(path);
-
-            Assert.Equal(2u, Module1.CustomPGNCount());
-            tCustomPGNConfig* copy = Module1.CustomPGNAt(1u);
-            Assert.Equal("Horn", Module1.xdu(copy->name, copy->nameLength));
-            std.CustomPGNFieldVector* fields = &Module1.CustomPGNMessage(copy, tCustomPGNThrow.CPN_HEARTBEAT)->fields;
-            Assert.True(((tCustomPGNField*)std.VectorBody.At(fields, 0u, 16))->value == -3);
-            Assert.False(fields == &Module1.CustomPGNMessage(Module1.CustomPGNAt(0u), tCustomPGNThrow.CPN_HEARTBEAT)->fields);
+            bool refused = false;
+            OnAdvancedPage(0, () => AddModule(3), main =>
+            {
+                Ui.WhenShown<frmCustomPGN>(f =>
+                {
+                    Ui.WhenShown<frmDialog>(d => { refused = true; Ui.Press(d, "OK"); });
+                    Ui.Press(f, "OK");
+                    Ui.Get<TextBox>(f, "tbName").Text = "Horn";
+                    Ui.Press(f, "OK");
+                });
+                Click(main, "btnAddCustomPGN");
+                Assert.Equal("Horn (Module 3, Channel 1)", Nodes(main, "tvCustomPGNs"));
+                Ui.WhenShown<frmCustomPGN>(f =>
+                {
+                    Ui.Get<TextBox>(f, "tbName").Text = "Ship horn";
+                    Ui.Press(f, "OK");
+                });
+                Click(main, "btnEditCustomPGN");
+                Assert.Equal("Ship horn (Module 3, Channel 1)", Nodes(main, "tvCustomPGNs"));
+                Assert.Equal(1u, Module1.CustomPGNCount());
+                TreeView tree = Ui.Get<TreeView>(main, "tvCustomPGNs");
+                tree.SelectedNode = tree.Nodes[0];
+                Click(main, "btnRemoveCustomPGN");
+                Assert.Equal("", Nodes(main, "tvCustomPGNs"));
+            });
+            Assert.True(refused);
+            Assert.Equal(0u, Module1.CustomPGNCount());
         }
 
         [Fact]
-        public void CustomPgnFieldsAndPgnSwitchMatchFieldsAreSavedInTheConfiguration()
+        public void CustomPgnExportImportsAsANewCopyAndAnotherFileIsRefused()
         {
             Module1.NewConfiguration();
-            CustomPGNViewController* vc = CustomPGNViewController.New();
-            Module1.wrap_view_configure_add_custom_pgn(vc);
-            tCustomPGNField field = new tCustomPGNField { value = 77, bits = 8 };
-            std.VectorBody.PushBack(&Module1.CustomPGNMessage(&vc->m_Config, tCustomPGNThrow.CPN_OFF_THROW)->fields, &field, 16);
-            Module1.wrap_view_configure_commit_custom_pgn(vc);
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string exported = Path.Combine(folder, "horn.cpn"), other = Path.Combine(folder, "other.cpn");
+            File.WriteAllBytes(other, new byte[] { 1, 2, 3 });
+            string shown = null;
+            OnAdvancedPage(0, () =>
+            {
+                AddModule(3);
+                tCustomPGNConfig record = new tCustomPGNConfig { m_DipswitchChannel = 0x0300 };
+                record.nameLength = (byte)Module1.xdr("Horn", record.name, 32u);
+                tCustomPGNField field = new tCustomPGNField { value = -3, bits = 8 | 128 };
+                std.CustomPGNFieldVector* fields = &Module1.CustomPGNMessage(&record, tCustomPGNThrow.CPN_HEARTBEAT)->fields;
+                std.VectorBody.PushBack(fields, &field, 16);
+                Module1.AddRecord(Module1.CustomPGNs, &record);
+                std.VectorBody.Clear(fields);
+            }, main =>
+            {
+                TreeView tree = Ui.Get<TreeView>(main, "tvCustomPGNs");
+                tree.SelectedNode = tree.Nodes[0];
+                Ui.WhenFileDialogShown(exported);
+                Click(main, "btnExportCustomPGN");
+                Ui.WhenFileDialogShown(exported);
+                Ui.WhenShown<frmCustomPGN>(f => Ui.Press(f, "OK"));
+                Click(main, "btnImportCustomPGN");
+                Ui.WhenFileDialogShown(other);
+                Ui.WhenShown<frmDialog>(d => { shown = Ui.Get<Label>(d, "lblText").Text; Ui.Press(d, "OK"); });
+                Click(main, "btnImportCustomPGN");
+                Assert.Equal("Horn (Module 3, Channel 1),Horn (Module 3, Channel 2)", Nodes(main, "tvCustomPGNs"));
+            });
+            Assert.Equal("The file is not a Custom PGN file.", shown);
+            Assert.Equal(2u, Module1.CustomPGNCount());
+            tCustomPGNConfig* copy = Module1.CustomPGNAt(1u);
+            Assert.Equal("Horn", Module1.xdu(copy->name, copy->nameLength));
+            std.CustomPGNFieldVector* copied = &Module1.CustomPGNMessage(copy, tCustomPGNThrow.CPN_HEARTBEAT)->fields;
+            Assert.True(((tCustomPGNField*)std.VectorBody.At(copied, 0u, 16))->value == -3);
+            Assert.False(copied == &Module1.CustomPGNMessage(Module1.CustomPGNAt(0u), tCustomPGNThrow.CPN_HEARTBEAT)->fields);
+        }
+
+        [Fact]
+        public void PgnSwitchMatchFieldsAreSavedInTheConfiguration()
+        {
+            Module1.NewConfiguration();
             tCZoneCustomPGNSwitchFieldConfig match = new tCZoneCustomPGNSwitchFieldConfig { Oft = 5 };
             std.VectorBody.PushBack(&AddPGNSwitch("Bilge", 0x0300)->customMatchFields, &match, 48);
             std.ByteVector bytes = default;
@@ -297,7 +339,6 @@ namespace BeldaNo.Tests
 
             Assert.Null(Module1.ConfigurationFromBytes(&bytes));
             std.VectorBody.Clear(&bytes);
-            Assert.Equal(77L, ((tCustomPGNField*)std.VectorBody.At(&Module1.CustomPGNMessage(Module1.CustomPGNAt(0u), tCustomPGNThrow.CPN_OFF_THROW)->fields, 0u, 16))->value);
             Assert.Equal(5u, NativeInterop.CustomPGNFieldAt(&Module1.PGNSwitchVectorAt(&Module1.m_ZoneSystem->m_PGNSwitches, 0u)->customMatchFields, 0u)->Oft);
         }
     }

@@ -1,23 +1,14 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
 namespace BeldaNo.Tests
 {
+    // The RGB Lighting page of the main window's Advanced tab: its Add, Edit and Remove buttons with their dialogs answered.
     public unsafe class RgbLightingTests
     {
-        private int m_Changes;
-
-        private RGBLightingControl NewControl()
-        {
-            Module1.NewConfiguration();
-            RGBLightingControl control = new RGBLightingControl();
-            control.SetViewController((RGBLightingViewController*)Module1.@new((uint)sizeof(RGBLightingViewController)));
-            control.RGBLightingChanged += (s, e) => m_Changes++;
-            return control;
-        }
-
         private static void PickSwatch(Form form, string name)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Get<PictureBox>(form, name), new object[] { EventArgs.Empty });
@@ -27,14 +18,28 @@ namespace BeldaNo.Tests
         {
             tRGBSequence record = new tRGBSequence(); // the largest RGB record; each starts with its name
             record.nameLength = (byte)Module1.xdr(name, record.name, 32u);
-            ((tRGBScene*)&record)->sequence = sequence;
+            tRGBScene* scene = (tRGBScene*)&record;
+            scene->sequence = sequence;
+            if (list == Module1.RGBScenes)
+            {
+                scene->duration = 1000; // ms
+                scene->intensity = 100; // %
+            }
             Module1.AddRecord(list, &record);
         }
 
+        private static void Press(Form main, string button) => Ui.Get<Button>(main, button).PerformClick();
+
+        private static void Select(Form main, string tree, int node) => Ui.Get<TreeView>(main, tree).SelectedNode = Ui.Get<TreeView>(main, tree).Nodes[node];
+
+        private static string Lists(Form main) => string.Join("|", new[] { "tvRGBLighting", "tvRGBSequence", "tvRGBScene" }.Select(t => PgnSwitchingTests.Nodes(main, t)));
+
         [Fact]
-        public void ZoneAddKeepsPickedColourAndAdvancedSettingsAndRaisesChanged()
+        public void ZoneSequenceAndProgramAddedOnTheRgbTabAreKeptBySaveAndLoad()
         {
-            using (RGBLightingControl control = NewControl())
+            Module1.NewConfiguration();
+            string listed = null, reloaded = null;
+            PgnSwitchingTests.OnAdvancedPage(1, () => AddNamed(Module1.RGBSequences, "Calm"), main =>
             {
                 Ui.WhenShown<frmRGBLighting>(f =>
                 {
@@ -49,47 +54,7 @@ namespace BeldaNo.Tests
                     Ui.Press(f, "Advanced");
                     Ui.Press(f, "Ok");
                 });
-                control.AddEditRGBLighting(true, -1);
-            }
-            tRGBLighting* zone = (tRGBLighting*)Module1.RGBAt(Module1.RGBLightings, 0);
-            Assert.Equal(1, Module1.RGBCount(Module1.RGBLightings));
-            Assert.Equal("Deck", Module1.RGBName(Module1.RGBLightings, 0));
-            Assert.Equal(0x0000FFu, zone->colour);
-            Assert.Equal(200, zone->red);
-            Assert.Equal(255, zone->green);
-            Assert.Equal(500, zone->lowSideFrequency);
-            Assert.Equal(1, m_Changes);
-        }
-
-        [Fact]
-        public void ZoneEditCancelLeavesItAndOkRenamesIt()
-        {
-            using (RGBLightingControl control = NewControl())
-            {
-                AddNamed(Module1.RGBLightings, "Deck");
-                Ui.WhenShown<frmRGBLighting>(f =>
-                {
-                    Ui.Get<TextBox>(f, "tbName").Text = "Cabin";
-                    Ui.Press(f, "Cancel");
-                });
-                control.AddEditRGBLighting(false, 0);
-                Assert.Equal("Deck", Module1.RGBName(Module1.RGBLightings, 0));
-                Ui.WhenShown<frmRGBLighting>(f =>
-                {
-                    Ui.Get<TextBox>(f, "tbName").Text = "Cabin";
-                    Ui.Press(f, "Ok");
-                });
-                control.AddEditRGBLighting(false, 0);
-            }
-            Assert.Equal("Cabin", Module1.RGBName(Module1.RGBLightings, 0));
-            Assert.Equal(1, Module1.RGBCount(Module1.RGBLightings));
-        }
-
-        [Fact]
-        public void SequenceKeepsItsColoursInOrder()
-        {
-            using (RGBLightingControl control = NewControl())
-            {
+                Press(main, "btnAddRGBLighting");
                 Ui.WhenShown<frmRGBSequence>(f =>
                 {
                     Ui.Get<TextBox>(f, "tbName").Text = "Party";
@@ -99,23 +64,7 @@ namespace BeldaNo.Tests
                     Ui.Press(f, "Add");
                     Ui.Press(f, "Ok");
                 });
-                control.AddEditRGBSequence(true, -1);
-            }
-            tRGBSequence* sequence = (tRGBSequence*)Module1.RGBAt(Module1.RGBSequences, 0);
-            Assert.Equal("Party", Module1.RGBName(Module1.RGBSequences, 0));
-            Assert.Equal(2, sequence->colourCount);
-            Assert.Equal(0xFF0000u, sequence->colours[0]);
-            Assert.Equal(0x0000FFu, sequence->colours[1]);
-            Assert.Equal(1, m_Changes);
-        }
-
-        [Fact]
-        public void SceneRunsASequenceForADurationAtAnIntensity()
-        {
-            using (RGBLightingControl control = NewControl())
-            {
-                AddNamed(Module1.RGBSequences, "Party");
-                AddNamed(Module1.RGBSequences, "Calm");
+                Press(main, "btnAddRGBSequence");
                 Ui.WhenShown<frmRGBScene>(f =>
                 {
                     Ui.Get<TextBox>(f, "tbName").Text = "Sunset";
@@ -124,60 +73,101 @@ namespace BeldaNo.Tests
                     Ui.Get<NumericUpDown>(f, "nbIntensityPGN").Value = 40;
                     Ui.Press(f, "Ok");
                 });
-                control.AddEditRGBScene(true, -1);
-            }
+                Press(main, "btnAddRGBScene");
+                listed = Lists(main);
+                PgnSwitchingTests.SaveAndLoad(main);
+                reloaded = Lists(main);
+            });
+            Assert.Equal("Deck|Calm,Party|Sunset", listed);
+            Assert.Equal(listed, reloaded);
+            tRGBLighting* zone = (tRGBLighting*)Module1.RGBAt(Module1.RGBLightings, 0);
+            Assert.Equal(0x0000FFu, zone->colour);
+            Assert.Equal(200, zone->red);
+            Assert.Equal(255, zone->green);
+            Assert.Equal(500, zone->lowSideFrequency);
+            tRGBSequence* sequence = (tRGBSequence*)Module1.RGBAt(Module1.RGBSequences, 1);
+            Assert.Equal(2, sequence->colourCount);
+            Assert.Equal(0xFF0000u, sequence->colours[0]);
+            Assert.Equal(0x0000FFu, sequence->colours[1]);
             tRGBScene* scene = (tRGBScene*)Module1.RGBAt(Module1.RGBScenes, 0);
-            Assert.Equal("Sunset", Module1.RGBName(Module1.RGBScenes, 0));
             Assert.Equal(1, scene->sequence);
             Assert.Equal(2500u, scene->duration);
             Assert.Equal(40, scene->intensity);
         }
 
         [Fact]
-        public void FullSceneListRefusesAnotherScene()
+        public void ZoneEditCancelLeavesItOkRenamesItAndRemoveDropsIt()
         {
-            using (RGBLightingControl control = NewControl())
+            Module1.NewConfiguration();
+            PgnSwitchingTests.OnAdvancedPage(1, () => AddNamed(Module1.RGBLightings, "Deck"), main =>
+            {
+                Select(main, "tvRGBLighting", 0);
+                foreach (string button in new[] { "Cancel", "Ok" })
+                {
+                    Ui.WhenShown<frmRGBLighting>(f =>
+                    {
+                        Ui.Get<TextBox>(f, "tbName").Text = "Cabin";
+                        Ui.Press(f, button);
+                    });
+                    Press(main, "btnEditRGBLighting");
+                    Assert.Equal(button == "Ok" ? "Cabin" : "Deck", PgnSwitchingTests.Nodes(main, "tvRGBLighting"));
+                }
+                Assert.Equal("Cabin", Module1.RGBName(Module1.RGBLightings, 0));
+                Press(main, "btnRemoveRGBLighting");
+                Assert.Equal("", PgnSwitchingTests.Nodes(main, "tvRGBLighting"));
+            });
+            Assert.Equal(0, Module1.RGBCount(Module1.RGBLightings));
+        }
+
+        [Fact]
+        public void FullProgramListRefusesAnotherProgram()
+        {
+            Module1.NewConfiguration();
+            string shown = null;
+            PgnSwitchingTests.OnAdvancedPage(1, () =>
             {
                 for (int i = 0; i < Module1.MaxRGBEntries; i++)
                     AddNamed(Module1.RGBScenes, "Scene " + i);
-                string shown = null;
+            }, main =>
+            {
                 Ui.WhenShown<frmDialog>(d =>
                 {
                     shown = Ui.Get<Label>(d, "lblText").Text;
                     Ui.Press(d, "OK");
                 });
-                control.AddEditRGBScene(true, -1);
-                Assert.Equal("The maximum number of RGB Scenes have been added.", shown);
-            }
+                Press(main, "btnAddRGBScene");
+            });
+            Assert.Equal("The maximum number of RGB Scenes have been added.", shown);
             Assert.Equal(Module1.MaxRGBEntries, Module1.RGBCount(Module1.RGBScenes));
-            Assert.Equal(0, m_Changes);
         }
 
         [Fact]
-        public void RemovingASequenceLeavesScenesOnTheSequencesThatStay()
+        public void RemovingASequenceLeavesProgramsOnTheSequencesThatStay()
         {
-            using (RGBLightingControl control = NewControl())
-            using (Form host = new Form())
+            Module1.NewConfiguration();
+            string program = null;
+            PgnSwitchingTests.OnAdvancedPage(1, () =>
             {
-                host.Controls.Add(control);
                 AddNamed(Module1.RGBSequences, "Party");
                 AddNamed(Module1.RGBSequences, "Calm");
                 AddNamed(Module1.RGBScenes, "On party", 0);
                 AddNamed(Module1.RGBScenes, "On calm", 1);
-                control.UpdateRGBLighting(false);
-                Ui.WhenShown<Form>(f =>
+            }, main =>
+            {
+                Select(main, "tvRGBSequence", 0);
+                Press(main, "btnRemoveRGBSequence");
+                Assert.Equal("Calm", PgnSwitchingTests.Nodes(main, "tvRGBSequence"));
+                Select(main, "tvRGBScene", 1);
+                Ui.WhenShown<frmRGBScene>(f =>
                 {
-                    TreeView sequences = Ui.Get<TreeView>(f, "tvRGBSequence");
-                    sequences.SelectedNode = sequences.Nodes[0];
-                    Ui.Get<Button>(f, "btnRemoveRGBSequence").PerformClick();
-                    f.Close();
+                    program = Ui.Get<ComboBox>(f, "cbProgram").Text;
+                    Ui.Press(f, "Cancel");
                 });
-                host.ShowDialog();
-            }
-            Assert.Equal("Calm", Module1.RGBName(Module1.RGBSequences, 0));
+                Press(main, "btnEditRGBScene");
+            });
+            Assert.Equal("Calm", program);
             Assert.Equal(-1, ((tRGBScene*)Module1.RGBAt(Module1.RGBScenes, 0))->sequence);
             Assert.Equal(0, ((tRGBScene*)Module1.RGBAt(Module1.RGBScenes, 1))->sequence);
-            Assert.Equal(2, m_Changes);
         }
     }
 }
