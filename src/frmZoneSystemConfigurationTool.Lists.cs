@@ -20,11 +20,11 @@ namespace BeldaNo
         {
             List<TreeNode> roots = new List<TreeNode>();
             for (uint i = 0; i < m_Db->getModuleConfigCount(); i++)
-                Group(roots, m_Db->getModuleConfig(i)->getModuleType().ToString()).Nodes.Add(Leaf(m_Db->getModuleConfig(i)->getName(), (int)i));
+                Group(roots, ModuleTypeInfo.NameOf(m_Db->getModuleConfig(i)->moduleType)).Nodes.Add(Leaf(m_Db->getModuleConfig(i)->getName(), (int)i));
             if (chkbShowUnconfiguredModules.Checked)
                 foreach (NetworkModule module in Module1.NetworkModules)
                     if (Module1.FindModule(module.Dipswitch) == null)
-                        Group(roots, module.Type.ToString()).Nodes.Add(new TreeNode(module.Type + " (" + module.Dipswitch + ")") { Tag = (int)m_Db->getModuleConfigCount(), ForeColor = Color.Gray });
+                        Group(roots, ModuleTypeInfo.NameOf((int)module.Type)).Nodes.Add(new TreeNode(module.Type + " (" + module.Dipswitch + ")") { Tag = (int)m_Db->getModuleConfigCount(), ForeColor = Color.Gray });
             FillTree(tvModules, roots);
         }
 

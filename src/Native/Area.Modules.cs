@@ -62,9 +62,9 @@ namespace BeldaNo
             new ModuleTypeInfo(tModuleType.WTMI_MODTYPE_MCZ1CH20A, "Single Channel 20A", 1, 200, -1, ModuleFeatures.DcSource),
             new ModuleTypeInfo(tModuleType.AD_8_10_I_II, "Signal Interface", 8, 0, 11, ModuleFeatures.None),
             new ModuleTypeInfo(tModuleType.eModuleType_COI, "COI", 0, 0, -1, ModuleFeatures.CoiType),
-            new ModuleTypeInfo(tModuleType.BMK25, "Keypad", 0, 0, 11, ModuleFeatures.BacklightZone | ModuleFeatures.Switches),
+            new ModuleTypeInfo(tModuleType.Keypad, "Keypad", 0, 0, 11, ModuleFeatures.BacklightZone | ModuleFeatures.Switches),
             new ModuleTypeInfo(tModuleType.TP_TYPE_EXTENSION, "Third-Party Interface", 0, 0, -1, ModuleFeatures.ThirdPartyInterface),
-            new ModuleTypeInfo(tModuleType.ACM, "AC Mains Interface", 6, 300, -1, ModuleFeatures.AcmiContactors),
+            new ModuleTypeInfo(tModuleType.RCOM, "AC Mains Interface", 6, 300, -1, ModuleFeatures.AcmiContactors),
             new ModuleTypeInfo(MasterBusInterface, "MasterBus Interface", 0, 0, -1, ModuleFeatures.ForceDipswitch),
             new ModuleTypeInfo(tModuleType.AD_8_10_I_II_RBMS, "RBMS", 8, 0, 11, ModuleFeatures.CustomForm),
             new ModuleTypeInfo(CombiMaster, "CombiMaster", 0, 0, -1, ModuleFeatures.CustomForm),
@@ -85,6 +85,13 @@ namespace BeldaNo
                 if (All[i].Type == (type == (int)tModuleType.eModuleType_Control ? (int)tModuleType.eModuleType_COI : type))
                     return i;
             return 0;
+        }
+
+        // The name the module dialog's type list shows for a type; a type it does not list keeps its tModuleType name.
+        public static string NameOf(int type)
+        {
+            int i = IndexOf(type);
+            return i > 0 || All[0].Type == type ? All[i].Name : ((tModuleType)type).ToString();
         }
     }
 
@@ -141,6 +148,8 @@ namespace BeldaNo
             vc->Adding = (byte)(module == null ? 1 : 0);
             vc->FindFirstDetected = vc->Adding;
             vc->Modified = module == null ? default(tModuleConfig) : *module;
+            if (module == null)
+                vc->Modified.moduleType = ModuleTypeInfo.All[0].Type;
             VectorBody.Construct(&vc->Modified.channels);
             vc->OriginalDipswitch = vc->Modified.dipswitch;
             Fill(&vc->ModuleTypes, ModuleTypeInfo.All.Length, i => ModuleTypeInfo.All[i].Name, i => ModuleTypeInfo.All[i].Type);

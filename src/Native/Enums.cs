@@ -1,18 +1,32 @@
 // The native core's enums with the member names the forms use; one enum carries every naming set of its versions.
 namespace BeldaNo
 {
-    // Module kinds. The forms compare the raw +4 field with numbers (8, 9, 11, 14, 15, 28, 31) and never
-    // with a member, so the members keep declaration order and stay distinct.
+    // Module kinds: the int at a module's +4. The first commit compares that int with numbers, never with a
+    // member, and those numbers are the kinds' values; the module dialog's catalog (ModuleTypeInfo.All) writes them.
+    // Pinned down:
+    // - 8 MasterBus interface (frmMBRepeatData, frmOutputModification, the metering logic inputs of
+    //   frmZoneSystemConfigurationTool.5.cs): ModuleTypeInfo.MasterBusInterface; MLT holds 8 by declaration order;
+    // - 9 AC mains interface (frmACMIContactorConfig; six AC supplies in the metering logic inputs): RCOM, the
+    //   module the generator list reads a genset on;
+    // - 29 keypad (frmSwitchModification shows its keypad layout): Keypad;
+    // - 31 DC meters, double-throw inputs and logic blocks at +32 (frmSwitchModification, frmLogicBlockModification,
+    //   the metering logic inputs): eM_IOM44, whose DC meters frmDCMeterMain reads as MTYPE_IOM;
+    // - 3 switch panel, 11 double-throw inputs with logic blocks at +16, 13 level inputs, 14 AC meter interface with
+    //   three supplies (frmACMeterMain), 15 logic blocks at +12, 16 display, 28 as 31: the code names none of
+    //   the module dialog's kinds for them; BC2, RCOMs, SBT, VCOM, VEDS, AD_0_2 and _M79 hold them by declaration
+    //   order only.
+    // Left open: every other number. The other members keep declaration order; eM_NONE (no module) comes last, on
+    // no number a check reads.
     public enum tModuleType
     {
-        ACM, AGS, AICM, BC2, BC70, BMK25, FRSM, FRVM, MLT, RCOM, RCOMi, RCOMs, RFCM, SBT, VCOM, VEDS,
+        ACM, AGS, AICM, BC2, BC70, BMK25, FRSM, FRVM, MLT = 8, RCOM = 9, RCOMi, RCOMs, RFCM, SBT, VCOM, VEDS,
         AD_0_2, AD_RES, FREQ_0_2, AD_8_10_I_II, AD_8_10_I_II_COI, AD_8_10_I_II_RBMS, TP_TYPE_EXTENSION,
-        Dometic_AC, Dometic_Gas, MOD_HVAC, _M2, _M78, _M79,
-        eM_NONE, eM_DCM44, eM_IOM44, eM_UIO22, eM_UIO88, WTMI_MODTYPE_NULL, WTMI_MODTYPE_MCZ1CH20A,
+        Dometic_AC, Dometic_Gas, MOD_HVAC, _M2, _M78, _M79, Keypad = 29,
+        eM_DCM44, eM_IOM44 = 31, eM_UIO22, eM_UIO88, WTMI_MODTYPE_NULL, WTMI_MODTYPE_MCZ1CH20A,
         kMODULE_DC_METER, kMODULE_ZONE_METER, eModuleType_COI, eModuleType_Control, MODULETYPE_0,
         IoModule6, IoModule16, IoModule32A, IoModule32B,
         VirtualKindOfModule, VirtualMasterbusEventTarget, VirtualSwitchModule, hsMeteringModule, hsRelayModule,
-        hsSCIModule, hsSolidStateRelayModule, hsSwitchModule, igRelayModule, ssMeteringModule
+        hsSCIModule, hsSolidStateRelayModule, hsSwitchModule, igRelayModule, ssMeteringModule, eM_NONE
     }
 
     // Display units of a value; the later names are other versions' spellings of the same units.

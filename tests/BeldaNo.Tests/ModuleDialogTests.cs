@@ -129,7 +129,7 @@ namespace BeldaNo.Tests
         public void FewerKeypadSwitchesDropTheInputsAndTheCircuitSwitchesOnThem()
         {
             Module1.NewConfiguration();
-            AddModule(9, (int)tModuleType.BMK25, "Keypad")->m_AvailableSwitches = 12;
+            AddModule(9, (int)tModuleType.Keypad, "Keypad")->m_AvailableSwitches = 12;
             tCircuitConfig circuit = new tCircuitConfig();
             tCircuitConfig* added = Module1.AddCircuit(&circuit);
             foreach (short address in new short[] { 0x0902, 0x0908 })
