@@ -39,15 +39,23 @@ namespace BeldaNo
                 m_pAvailableLogic.Add((tCZoneLogicConnection)((t_available_output*)VectorBody.At(logic, i, sc.ElementSize))->logicAddress);
             VectorBody.Delete(logic, 1u);
 
+            // The AC mains interfaces on offer are those with a contactor, which the dialog selects for generator 1.
             m_ACMIModules.Clear();
             cbACMIModules.Items.Clear();
             for (uint i = 0; i < VectorBody.Size(&Module1.coo->m_GeneratorManagers); i++)
             {
                 tCZoneACMIModuleConfig* acmi = Module1.afye(&Module1.coo->m_GeneratorManagers, i);
+                if (Module1.FindRecord(320, 37, acmi->dipswitch, false) == null)
+                    continue;
                 m_ACMIModules.Add(new tCZoneModuleInfo { m_DeviceInstance = acmi->dipswitch });
                 cbACMIModules.Items.Add(Module1.FindModule(acmi->dipswitch) != null ? Module1.FindModule(acmi->dipswitch)->getName() : "ACMI " + acmi->dipswitch);
             }
             cbACMIModules.SelectedIndex = -1;
+            if (m_ACMIModules.Count == 0)
+            {
+                frmDialog.ShowDialogForm(owner, "No AC Mains Interface Contactors Configured.", "Whoops!...", MessageBoxButtons.OK);
+                return false;
+            }
 
             UpdateFromGeneratorConfig();
             if (ShowDialog(owner) != DialogResult.OK)

@@ -55,8 +55,14 @@ namespace BeldaNo
             }
         }
 
+        // The repeat data dialog writes its record on a MasterBus interface; without one it would have none to write.
         private unsafe void AddMBRepeatData()
         {
+            if (Module1.FindModuleOfType((tModuleType)ModuleTypeInfo.MasterBusInterface) == null)
+            {
+                frmDialog.ShowDialogForm(this, "No MasterBus Interfaces Configured.", "Whoops!...", MessageBoxButtons.OK);
+                return;
+            }
             if (AddRecordThroughDialog(540, r => m_FrmMBRepeatData.ModifyMBRepeatDataConfig(this, (tMBRepeatData*)r, m_AcLabels, m_DcLabels)))
                 UpdateTvMBRepeatDatas();
         }

@@ -17,14 +17,17 @@ namespace BeldaNo
             return dipswitch;
         }
 
-        // The dipswitch of the first configured module of this type; 0 when there is none.
-        public static byte FirstModuleOfType(tModuleType type)
+        // The first configured module of this type; null when there is none.
+        public static tModuleConfig* FindModuleOfType(tModuleType type)
         {
             for (uint i = 0; i < ModuleCount(); i++)
                 if ((tModuleType)ModuleAt(i)->moduleType == type)
-                    return ModuleAt(i)->dipswitch;
-            return 0;
+                    return ModuleAt(i);
+            return null;
         }
+
+        // The dipswitch of the first configured module of this type; 0 when there is none.
+        public static byte FirstModuleOfType(tModuleType type) => FindModuleOfType(type) == null ? (byte)0 : FindModuleOfType(type)->dipswitch;
 
         // A water maker is an output channel of the first module, on the first channel the water maker list
         // takes from that module (past an I/O module's own outputs) that no output channel uses.

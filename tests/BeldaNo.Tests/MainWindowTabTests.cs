@@ -9,7 +9,7 @@ namespace BeldaNo.Tests
     /// The main tabs' Add, Edit and Delete buttons, pressed in the main window with their dialogs answered:
     /// each works on the one configuration and refills its list.
     /// </summary>
-    public unsafe class MainWindowTabTests
+    public unsafe partial class MainWindowTabTests
     {
         // Shows the main window, starts a new configuration through its New button, adds what setup adds and
         // runs the steps on this page of the configuration tab (New names no file, so closing asks nothing).
