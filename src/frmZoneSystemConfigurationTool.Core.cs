@@ -187,6 +187,7 @@ namespace BeldaNo
         // The configuration as bytes, in the static vector the network and the report read and in the window's own.
         unsafe bool ConvertConfigFileToBytes()
         {
+            StoreGlobalSettings();
             Module1.ConfigurationToBytes(m_ConfigFileBytes);
             Module1.ConfigurationToBytes(m_ConfigFileArrayBytes);
             return Module1.ByteVectorSize(m_ConfigFileArrayBytes) > 0;
@@ -244,7 +245,8 @@ namespace BeldaNo
                 m_ConfigFileStartName = "";
         }
 
-        // After a load: the error, or the loaded configuration under its name in every list, ready to edit.
+        // After a load: the error, or the loaded configuration under its name in every list and on Global
+        // Settings and Notes (details a configuration lacks show empty), ready to edit.
         bool ShowConfiguration(string error, string name)
         {
             if (error != null)
@@ -253,14 +255,23 @@ namespace BeldaNo
                 return false;
             }
             lblSystemConfigName.Text = name;
-            TextBox[] categories = { tbUserCategory1, tbUserCategory2, tbUserCategory3, tbUserCategory4, tbUserCategory5 };
-            for (int i = 0; i < categories.Length; i++)
-                categories[i].Text = JalneLorConfiguration.Instance.applicationCategory[i].name;
+            txtManufacturer.Text = txtModel.Text = txtBuildNumber.Text = cmbDestination.Text = "";
+            ShowGlobalSettings();
             tcSystemConfigurationTool.Enabled = true;
             btnSaveConfigDataToFile.Enabled = true;
             btnWriteConfigDataToNetwork.Enabled = lblNetworkStatus.ForeColor == Module1.NetworkConnectedColour;
             UpdateAllLists();
             return true;
+        }
+
+        // The system details and the notes, which only their boxes hold until the configuration is saved or sent.
+        void StoreGlobalSettings()
+        {
+            JalneLorConfiguration zoneConfig = JalneLorConfiguration.Instance;
+            string[] details = { txtManufacturer.Text, txtModel.Text, txtBuildNumber.Text, cmbDestination.Text };
+            for (int i = 0; i < details.Length; i++)
+                zoneConfig.uiRootInfoFiles.Set(i, details[i]);
+            zoneConfig.arravfState.Set(0, tbNotes.Text);
         }
 
         void LoadFirmwareFile()

@@ -2226,6 +2226,7 @@ namespace BeldaNo
             this.cbSleepWakeVSLB.Name = "cbSleepWakeVSLB";
             this.cbSleepWakeVSLB.Size = new System.Drawing.Size(180, 21);
             this.cbSleepWakeVSLB.TabIndex = 30;
+            this.cbSleepWakeVSLB.SelectedIndexChanged += new System.EventHandler(this.cbSleepWakeVSLB_SelectedIndexChanged);
             // 
             // lblSmoothStartConstant
             // 
@@ -3484,6 +3485,7 @@ namespace BeldaNo
             // 
             this.tbNotes.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.tbNotes.Multiline = true;
+            this.tbNotes.MaxLength = 32; // the notes are state 0's name (tConfigText)
             this.tbNotes.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.tbNotes.Location = new System.Drawing.Point(8, 28);
             this.tbNotes.Name = "tbNotes";

@@ -19,10 +19,6 @@ namespace BeldaNo
 
         private void btnNewSystemConfig_Click(object sender, EventArgs e)
         {
-            // Reused below as a scratch value for the two factory-config numeric controls; both
-            // are set to zero for a new configuration.
-            int temp;
-
             DialogResult optionChosen = DialogResult.None;
 
             //=====================================================================================
@@ -81,6 +77,8 @@ namespace BeldaNo
 
                 //=======================Now Fill in the ZONE Configuration Structure (Which contains the configuration data)==============
                 zoneConfig.system.name = JalneLorConfiguration.Ehs2String(systemName, JalneLorConfiguration.SZ_SYSTEMNAME);
+                // The configuration's name, which Save proposes and the save prompts look for.
+                lblSystemConfigName.Text = systemName;
 
                 // These four fields are set from the dialog here and may be overwritten below by
                 // uiRootInfoFiles, which take priority when present.
@@ -130,84 +128,7 @@ namespace BeldaNo
                 if (lblNetworkStatus.ForeColor == enabled)      //Connection is verified.
                     btnWriteConfigDataToNetwork.Enabled = true;
 
-                //============================================================
-                // Special Custom Data Here, not manipulated by the wizard..
-                //============================================================
-                tbUserCategory1.Text = JalneLorConfiguration.Ehs2String(zoneConfig.applicationCategory[0].name, JalneLorConfiguration.SZ_CATEGORY, zoneConfig.applicationCategory[0].active);
-                // The five category text boxes follow applicationCategory entries 0 to 4 in order,
-                // so the array must hold at least five entries.
-                tbUserCategory2.Text = JalneLorConfiguration.Ehs2String(zoneConfig.applicationCategory[1].name, JalneLorConfiguration.SZ_CATEGORY, zoneConfig.applicationCategory[1].active);
-                tbUserCategory3.Text = JalneLorConfiguration.Ehs2String(zoneConfig.applicationCategory[2].name, JalneLorConfiguration.SZ_CATEGORY, zoneConfig.applicationCategory[2].active);
-                tbUserCategory4.Text = JalneLorConfiguration.Ehs2String(zoneConfig.applicationCategory[3].name, JalneLorConfiguration.SZ_CATEGORY, zoneConfig.applicationCategory[3].active);
-                tbUserCategory5.Text = JalneLorConfiguration.Ehs2String(zoneConfig.applicationCategory[4].name, JalneLorConfiguration.SZ_CATEGORY, zoneConfig.applicationCategory[4].active);
-
-
-
-                //================================================================================
-                // Add Our Split Config Options here
-                //================================================================================
-                if (zoneConfig.uiRootInfoFiles.Count >= 1)      //Set Manufacturer
-                {
-                    // Each root info file index fills one field: 0 manufacturer, 1 model, 2 build
-                    // number, 3 destination. The count checks allow fewer than four files.
-                    txtManufacturer.Text = JalneLorConfiguration.Ehs2String(zoneConfig.uiRootInfoFiles[0].fileName, JalneLorConfiguration.SZ_INFOTXTFILENAME);
-                }
-
-                if (zoneConfig.uiRootInfoFiles.Count >= 2)      //Set Model
-                {
-                    txtModel.Text = JalneLorConfiguration.Ehs2String(zoneConfig.uiRootInfoFiles[1].fileName, JalneLorConfiguration.SZ_INFOTXTFILENAME);
-                }
-
-                if (zoneConfig.uiRootInfoFiles.Count >= 3)      //Set Build Number
-                {
-                    txtBuildNumber.Text = JalneLorConfiguration.Ehs2String(zoneConfig.uiRootInfoFiles[2].fileName, JalneLorConfiguration.SZ_INFOTXTFILENAME);
-                }
-
-                if (zoneConfig.uiRootInfoFiles.Count >= 4)      //Set Destination
-                {
-                    cmbDestination.Text = JalneLorConfiguration.Ehs2String(zoneConfig.uiRootInfoFiles[3].fileName, JalneLorConfiguration.SZ_INFOTXTFILENAME);
-                }
-
-
-                //================================================================================
-                // Set these control parameters which are global configuration entities
-                //================================================================================
-                temp = 0;
-                nbFactoryConfig.Value = temp;
-                temp = 0;
-                nbFactoryConfigVersion.Value = temp;
-                // Run again after the root info files are read, so the checkbox and label match
-                // the final uiPad2 value.
-                if (1 == (zoneConfig.uiPad2 >> JalneLorConfiguration.C_UI_PAD2_LEGACY_FUSES_RLSHIFT & 1))
-                {
-                    lblLegacyFuseSettings.Text = "Using Legacy Fuse Settings";
-                    chkbUseLegacyFusing.Checked = true;
-                }
-                else
-                {
-                    lblLegacyFuseSettings.Text = "";
-                    chkbUseLegacyFusing.Checked = false;
-                }
-
-                // A non-zero bit at C_UI_PAD2_LUMITEC_BACKLIGHT_RLSHIFT checks the backlight box.
-                // Shift binds tighter than &, as with the legacy fuse bit.
-                if ((zoneConfig.uiPad2 >> JalneLorConfiguration.C_UI_PAD2_LUMITEC_BACKLIGHT_RLSHIFT & 1) != 0)
-                    chkbLumitec.Checked = true;
-                else
-                    chkbLumitec.Checked = false;
-
-
-                if (zoneConfig.meteringDisabled)
-                    chkbLegacyWelmelioMeteringSupport.Checked = true;
-                else
-                    chkbLegacyWelmelioMeteringSupport.Checked = false;
-
-                // The notes box shows the name of state entry 0; an empty state list clears the
-                // box.
-                if (zoneConfig.arravfState.Count() > 0)
-                    tbNotes.Text = JalneLorConfiguration.Ehs2String(zoneConfig.arravfState[0].stateName);
-                else
-                    tbNotes.Text = "";
+                ShowGlobalSettings();
 
                 // These moves to the configuration tab and its first sub-tab happen only after
                 // every control is filled.
@@ -217,6 +138,97 @@ namespace BeldaNo
             }
 
 
+        }
+
+        // The configuration's system details, categories, flags and notes on the Global Settings and Notes
+        // tabs: New shows the new configuration with them, ShowConfiguration a loaded one.
+        private unsafe void ShowGlobalSettings()
+        {
+            // Reused below as a scratch value for the two factory-config numeric controls; both
+            // are set to zero for a new configuration.
+            int temp;
+            JalneLorConfiguration zoneConfig = JalneLorConfiguration.Instance;
+
+            //============================================================
+            // Special Custom Data Here, not manipulated by the wizard..
+            //============================================================
+            tbUserCategory1.Text = JalneLorConfiguration.Ehs2String(zoneConfig.applicationCategory[0].name, JalneLorConfiguration.SZ_CATEGORY, zoneConfig.applicationCategory[0].active);
+            // The five category text boxes follow applicationCategory entries 0 to 4 in order,
+            // so the array must hold at least five entries.
+            tbUserCategory2.Text = JalneLorConfiguration.Ehs2String(zoneConfig.applicationCategory[1].name, JalneLorConfiguration.SZ_CATEGORY, zoneConfig.applicationCategory[1].active);
+            tbUserCategory3.Text = JalneLorConfiguration.Ehs2String(zoneConfig.applicationCategory[2].name, JalneLorConfiguration.SZ_CATEGORY, zoneConfig.applicationCategory[2].active);
+            tbUserCategory4.Text = JalneLorConfiguration.Ehs2String(zoneConfig.applicationCategory[3].name, JalneLorConfiguration.SZ_CATEGORY, zoneConfig.applicationCategory[3].active);
+            tbUserCategory5.Text = JalneLorConfiguration.Ehs2String(zoneConfig.applicationCategory[4].name, JalneLorConfiguration.SZ_CATEGORY, zoneConfig.applicationCategory[4].active);
+
+
+
+            //================================================================================
+            // Add Our Split Config Options here
+            //================================================================================
+            if (zoneConfig.uiRootInfoFiles.Count >= 1)      //Set Manufacturer
+            {
+                // Each root info file index fills one field: 0 manufacturer, 1 model, 2 build
+                // number, 3 destination. The count checks allow fewer than four files.
+                txtManufacturer.Text = JalneLorConfiguration.Ehs2String(zoneConfig.uiRootInfoFiles[0].fileName, JalneLorConfiguration.SZ_INFOTXTFILENAME);
+            }
+
+            if (zoneConfig.uiRootInfoFiles.Count >= 2)      //Set Model
+            {
+                txtModel.Text = JalneLorConfiguration.Ehs2String(zoneConfig.uiRootInfoFiles[1].fileName, JalneLorConfiguration.SZ_INFOTXTFILENAME);
+            }
+
+            if (zoneConfig.uiRootInfoFiles.Count >= 3)      //Set Build Number
+            {
+                txtBuildNumber.Text = JalneLorConfiguration.Ehs2String(zoneConfig.uiRootInfoFiles[2].fileName, JalneLorConfiguration.SZ_INFOTXTFILENAME);
+            }
+
+            if (zoneConfig.uiRootInfoFiles.Count >= 4)      //Set Destination
+            {
+                cmbDestination.Text = JalneLorConfiguration.Ehs2String(zoneConfig.uiRootInfoFiles[3].fileName, JalneLorConfiguration.SZ_INFOTXTFILENAME);
+            }
+
+
+            //================================================================================
+            // Set these control parameters which are global configuration entities
+            //================================================================================
+            temp = 0;
+            nbFactoryConfig.Value = temp;
+            temp = 0;
+            nbFactoryConfigVersion.Value = temp;
+            // Run again after the root info files are read, so the checkbox and label match
+            // the final uiPad2 value.
+            if (1 == (zoneConfig.uiPad2 >> JalneLorConfiguration.C_UI_PAD2_LEGACY_FUSES_RLSHIFT & 1))
+            {
+                lblLegacyFuseSettings.Text = "Using Legacy Fuse Settings";
+                chkbUseLegacyFusing.Checked = true;
+            }
+            else
+            {
+                lblLegacyFuseSettings.Text = "";
+                chkbUseLegacyFusing.Checked = false;
+            }
+
+            // A non-zero bit at C_UI_PAD2_LUMITEC_BACKLIGHT_RLSHIFT checks the backlight box.
+            // Shift binds tighter than &, as with the legacy fuse bit.
+            if ((zoneConfig.uiPad2 >> JalneLorConfiguration.C_UI_PAD2_LUMITEC_BACKLIGHT_RLSHIFT & 1) != 0)
+                chkbLumitec.Checked = true;
+            else
+                chkbLumitec.Checked = false;
+
+
+            if (zoneConfig.meteringDisabled)
+                chkbLegacyWelmelioMeteringSupport.Checked = true;
+            else
+                chkbLegacyWelmelioMeteringSupport.Checked = false;
+            // Bit 16 of m_GlobalFlags enables sleep, as SetDefaultGlobalValues sets it.
+            chkbEnableCZoneSleep.Checked = (Module1.m_ZoneSystem->m_GlobalFlags >> 16 & 1) != 0;
+
+            // The notes box shows the name of state entry 0; an empty state list clears the
+            // box.
+            if (zoneConfig.arravfState.Count() > 0)
+                tbNotes.Text = JalneLorConfiguration.Ehs2String(zoneConfig.arravfState[0].stateName);
+            else
+                tbNotes.Text = "";
         }
 
         private void btnEditModule_Click(object sender, EventArgs e)

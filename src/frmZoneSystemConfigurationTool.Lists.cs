@@ -218,7 +218,6 @@ namespace BeldaNo
         private void UpdateConfigInfo()
         {
             lblSystemConfigId.Text = "Config Id: " + Module1.coo->m_ConfigId;
-            UpdateGlobalSettingFlags();
         }
 
         private TreeNode GetSequentialCommanderNode(uint switchIndex)

@@ -112,17 +112,9 @@ namespace BeldaNo
             box.BeginUpdate();
             box.Items.Clear();
             box.Items.AddRange(names.ToArray());
+            box.Tag = ids;
             box.SelectedIndex = ids.IndexOf(selected) + 1;
             box.EndUpdate();
-        }
-
-        // The configuration's flags that the global settings' check boxes show.
-        private void UpdateGlobalSettingFlags()
-        {
-            JalneLorConfiguration configuration = JalneLorConfiguration.Instance;
-            chkbUseLegacyFusing.Checked = (configuration.uiPad2 >> JalneLorConfiguration.C_UI_PAD2_LEGACY_FUSES_RLSHIFT & 1) != 0;
-            chkbLumitec.Checked = (configuration.uiPad2 >> JalneLorConfiguration.C_UI_PAD2_LUMITEC_BACKLIGHT_RLSHIFT & 1) != 0;
-            chkbLegacyWelmelioMeteringSupport.Checked = configuration.meteringDisabled;
         }
 
         private void chkbUseLegacyFusing_CheckedChanged(object sender, EventArgs e)
@@ -133,6 +125,16 @@ namespace BeldaNo
                 JalneLorConfiguration.Instance.uiPad2 = chkbUseLegacyFusing.Checked ? JalneLorConfiguration.Instance.uiPad2 | bit : JalneLorConfiguration.Instance.uiPad2 & ~bit;
             }
             lblLegacyFuseSettings.Text = chkbUseLegacyFusing.Checked ? "Using Legacy Fuse Settings" : "";
+        }
+
+        // The sleep/wake VSLB circuit is the low 16 bits of m_SleepWakeCircuitIds (0xFFFF = none), as
+        // DeleteCircuitIdReferences clears it; like the sleep circuit box, only a user's change writes it.
+        private void cbSleepWakeVSLB_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!cbSleepWakeVSLB.Focused)
+                return;
+            ushort id = cbSleepWakeVSLB.SelectedIndex >= 1 ? ((List<ushort>)cbSleepWakeVSLB.Tag)[cbSleepWakeVSLB.SelectedIndex - 1] : (ushort)0xFFFF;
+            Module1.m_ZoneSystem->m_SleepWakeCircuitIds = (int)(Module1.m_ZoneSystem->m_SleepWakeCircuitIds & 0xFFFF0000) | id;
         }
 
         private void chkbLegacyWelmelioMeteringSupport_CheckedChanged(object sender, EventArgs e)

@@ -17,11 +17,14 @@ namespace BeldaNo
         [FieldOffset(6)] public ushort m_Warning;
     }
 
-    [StructLayout(LayoutKind.Explicit, Size = 8)]
+    // The sleep settings as the sleep boxes' handlers spell them, over the database's own fields (GenConfig
+    // sits at m_GlobalFlags): CZoneSleepSettings is m_GlobalFlags (bit 16 = sleep enabled) and
+    // CircuitsCZoneSleepOptions is m_SleepCircuitIds (high 16 bits = the sleep circuit).
+    [StructLayout(LayoutKind.Explicit, Size = 64)]
     public partial struct tGenConfig
     {
         [FieldOffset(0)] public int CZoneSleepSettings;
-        [FieldOffset(4)] public int CircuitsCZoneSleepOptions;
+        [FieldOffset(60)] public int CircuitsCZoneSleepOptions;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 4)]
@@ -51,6 +54,7 @@ namespace BeldaNo
     public unsafe partial struct tZoneConfigFileData
     {
         [FieldOffset(36)] public int m_GlobalFlags;
+        [FieldOffset(36)] public tGenConfig GenConfig; // m_GlobalFlags .. m_SleepCircuitIds
         [FieldOffset(40)] public int m_ConfigFlags;
         [FieldOffset(44)] public int m_SoftStartTime;
         [FieldOffset(48)] public int m_PowerUpDelay;
@@ -76,7 +80,6 @@ namespace BeldaNo
         [FieldOffset(376)] public ef m_OutputChannels; // tZoneOutputChannelConfig
         [FieldOffset(376)] public ef m_Loads;
         [FieldOffset(376)] public ef m_Switches;
-        [FieldOffset(388)] public tGenConfig GenConfig;
         [FieldOffset(396)] public AdChannelList m_AdChannels; // tZoneAdChannelConfig
         [FieldOffset(396)] public tNmea2kOutput m_Nmea2kOutput;
         [FieldOffset(408)] public uint m_Version;

@@ -88,6 +88,15 @@ namespace BeldaNo
             private VectorBody* Texts => states ? (VectorBody*)&Db->m_AvfStates : (VectorBody*)&Db->m_RootInfoFiles;
             public int Count => (int)VectorBody.Size(Texts);
             public TextEntry this[int i] => new TextEntry((tConfigText*)VectorBody.At(Texts, (uint)i, ConfigTextVector.ElementSize));
+
+            // Entry i holds the text (at most SZ_INFOTXTFILENAME characters); the list grows to hold it.
+            public void Set(int i, string text)
+            {
+                while (Count <= i)
+                    VectorBody.PushBack(Texts, null, ConfigTextVector.ElementSize);
+                tConfigText* entry = (tConfigText*)VectorBody.At(Texts, (uint)i, ConfigTextVector.ElementSize);
+                entry->length = (byte)Module1.WriteChars(text, entry->text, SZ_INFOTXTFILENAME);
+            }
         }
 
         public sealed class TextEntry
@@ -106,6 +115,7 @@ namespace BeldaNo
 
             public int Count() => states.Count;
             public TextEntry this[int i] => states[i];
+            public void Set(int i, string text) => states.Set(i, text);
         }
 
         public sealed class CircuitList

@@ -6,8 +6,8 @@ namespace BeldaNo.Tests
 {
     public unsafe class AuxiliaryTabTests
     {
-        // The main window on a new configuration (New, the system details answered OK), then closed (a new
-        // configuration keeps the window's "nothing loaded" name, so closing asks nothing).
+        // The main window on a new configuration (New, the system details answered OK), then closed without
+        // saving (the new configuration has its name, so closing asks).
         private static void OnNewConfiguration(Action<Form> act)
         {
             Module1.NewConfiguration();
@@ -18,6 +18,7 @@ namespace BeldaNo.Tests
                     Ui.WhenShown<frmSystemModification>(d => Ui.Press(d, "OK"));
                     Ui.Get<Button>(f, "btnNewSystemConfig").PerformClick();
                     act(f);
+                    Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
                     f.Close();
                 });
                 form.ShowDialog();

@@ -12,7 +12,7 @@ namespace BeldaNo.Tests
     public unsafe class MainWindowTabTests
     {
         // Shows the main window, starts a new configuration through its New button, adds what setup adds and
-        // runs the steps on this page of the configuration tab (New names no file, so closing asks nothing).
+        // runs the steps on this page of the configuration tab; closing then asks to save the named configuration: No.
         private static void OnPage(int page, Action setup, Action<Form> steps)
         {
             using (frmZoneSystemConfigurationTool form = new frmZoneSystemConfigurationTool())
@@ -23,6 +23,7 @@ namespace BeldaNo.Tests
                     setup();
                     Ui.Get<TabControl>(f, "tcSystemConfigurationTool").SelectedIndex = page;
                     steps(f);
+                    Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
                     f.Close();
                 });
                 form.ShowDialog();

@@ -132,5 +132,74 @@ namespace BeldaNo.Tests
             }
             Assert.Equal(Module1.ConfigFileNotAConfiguration, shown);
         }
+
+        // New with the system details, the Global Settings boxes that hold configuration fields changed and a
+        // note typed, Save, New, Load: the loaded configuration shows them all again.
+        [Fact]
+        public void GlobalSettingsAndNotesAreSavedAndShownWhenLoaded()
+        {
+            Module1.NewConfiguration();
+            string path = TempFile("Sea Breeze.zcf"), name = null, closing = null;
+            string[] boxes = { "txtManufacturer", "txtModel", "txtBuildNumber", "cmbDestination", "tbNotes", "cbCZoneSleepCircuit", "cbSleepWakeVSLB" };
+            string[] afterNew = null, loaded = null;
+            bool sleepAfterNew = false, sleepLoaded = true, lumitecLoaded = false;
+            using (frmZoneSystemConfigurationTool form = new frmZoneSystemConfigurationTool())
+            {
+                Ui.WhenShown<frmZoneSystemConfigurationTool>(f =>
+                {
+                    void New(params string[] details)
+                    {
+                        Ui.WhenShown<frmSystemModification>(d =>
+                        {
+                            string[] fields = { "tbSystemName", "txtManufacturer", "txtModel", "txtBuildNumber", "cmbDestination" };
+                            for (int i = 0; i < fields.Length; i++)
+                                Ui.Get<Control>(d, fields[i]).Text = details[i];
+                            Ui.Press(d, "OK");
+                        });
+                        Ui.Get<Button>(f, "btnNewSystemConfig").PerformClick();
+                    }
+                    void Show(string page) => ((TabControl)Ui.Get<TabPage>(f, page).Parent).SelectedTab = Ui.Get<TabPage>(f, page);
+                    T Changed<T>(string box) where T : Control { T control = Ui.Get<T>(f, box); control.Focus(); return control; }
+
+                    New("Sea Breeze", "Harbour Yachts", "HY 42", "B-117", "Norway");
+                    name = Ui.Get<Label>(f, "lblSystemConfigName").Text;
+                    Ui.WhenShown<frmDialog>(d => { closing = string.Join("", d.Controls.OfType<Label>().Select(l => l.Text)); Ui.Press(d, "Cancel"); });
+                    f.Close();
+                    Show("tpCircuits");
+                    Ui.WhenShown<frmCircuitModification>(d => { Ui.Get<ComboBox>(d, "cbCircuitName").Text = "Horn"; Ui.Press(d, "OK"); });
+                    Ui.Get<Button>(f, "btnAddCircuit").PerformClick();
+                    Show("tpGlobalSettings");
+                    Ui.Get<TextBox>(f, "txtModel").Text = "HY 44";
+                    Changed<ComboBox>("cbCZoneSleepCircuit").SelectedIndex = 1;
+                    Changed<ComboBox>("cbSleepWakeVSLB").SelectedIndex = 1;
+                    Changed<CheckBox>("chkbLumitec").Checked = true;
+                    Changed<CheckBox>("chkbEnableCZoneSleep").Checked = false;
+                    Show("tpNotes");
+                    Changed<TextBox>("tbNotes").Text = "Shore power checked";
+                    Ui.WhenFileDialogShown(path);
+                    Ui.Get<Button>(f, "btnSaveConfigDataToFile").PerformClick();
+
+                    Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
+                    New("Other", "", "", "", "");
+                    afterNew = boxes.Select(b => Ui.Get<Control>(f, b).Text).ToArray();
+                    sleepAfterNew = Ui.Get<CheckBox>(f, "chkbEnableCZoneSleep").Checked;
+                    Ui.WhenFileDialogShown(path);
+                    Ui.Get<Button>(f, "btnLoadConfigFromFile").PerformClick();
+                    loaded = boxes.Select(b => Ui.Get<Control>(f, b).Text).ToArray();
+                    sleepLoaded = Ui.Get<CheckBox>(f, "chkbEnableCZoneSleep").Checked;
+                    lumitecLoaded = Ui.Get<CheckBox>(f, "chkbLumitec").Checked;
+                    Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
+                    f.Close();
+                });
+                form.ShowDialog();
+            }
+            Assert.Equal("Sea Breeze", name);
+            Assert.StartsWith("Save existing configuration", closing);
+            Assert.Equal(new[] { "", "", "", "", "", "None", "None" }, afterNew);
+            Assert.True(sleepAfterNew);
+            Assert.Equal(new[] { "Harbour Yachts", "HY 44", "B-117", "Norway", "Shore power checked", "Horn", "Horn" }, loaded);
+            Assert.False(sleepLoaded);
+            Assert.True(lumitecLoaded);
+        }
     }
 }

@@ -10,8 +10,8 @@ namespace BeldaNo.Tests
     public unsafe class NetworkTabTests
     {
         // The main window on a bus with one DC module at dipswitch 1, a new configuration made through
-        // its New button (which leaves the name unset); the action runs on it, then the window closes
-        // without saving and the bus goes.
+        // its New button (which names it); the action runs on it, then the window closes without saving
+        // and the bus goes.
         private static void OnNewConfiguration(Action<frmZoneSystemConfigurationTool> act)
         {
             Module1.NewConfiguration();
@@ -27,8 +27,7 @@ namespace BeldaNo.Tests
                         Ui.WhenShown<frmSystemModification>(d => Ui.Press(d, "OK"));
                         Ui.Get<Button>(f, "btnNewSystemConfig").PerformClick();
                         act(f);
-                        if (Ui.Get<Label>(f, "lblSystemConfigName").Text != "Double-click here to load a CZone config file.")
-                            Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
+                        Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
                         f.Close();
                     });
                     form.ShowDialog();
@@ -70,6 +69,7 @@ namespace BeldaNo.Tests
                 AddCircuit("Anchor light");
                 Ui.Get<Button>(f, "btnWriteConfigDataToNetwork").PerformClick();
                 Module1.NewConfiguration();
+                Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
                 Ui.Get<Button>(f, "btnReadConfigDataFromNetwork").PerformClick();
                 read = Texts(Ui.Get<ListView>(f, "lvCircuits"), 0);
             });
