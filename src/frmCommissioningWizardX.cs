@@ -52,8 +52,12 @@ namespace BeldaNo
             }
         }
 
-        // One device a row of the firmware list, its columns in the report's order: type, version, dipswitch,
-        // configured name, serial number, hardware revision, address, note.
+        // The firmware list's column (type, dipswitch, network address, config name, firmware version,
+        // hardware build, serial number, update) of each report field, in the report's order: type, version,
+        // dipswitch, configured name, serial number, hardware revision, address, note.
+        private static readonly int[] s_FirmwareColumns = { 0, 4, 1, 3, 6, 5, 2, 7 };
+
+        // One device a row of the firmware list.
         public void PopulateFirmwareList()
         {
             lvDevices.Items.Clear();
@@ -61,9 +65,9 @@ namespace BeldaNo
             foreach (ListViewItem item in m_Report.lvFirmware.Items)
             {
                 List<string> device = new List<string>();
-                for (int i = 0; i < 8; i++)
+                foreach (int column in s_FirmwareColumns)
                 {
-                    device.Add(i < item.SubItems.Count ? item.SubItems[i].Text : "");
+                    device.Add(column < item.SubItems.Count ? item.SubItems[column].Text : "");
                 }
                 m_Report.addDeviceInfo(device);
                 lvDevices.Items.Add(new ListViewItem(device.ToArray()));

@@ -148,5 +148,34 @@ namespace BeldaNo
         {
             return showRemoteFunctionsOnly ? this.m_DtSingleThrowMomentaryFunctionsRemote : this.m_DtSingleThrowMomentaryFunctions;
         }
+
+        /// <summary>
+        /// The name this dialog's function box gives a switch's function (outside a display module): a direct
+        /// input's, else the first row of its switch type's list with the function that UpdateFromCommanderConfig
+        /// selects (a swapped or exponential one read back as its plain function); the number where no row has it.
+        /// </summary>
+        public unsafe string FunctionName(tZoneCommanderConfig* commander)
+        {
+            ushort input = (ushort)Native.GetCommanderInput(commander);
+            if (Native.IsDirectOnOffInput(Module1.GetModuleTypeFromDipswitch(Native.GetModuleDipswitch(input)), Native.GetModuleDipswitch(input), Native.GetInputType(input)))
+            {
+                return (string)this.m_DtDirectOnOffFunctions.Rows[0][1];
+            }
+            bool doubleThrow = ((byte*)commander)[2] == 1, momentary = (commander->configOptions >> 10 & 1) == 1;
+            int function = commander->configOptions & 63;
+            int[] stored = doubleThrow ? new[] { 2, 8, 10, 12, 13, 14, 22 } : new[] { 13, 14, 16 };
+            int[] shown = doubleThrow ? new[] { 1, 7, 9, 11, 11, 11, 4 } : new[] { 11, 12, 15 };
+            int plain = Array.IndexOf(stored, function) < 0 ? function : shown[Array.IndexOf(stored, function)];
+            DataTable table = doubleThrow ? (momentary ? this.m_DtDoubleThrowCentreOffMomentaryFunctions : this.m_DtDoubleThrowLatchingFunctions)
+                : momentary ? this.m_DtSingleThrowMomentaryFunctions : this.m_DtSingleThrowLatchingFunctions;
+            foreach (DataRow row in table.Rows)
+            {
+                if ((int)row[0] == plain)
+                {
+                    return (string)row[1];
+                }
+            }
+            return function.ToString();
+        }
     }
 }

@@ -718,6 +718,7 @@ namespace BeldaNo
 
 			UpdateLvLogicBlocks();
 			UpdateLvLogicBlockInputs();
+			UpdateNetworkModules();
 			UpdateTvSiChannels();
 			UpdateLvCircuitSwitches();
 			UpdateLvCircuitOutputs();

@@ -647,6 +647,7 @@ namespace BeldaNo
             this.tvModules.Name = "tvModules";
             this.tvModules.Size = new System.Drawing.Size(452, 488);
             this.tvModules.TabIndex = 1;
+            this.tvModules.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvModules_AfterSelect);
             this.tvModules.DoubleClick += new System.EventHandler(this.tvModules_DoubleClick);
             this.tvModules.KeyUp += new System.Windows.Forms.KeyEventHandler(this.tvModules_KeyUp);
             this.tvModules.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tvModules_KeyPress);

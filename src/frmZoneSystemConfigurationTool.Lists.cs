@@ -28,6 +28,8 @@ namespace BeldaNo
             FillTree(tvModules, roots);
         }
 
+        private void tvModules_AfterSelect(object sender, TreeViewEventArgs e) { UpdateTvModuleDetails(); }
+
         private void UpdateTvMeters()
         {
             List<TreeNode> roots = new List<TreeNode> { Leaf("DC Meters:", -1), Leaf("AC Meters:", -1) };
@@ -42,23 +44,31 @@ namespace BeldaNo
         }
 
         /// <summary>
-        /// Ordering 2 groups the outputs by module type, then by module (the collapse and expand
-        /// buttons act on the modules), and can show each output's fuse rating.
+        /// The box's orderings: 0 by name, 1 by the load type of the channel each output drives (grouped, by name),
+        /// 2 by module type, then by module (the collapse and expand buttons act on the modules), which can show
+        /// each output's fuse rating (bits 21-31 of +36, in tenths of an amp, as the load dialog stores it).
         /// </summary>
         private void UpdateLvLoads()
         {
             List<TreeNode> roots = new List<TreeNode>();
+            List<TreeNode> leaves = new List<TreeNode>();
             for (uint i = 0; i < Module1.DCCircuitConfigs_Count(m_DCCircuitConfigs); i++)
+                leaves.Add(Leaf(Module1.xdu(Module1.lpo(m_DCCircuitConfigs, i)->name, 32u), (int)i));
+            if (cbLoadsDisplayOrdering.SelectedIndex != 2)
+                leaves.Sort((a, b) => string.Compare(a.Text, b.Text, System.StringComparison.CurrentCultureIgnoreCase));
+            foreach (TreeNode leaf in leaves)
             {
-                tZoneOutputChannelConfig* output = Module1.lpo(m_DCCircuitConfigs, i);
-                TreeNode leaf = Leaf(Module1.xdu(output->name, 32u), (int)i);
+                tZoneOutputChannelConfig* output = Module1.lpo(m_DCCircuitConfigs, (uint)(int)leaf.Tag);
                 byte dipswitch = (byte)(output->outputNumber >> 8);
-                if (cbLoadsDisplayOrdering.SelectedIndex != 2)
+                t_available_output* channel = Native.FindInput((ushort)output->outputNumber);
+                if (cbLoadsDisplayOrdering.SelectedIndex == 1)
+                    Group(roots, channel != null ? ((_tLoadType)channel->loadType).ToString().Replace("_tLoadType", "") : "Unknown").Nodes.Add(leaf);
+                else if (cbLoadsDisplayOrdering.SelectedIndex != 2)
                     roots.Add(leaf);
                 else
                     Group(Group(roots, Module1.GetModuleTypeFromDipswitch(dipswitch).ToString()).Nodes, GetModuleNameForDipswitch(dipswitch)).Nodes.Add(leaf);
                 if (cbLoadsDisplayOrdering.SelectedIndex == 2 && chkbShowNetFuseRatings.Checked)
-                    leaf.Text += " (" + ((output->m_maxLoadCurrent & 0xFF) / 10.0).ToString("F1") + "A)";
+                    leaf.Text += " (" + ((output->outputNumber >> 21 & 2047) / 10.0).ToString("F1") + "A)";
             }
             FillTree(tvLoads, roots);
         }
@@ -113,7 +123,7 @@ namespace BeldaNo
                 string channel = Module1.xdu(commander->name, 32u);
                 if (channel == "")
                     channel = input != null ? Module1.xdu(input->name, 32u) : ((address & 0xFF) + 1).ToString();
-                lvCircuitSwitches.Items.Add(new ListViewItem(new[] { GetModuleNameForDipswitch((byte)(address >> 8)), channel, (commander->configOptions & 63).ToString(), address.ToString("X4") }));
+                lvCircuitSwitches.Items.Add(new ListViewItem(new[] { GetModuleNameForDipswitch((byte)(address >> 8)), channel, m_FrmSwitchModification.FunctionName(commander), address.ToString("X4") }));
             }
             lvCircuitSwitches.EndUpdate();
         }

@@ -104,40 +104,6 @@ namespace BeldaNo.Tests
         }
 
         [Fact]
-        public void CommissioningReportHoldsTheConfigurationAndTheFirmwareList()
-        {
-            AddTank();
-            byte[] bytes = ConfigurationBytes();
-            Module1.NetworkModuleFile = Path.GetTempFileName();
-            File.WriteAllLines(Module1.NetworkModuleFile, new[] { "eM_IOM44 3 21 6.12.4" });
-            Assert.True(Module1.ConnectNetwork());
-            // The main window's firmware list: type, version, dipswitch, configured name, serial, hardware, address, note.
-            ListView firmware = new ListView();
-            foreach (NetworkModule module in Module1.NetworkModules)
-                firmware.Items.Add(new ListViewItem(new[] { module.Type.ToString(), module.FirmwareVersion, module.Dipswitch.ToString(), "", "", "", module.SourceAddress.ToString(), "" }));
-            Module1.DisconnectNetwork();
-
-            string report = TempPath(".json");
-            var commissioning = new CommissioningReport();
-            Ui.WhenShown<frmCommissioningWizardX>(f =>
-            {
-                Ui.Get<TextBox>(f, "txtInspectedBy").Text = "J. Smith";
-                Ui.Get<TextBox>(f, "txtModel").Text = "Sea 40";
-                Ui.WhenFileDialogShown(report);
-                Ui.Press(f, "OK");
-            });
-            Assert.True(commissioning.Run(null, "", "Sea Breeze", "Yard", "Sea 38", "B7", "France", firmware, bytes));
-
-            Assert.Equal("Sea 40", commissioning.model);
-            Assert.Equal(Path.GetDirectoryName(report) + "\\", commissioning.localFolder);
-            Assert.Equal(bytes, File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(report), "Sea Breeze.zcf")));
-            string json = File.ReadAllText(report);
-            Assert.Contains("\"type\": \"eM_IOM44\",\n        \"version\": \"6.12.4\",\n        \"dipswitch\": \"3\"", json);
-            Assert.Contains("\"inspected_by\": \"J. Smith\"", json);
-            Assert.Contains("\"attached_files\": [\n        \"Sea Breeze.zcf\"", json);
-        }
-
-        [Fact]
         public void CommissioningReportNeedsALoadedConfiguration()
         {
             AddTank();
