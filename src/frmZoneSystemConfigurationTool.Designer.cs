@@ -3193,7 +3193,6 @@ namespace BeldaNo
             this.tpControl.Size = new System.Drawing.Size(978, 524);
             this.tpControl.TabIndex = 11;
             this.tpControl.Text = "Control";
-            this.tpControl.Enter += new System.EventHandler(this.tpControl_Enter);
             // 
             // lblCircuitControl
             // 

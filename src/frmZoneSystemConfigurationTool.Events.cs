@@ -800,6 +800,9 @@ namespace BeldaNo
                 case 7: //Logic Blocks
                     lvLogicBlocks.Focus();
                     break;
+                case 11: //Control
+                    UpdateTvControlCircuits();
+                    break;
                 default:
                     break;
             }

@@ -16,8 +16,6 @@ namespace BeldaNo
 
         private void btnControlOff_Click(object sender, EventArgs e) { SwitchControlCircuits(false); }
 
-        private void tpControl_Enter(object sender, EventArgs e) { UpdateTvControlCircuits(); }
-
         private void btnCircuitUp_Click(object sender, EventArgs e) { MoveSelectedCircuit(-1); }
 
         private void btnCircuitDown_Click(object sender, EventArgs e) { MoveSelectedCircuit(1); }
