@@ -5,10 +5,10 @@
 // product name, model name and firmware version. Every reply is computed from what the device was
 // sent and from its module list:
 // - the configuration bytes written to the bus are kept and read back;
-// - circuit commands set the circuit's state and drive the output channels it names; each output
-//   channel feeds a 10 A load at 100 %, and each channel's input is wired back to its own output,
-//   so live readings follow the outputs: bus voltage 12.80 V less 0.02 V per amp on the bus,
-//   AC mains 230 V, current from the output level;
+// - circuit commands set the circuit's state and drive the output channels it names, each at the level
+//   it names; each output channel feeds a 10 A load at 100 %, and each channel's input is wired back to
+//   its own output, so live readings follow the outputs: bus voltage 12.80 V less 0.02 V per amp on
+//   the bus, AC mains 230 V, current from the output level;
 // - calibration requests move the module's own calibration of that channel;
 // - a firmware image sent to a module type replaces the firmware version of those modules;
 // - a dipswitch forced on a module address becomes that module's dipswitch.
@@ -30,7 +30,6 @@ namespace BeldaNo.Stubs
         public struct CircuitState
         {
             public bool On;
-            public byte Level;
         }
 
         // The module's own current calibration of a channel: sensor counts at zero amps and counts per 0.1 A.
@@ -91,13 +90,13 @@ namespace BeldaNo.Stubs
             return (byte[])configuration.Clone();
         }
 
-        // outputs: dipswitch << 8 | channel of each output the circuit drives.
-        public void SetCircuit(ushort circuitId, bool on, byte level, IEnumerable<ushort> outputs)
+        // outputs: the level in percent of each output (dipswitch << 8 | channel) the circuit drives.
+        public void SetCircuit(ushort circuitId, bool on, IDictionary<ushort, byte> outputs)
         {
-            Circuits[circuitId] = new CircuitState { On = on, Level = level };
-            foreach (ushort output in outputs)
-                if (Find((byte)(output >> 8)) != null)
-                    outputLevels[output] = on ? level : (byte)0;
+            Circuits[circuitId] = new CircuitState { On = on };
+            foreach (KeyValuePair<ushort, byte> output in outputs)
+                if (Find((byte)(output.Key >> 8)) != null)
+                    outputLevels[output.Key] = on ? output.Value : (byte)0;
             framesSent++;
         }
 

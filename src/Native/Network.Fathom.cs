@@ -131,6 +131,6 @@ public static class CZoneConfigTool
     static void DriveOutput(byte dipswitch, uint item, bool on)
     {
         ushort output = (ushort)Fathom2StatusBitAddress(dipswitch, item);
-        Module1.NetworkInterface?.SetCircuit(output, on, on ? (byte)100 : (byte)0, new[] { output });
+        Module1.NetworkInterface?.SetCircuit(output, on, new Dictionary<ushort, byte> { [output] = 100 });
     }
 }

@@ -164,17 +164,21 @@ namespace BeldaNo
             return true;
         }
 
-        public static void SendMessageCircuitOnOff(tCircuitConfig* circuit, bool on) => SendCircuitCommand(circuit, on, on ? (byte)100 : (byte)0);
+        public static void SendMessageCircuitOnOff(tCircuitConfig* circuit, bool on) => SendCircuitCommand(circuit, on, null);
 
         public static void SendMessageCircuitPwm(tCircuitConfig* circuit, byte percent) => SendCircuitCommand(circuit, percent > 0, percent);
 
-        // The circuit's id and the output channels (module address << 8 | channel) its loads drive.
-        static void SendCircuitCommand(tCircuitConfig* circuit, bool on, byte level)
+        // The circuit's id and the output channels (module address << 8 | channel) its loads drive, each at the
+        // PWM level or else at its load's configured level (bits 0-9, in 0.1 %).
+        static void SendCircuitCommand(tCircuitConfig* circuit, bool on, byte? percent)
         {
-            List<ushort> outputs = new List<ushort>();
+            Dictionary<ushort, byte> outputs = new Dictionary<ushort, byte>();
             for (uint i = 0; i < VectorBody.Size(&circuit->m_Loads); i++)
-                outputs.Add((ushort)((tZoneCircuitOutputConfig*)VectorBody.At(&circuit->m_Loads, i, LoadVector.ElementSize))->CircuitOutput);
-            NetworkInterface?.SetCircuit(circuit->m_CircuitId, on, level, outputs);
+            {
+                tZoneCircuitOutputConfig* load = (tZoneCircuitOutputConfig*)VectorBody.At(&circuit->m_Loads, i, LoadVector.ElementSize);
+                outputs[(ushort)load->CircuitOutput] = percent ?? (byte)((load->m_VoltageData & 0x3FF) / 10);
+            }
+            NetworkInterface?.SetCircuit(circuit->m_CircuitId, on, outputs);
         }
 
         public static void SendMessageCZoneCalibrationRequest(byte dipswitch, int command, byte channelIndex, int argument1, int argument2, int argument3)

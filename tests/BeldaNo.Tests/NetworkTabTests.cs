@@ -102,22 +102,26 @@ namespace BeldaNo.Tests
         }
 
         [Fact]
-        public void ControlOnAndOffSwitchTheSelectedCircuitOnTheBus()
+        public void ControlOnForAllDrivesEachOutputAtItsConfiguredLevel()
         {
-            bool on = false, off = true;
+            int[] on = null, off = null;
             OnNewConfiguration(f =>
             {
-                ushort id = AddCircuit("Cabin lights");
+                tCircuitConfig* circuit = Module1.FindCircuit(AddCircuit("Cabin lights"));
+                Module1.LoadVectorAt(&circuit->m_Loads, 0u)->m_VoltageData = 500;
+                tZoneCircuitOutputConfig full = new tZoneCircuitOutputConfig { CircuitOutput = 0x0103, m_VoltageData = 1000 };
+                std.VectorBody.PushBack(&circuit->m_Loads, &full, std.LoadVector.ElementSize);
                 Show(f, "tpControl");
                 TreeView circuits = Ui.Get<TreeView>(f, "tvControlCircuits");
-                circuits.SelectedNode = circuits.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Cabin lights");
+                circuits.SelectedNode = circuits.Nodes[0];
                 Ui.Get<Button>(f, "btnControlOn").PerformClick();
-                on = Module1.NetworkInterface.Circuits[id].On && Module1.NetworkInterface.CurrentX10(0x0102) == 100;
+                on = new[] { Module1.NetworkInterface.CurrentX10(0x0102), Module1.NetworkInterface.CurrentX10(0x0103) };
                 Ui.Get<Button>(f, "btnControlOff").PerformClick();
-                off = Module1.NetworkInterface.Circuits[id].On;
+                off = new[] { Module1.NetworkInterface.CurrentX10(0x0102), Module1.NetworkInterface.CurrentX10(0x0103) };
             });
-            Assert.True(on);
-            Assert.False(off);
+            // 5.0 A at 50 % and 10.0 A at 100 % of the 10 A loads.
+            Assert.Equal(new[] { 50, 100 }, on);
+            Assert.Equal(new[] { 0, 0 }, off);
         }
 
         [Fact]

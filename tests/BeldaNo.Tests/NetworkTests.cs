@@ -71,23 +71,24 @@ namespace BeldaNo.Tests
         {
             Module1.NewConfiguration();
             tCircuitConfig* circuit = AddCircuitOnChannel();
+            Module1.LoadVectorAt(&circuit->m_Loads, 0u)->m_VoltageData = 1000;
             ConnectTo("eM_DCM44 3 20 6.12.4");
-            var states = new List<Stubs.NetworkInterfaceDevice.CircuitState>();
+            var states = new List<(bool, int)>();
             using (frmCircuitTest form = new frmCircuitTest())
             {
                 Ui.WhenShown<frmCircuitTest>(f =>
                 {
                     Ui.Press(f, "On");
-                    states.Add(Module1.NetworkInterface.Circuits[circuit->id]);
+                    states.Add((Module1.NetworkInterface.Circuits[circuit->id].On, Module1.NetworkInterface.CurrentX10(0x0302)));
                     Ui.Get<NumericUpDown>(f, "nbPwmValue").Value = 40;
                     Ui.Press(f, "Set PWM %");
-                    states.Add(Module1.NetworkInterface.Circuits[circuit->id]);
+                    states.Add((Module1.NetworkInterface.Circuits[circuit->id].On, Module1.NetworkInterface.CurrentX10(0x0302)));
                     Ui.Press(f, "Done");
                 });
                 form.TestCircuit(null, circuit);
             }
-            Assert.True(states[0].On && states[0].Level == 100);
-            Assert.True(states[1].On && states[1].Level == 40);
+            Assert.Equal((true, 100), states[0]);
+            Assert.Equal((true, 40), states[1]);
             // Closing the test switches off the circuit it left on.
             Assert.False(Module1.NetworkInterface.Circuits[circuit->id].On);
         }
