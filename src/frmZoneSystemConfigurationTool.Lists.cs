@@ -237,9 +237,24 @@ namespace BeldaNo
                 ushort address = (ushort)load->CircuitOutput;
                 int level = load->m_VoltageData & 0x3FF;
                 string state = logicInputs ? (level != 0 ? "On" : "Off") : (level / 10.0).ToString("F1") + "%";
-                list.Items.Add(new ListViewItem(new[] { GetLoadName(address), state, GetModuleNameForDipswitch((byte)(address >> 8)), ((address & 0xFF) + 1).ToString() }));
+                list.Items.Add(new ListViewItem(new[] { logicInputs ? LogicInputName(load) : GetLoadName(address), state, GetModuleNameForDipswitch((byte)(address >> 8)), ((address & 0xFF) + 1).ToString() }));
             }
             list.EndUpdate();
+        }
+
+        // A logic input's name as its dialog shows it: the first source of the input types (load or signal
+        // input) with its address, else the load's name.
+        private string LogicInputName(tZoneCircuitOutputConfig* input)
+        {
+            t_all_available_logic_inputs* all = t_all_available_logic_inputs.Create();
+            modGlobalAI.AllocAvailableLogicInputs(all, input, null);
+            string name = null;
+            for (uint g = 0; name == null && g < all->size(); g++)
+                for (uint i = 0; name == null && i < all->at(g)->m_logic_channels.size(); i++)
+                    if (all->at(g)->m_logic_channels.at(i)->configurationID == CircuitOutputConfig.GET_COI(input))
+                        name = Module1.xdu(all->at(g)->m_logic_channels.at(i)->name, 32u);
+            all->Dispose();
+            return name ?? GetLoadName((ushort)CircuitOutputConfig.GET_COI(input));
         }
 
         private static string UIItemName(byte family, int product)

@@ -180,5 +180,32 @@ namespace BeldaNo.Tests
             Assert.Equal(1 << JalneLorConfiguration.C_UI_PAD2_LEGACY_FUSES_RLSHIFT, flags & 1 << JalneLorConfiguration.C_UI_PAD2_LEGACY_FUSES_RLSHIFT);
             Assert.Equal("Using Legacy Fuse Settings", label);
         }
+
+        [Fact]
+        public void LogicBlockInputsReadFromTheNetworkAreNamedFromTheirSignalInputOrLoad()
+        {
+            string[] inputs = null;
+            OnNewConfiguration(f =>
+            {
+                tZoneAdChannelConfig signal = new tZoneAdChannelConfig { zone_id = 0x0904 };
+                signal.nameLength = (byte)Module1.xdr("Float switch", signal.name, 32u);
+                Module1.AddRecord(396, &signal);
+                tZoneOutputChannelConfig load = new tZoneOutputChannelConfig { outputNumber = 0x0102 };
+                load.nameLength = (sbyte)Module1.xdr("Bilge pump", load.name, 32u);
+                Module1.AddRecord(376, &load);
+                tCircuitConfig* block = Module1.FindCircuit(AddCircuit("Pump interlock"));
+                Module1.LoadVectorAt(&block->m_Loads, 0u)->CircuitOutput = 0x0904;
+                tZoneCircuitOutputConfig input = new tZoneCircuitOutputConfig { CircuitOutput = 0x0102 };
+                std.VectorBody.PushBack(&block->m_Loads, &input, std.LoadVector.ElementSize);
+                tZoneCommanderConfig and = new tZoneCommanderConfig { configOptions = 23 };
+                std.VectorBody.PushBack(&block->controls, &and, std.el.ElementSize);
+                Ui.Get<Button>(f, "btnWriteConfigDataToNetwork").PerformClick();
+                Ui.Get<Button>(f, "btnReadConfigDataFromNetwork").PerformClick();
+                Show(f, "tpLogic");
+                Ui.Get<ListView>(f, "lvLogicBlocks").Items[0].Selected = true;
+                inputs = Texts(Ui.Get<ListView>(f, "lvLogicBlockInputs"), 0);
+            });
+            Assert.Equal(new[] { "Float switch", "Bilge pump" }, inputs);
+        }
     }
 }
