@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace BeldaNo
 {
-    public class frmOutputAdvancedDC : System.Windows.Forms.Form
+    public partial class frmOutputAdvancedDC : System.Windows.Forms.Form
     {
         /// <summary>
         /// Required designer variable.

@@ -164,6 +164,7 @@ namespace BeldaNo
         private unsafe void btnAdvancedOutputOptions_Click(object sender, EventArgs e)
         {
             m_FrmOutputAdvancedDC.SetNominalVoltage(m_NominalVoltage);
+            m_FrmOutputAdvancedDC.SetConfig(m_ModifiedConfig, m_ParallelledChannels);
             if (m_FrmOutputAdvancedDC.ShowDialog(this) != DialogResult.OK)
                 return;
             m_FrmOutputAdvancedDC.GetConfig(m_ModifiedConfig);

@@ -280,5 +280,41 @@ namespace BeldaNo.Tests
                 Assert.Equal(0xFFFF, (Module1.ACMIContactorVectorAt(&Module1.m_ZoneSystem->m_ACMIContactors, 0u)->address >> 16) & 0xFFFF);
             });
         }
+
+        // Advanced Settings opens on the edited load's own values, so OK there without changes leaves the load as
+        // it was, though another load's settings were set there just before.
+        [Fact]
+        public void LoadAdvancedSettingsOkWithoutChangesLeavesTheLoadAsItWas()
+        {
+            Module1.NewConfiguration();
+            byte[] before = null, after = null;
+            OnPage(2, () => AddModule(3, tModuleType.eM_DCM44, "Helm", 0x0301, 0x0302), main =>
+            {
+                void EditAdvanced(string load, Action<Form> advanced)
+                {
+                    SelectLeaf(main, "tvLoads", load);
+                    Press<frmOutputModification>(main, "btnEditOutput", f =>
+                    {
+                        Ui.WhenShown<frmOutputAdvancedDC>(a => { advanced(a); Ui.Press(a, "OK"); });
+                        Ui.Press(f, "Advanced Settings");
+                        Ui.Press(f, "OK");
+                    });
+                }
+                byte[] Cabin() => Enumerable.Range(0, sizeof(tZoneOutputChannelConfig)).Select(i => ((byte*)Module1.lpo(&Module1.coo->m_OutputChannels, 1u))[i]).ToArray();
+                foreach (string name in new[] { "Deck", "Cabin" })
+                    Press<frmOutputModification>(main, "btnNewOutput", f => { Ui.Get<ComboBox>(f, "cbOutputName").Text = name; Ui.Press(f, "OK"); });
+                EditAdvanced("Deck", a =>
+                {
+                    Ui.Get<NumericUpDown>(a, "nbNominalRunCurrent").Value = 3.5m;
+                    Ui.Get<ComboBox>(a, "cbLowRunCurrentAlarmSeverity").SelectedIndex = 2;
+                    Ui.Get<NumericUpDown>(a, "nbAbsoluteLevelLimitHigh").Value = 100;
+                });
+                Assert.Equal(35, Module1.lpo(&Module1.coo->m_OutputChannels, 0u)->motorOffCmd & 0xFF);
+                before = Cabin();
+                EditAdvanced("Cabin", a => { });
+                after = Cabin();
+            });
+            Assert.Equal(before, after);
+        }
     }
 }
