@@ -107,7 +107,7 @@ namespace BeldaNo
         }
 
         /// <summary>
-        /// The selected module's HVAC addresses: one per four channels.
+        /// The selected module's free HVAC addresses: one per four channels, where no other output lies.
         /// </summary>
         private unsafe void SetAvailableChannels()
         {
@@ -122,14 +122,35 @@ namespace BeldaNo
             for (uint slot = 0; slot < HvacSlots; slot++)
             {
                 ushort address = Module1.ovq(module, slot * 4);
-                VectorBody.PushBack(m_AvailableChannels, &address, sizeof(ushort));
-                cbChannel.Items.Add("HVAC " + (slot + 1));
+                if (IsSlotUsed(address))
+                {
+                    continue;
+                }
                 if (address == (ushort)m_pModifiedOutputConfig->outputNumber)
                 {
-                    selected = (int)slot;
+                    selected = cbChannel.Items.Count;
+                }
+                VectorBody.PushBack(m_AvailableChannels, &address, sizeof(ushort));
+                cbChannel.Items.Add("HVAC " + (slot + 1));
+            }
+            if (cbChannel.Items.Count > 0)
+            {
+                cbChannel.SelectedIndex = selected;
+            }
+        }
+
+        // Whether an output other than the edited one lies on one of the four addresses of the slot.
+        private unsafe bool IsSlotUsed(ushort address)
+        {
+            for (uint i = 0; i < VectorBody.Size(&Module1.coo->m_OutputChannels); i++)
+            {
+                tZoneOutputChannelConfig* output = Module1.lpo(&Module1.coo->m_OutputChannels, i);
+                if (output != m_pModifiedOutputConfig && (ushort)((ushort)output->outputNumber - address) < 4)
+                {
+                    return true;
                 }
             }
-            cbChannel.SelectedIndex = selected;
+            return false;
         }
 
         private unsafe void UpdateFromConfig()

@@ -306,14 +306,21 @@ namespace BeldaNo
             UpdateLvLoads();
         }
 
-        // The Tag is the HVAC's output channel address; its settings record has the same address.
+        // The Tag is the HVAC's output channel address; its output is the one of the HVAC kind (4) there, and its
+        // settings record has the same address.
         private unsafe void EditDometicHVAC()
         {
             if (tvDometicHVACs.SelectedNode == null)
                 return;
 
             ushort address = (ushort)(int)tvDometicHVACs.SelectedNode.Tag;
-            tZoneOutputChannelConfig* output = (tZoneOutputChannelConfig*)Module1.FindRecord(376, 36, address, true);
+            tZoneOutputChannelConfig* output = null;
+            for (uint i = 0; (output == null) && (i < VectorBody.Size(&Module1.coo->m_OutputChannels)); i++)
+            {
+                tZoneOutputChannelConfig* candidate = Module1.lpo(&Module1.coo->m_OutputChannels, i);
+                if (((ushort)candidate->outputNumber == address) && (((candidate->cfgPriority >> 9) & 15) == 4))
+                    output = candidate;
+            }
             byte* record = Module1.FindRecord(696, 36, address, true);
             tDometicHvacConfig hvac;
             Module1.LoadRecord(696, 36, address, true, &hvac);

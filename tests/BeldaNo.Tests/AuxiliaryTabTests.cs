@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -155,6 +156,57 @@ namespace BeldaNo.Tests
             Assert.Equal(0x300, address);
             Assert.Null(removed);
             Assert.True(Module1.FindRecord(376, 36, address, true) == null && Module1.FindRecord(696, 36, address, true) == null);
+        }
+
+        // A new HVAC is offered only slots where no other output lies, and Edit opens on the HVAC's own output though
+        // a water maker (as an older file may hold) has the same address.
+        [Fact]
+        public void DometicHVACTakesAFreeSlotAndEditOpensOnItsOwnOutput()
+        {
+            string edited = null;
+            int added = 0;
+            OnNewConfiguration(f =>
+            {
+                AddModule(3, "Helm");
+                foreach (string name in new[] { "Watermaker", "Cabin AC" })
+                {
+                    tZoneOutputChannelConfig output = new tZoneOutputChannelConfig { outputNumber = 0x0300, cfgPriority = (name == "Watermaker" ? 3 : 4) << 9 };
+                    output.nameLength = (sbyte)Module1.xdr(name, output.name, 32u);
+                    Module1.AddRecord(376, &output);
+                }
+                tDometicHvacConfig hvac = new tDometicHvacConfig { address = 0x0300 };
+                Module1.AddRecord(696, &hvac);
+                Ui.WhenShown<frmDometicHVAC>(d => { Ui.Get<ComboBox>(d, "cbModules").SelectedIndex = 0; Ui.Get<ComboBox>(d, "cbName").Text = "Saloon"; Ui.Press(d, "OK"); });
+                Click(f, "btnAddDometicHVAC");
+                TreeView hvacs = Ui.Get<TreeView>(f, "tvDometicHVACs");
+                added = (int)hvacs.Nodes.Cast<TreeNode>().Single(n => n.Text == "Saloon").Tag;
+                hvacs.SelectedNode = hvacs.Nodes.Cast<TreeNode>().Single(n => (int)n.Tag == 0x0300);
+                Ui.WhenShown<frmDometicHVAC>(d => { edited = Ui.Get<ComboBox>(d, "cbName").Text; Ui.Press(d, "Cancel"); });
+                Click(f, "btnEditDometicHVAC");
+            });
+            Assert.Equal(0x0304, added);
+            Assert.Equal("Cabin AC", edited);
+        }
+
+        // A wiper whose interface has no park input adds its motor output and no nameless SI channel.
+        [Fact]
+        public void WiperAddsNoChannelTheDialogGaveNoAddress()
+        {
+            uint outputs = 0, signals = 1;
+            OnNewConfiguration(f =>
+            {
+                tModuleConfig module = new tModuleConfig { dipswitch = 5, moduleType = (int)tModuleType.eModuleType_Control };
+                Module1.xdr("Bridge", module.name, 32u);
+                t_available_output motor = new t_available_output { logicAddress = 1, channelAddress = 0x0501 };
+                Module1.xdr("Output 1", motor.name, 32u);
+                std.VectorBody.PushBack(&Module1.AddModule(&module)->channels, &motor, std.sc.ElementSize);
+                Ui.WhenShown<frmWiperControl>(d => { Ui.Get<ComboBox>(d, "cbName").Text = "Port wiper"; Ui.Get<ComboBox>(d, "cbChannels").SelectedIndex = 0; Ui.Press(d, "OK"); });
+                Click(f, "btnAddWiper");
+                outputs = std.VectorBody.Size(&Module1.coo->m_OutputChannels);
+                signals = std.VectorBody.Size(&Module1.coo->m_AdChannels);
+            });
+            Assert.Equal(1u, outputs);
+            Assert.Equal(0u, signals);
         }
     }
 }
