@@ -10,8 +10,8 @@ namespace BeldaNo
     using clsLoadTurnOnWatts = frmCustomWattsOnMatrixConfig.clsLoadTurnOnWatts;
 
     /// <summary>
-    /// A Fathom generator: its engine configuration, and the Fathom 2 dialogs that edit the rest of it.
-    /// They work on a copy of the record, which OK writes back.
+    /// A Fathom generator: its module, its engine configuration, and the Fathom 2 dialogs that edit the rest of
+    /// it. They work on a copy of the record, which OK writes back.
     /// </summary>
     public partial class frmFathom2Main : Form
     {
@@ -19,6 +19,9 @@ namespace BeldaNo
         private unsafe std.sc* m_AvailableLogic;
         private List<clsLoadTurnOnWatts> m_WattsOnLoadCircuits;
         private List<clsLoadTurnOnWatts> m_WattsOnMeterCircuits;
+        private readonly List<byte> m_ModuleDipswitches = new List<byte>();
+        private Label lblModule;
+        private ComboBox cbModules;
         private Label lblEngineConfiguration;
         private ComboBox cbEngineConfiguration;
         private Button btnUIConfig;
@@ -97,6 +100,7 @@ namespace BeldaNo
             Module1.AvailableLogic(this.m_AvailableLogic);
             this.m_WattsOnLoadCircuits = Module1.ReadWattsOnCircuits(&fathomControl->m_watts_on_loads);
             this.m_WattsOnMeterCircuits = Module1.ReadWattsOnCircuits(&fathomControl->m_watts_on_meters);
+            this.FillModules(fathomControl);
             this.cbEngineConfiguration.SelectedIndex = Math.Min(3, (int) fathomControl->vessel_propulsion_configuration);
             if (this.ShowDialog(owner) != DialogResult.OK)
             {
@@ -108,9 +112,48 @@ namespace BeldaNo
             return true;
         }
 
+        // The control interfaces (the modules frmAudioControl offers) that no other Fathom generator has; the
+        // generator's own is selected, else the first.
+        private unsafe void FillModules(tFathomGeneratorConfig* fathomControl)
+        {
+            this.m_ModuleDipswitches.Clear();
+            this.cbModules.Items.Clear();
+            int selected = 0;
+            for (uint i = 0; i < Module1.ModuleCount(); i++)
+            {
+                tModuleConfig* module = Module1.ModuleAt(i);
+                if (!Native.IsControlInterface(module->getModuleType()) || this.IsOtherFathomModule(module->dipswitch, fathomControl))
+                {
+                    continue;
+                }
+                if (module->dipswitch == fathomControl->DipSwitch)
+                {
+                    selected = this.cbModules.Items.Count;
+                }
+                this.m_ModuleDipswitches.Add(module->dipswitch);
+                this.cbModules.Items.Add(module->getName());
+            }
+            this.cbModules.SelectedIndex = this.cbModules.Items.Count > 0 ? selected : -1;
+        }
+
+        private unsafe bool IsOtherFathomModule(byte dipswitch, tFathomGeneratorConfig* fathomControl)
+        {
+            for (uint i = 0; i < std.VectorBody.Size(&Module1.coo->m_FathomGenerators); i++)
+            {
+                tFathomGeneratorConfig* other = (tFathomGeneratorConfig*) std.VectorBody.At(&Module1.coo->m_FathomGenerators, i, sizeof(tFathomGeneratorConfig));
+                if (other != fathomControl && other->DipSwitch == dipswitch)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         private void InitializeComponent()
         {
             ComponentResourceManager manager = new ComponentResourceManager(typeof(frmFathom2Main));
+            this.lblModule = new Label();
+            this.cbModules = new ComboBox();
             this.lblEngineConfiguration = new Label();
             this.cbEngineConfiguration = new ComboBox();
             this.btnUIConfig = new Button();
@@ -120,56 +163,68 @@ namespace BeldaNo
             this.btnOk = new Button();
             this.btnCancel = new Button();
             base.SuspendLayout();
+            this.lblModule.AutoSize = true;
+            this.lblModule.Location = new Point(12, 12);
+            this.lblModule.Name = "lblModule";
+            this.lblModule.Text = "Module:";
+            this.cbModules.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cbModules.Location = new Point(12, 33);
+            this.cbModules.Name = "cbModules";
+            this.cbModules.Size = new Size(318, 26);
+            this.cbModules.TabIndex = 0;
+            this.cbModules.SelectedIndexChanged += new EventHandler(this.cbModules_SelectedIndexChanged);
             this.lblEngineConfiguration.AutoSize = true;
-            this.lblEngineConfiguration.Location = new Point(12, 12);
+            this.lblEngineConfiguration.Location = new Point(12, 75);
             this.lblEngineConfiguration.Name = "lblEngineConfiguration";
             this.lblEngineConfiguration.Text = "Vessel Propulsion Configuration:";
             this.cbEngineConfiguration.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbEngineConfiguration.Items.AddRange(new object[] { "Single Engine", "Twin Engines", "Triple Engines", "Quad Engines" });
-            this.cbEngineConfiguration.Location = new Point(12, 33);
+            this.cbEngineConfiguration.Location = new Point(12, 96);
             this.cbEngineConfiguration.Name = "cbEngineConfiguration";
             this.cbEngineConfiguration.Size = new Size(318, 26);
             this.cbEngineConfiguration.TabIndex = 0;
             this.cbEngineConfiguration.SelectedIndexChanged += new EventHandler(this.cbEngineConfiguration_SelectedIndexChanged);
-            this.btnUIConfig.Location = new Point(12, 75);
+            this.btnUIConfig.Location = new Point(12, 138);
             this.btnUIConfig.Name = "btnUIConfig";
             this.btnUIConfig.Size = new Size(318, 26);
             this.btnUIConfig.TabIndex = 1;
             this.btnUIConfig.Text = "User Interface Settings";
             this.btnUIConfig.Click += new EventHandler(this.btnUIConfig_Click);
-            this.btnAdvanced.Location = new Point(12, 107);
+            this.btnAdvanced.Location = new Point(12, 170);
             this.btnAdvanced.Name = "btnAdvanced";
             this.btnAdvanced.Size = new Size(318, 26);
             this.btnAdvanced.TabIndex = 2;
             this.btnAdvanced.Text = "Advanced Settings";
             this.btnAdvanced.Click += new EventHandler(this.btnAdvanced_Click);
-            this.btnStatusOutput.Location = new Point(12, 139);
+            this.btnStatusOutput.Location = new Point(12, 202);
             this.btnStatusOutput.Name = "btnStatusOutput";
             this.btnStatusOutput.Size = new Size(318, 26);
             this.btnStatusOutput.TabIndex = 3;
             this.btnStatusOutput.Text = "Status Output";
             this.btnStatusOutput.Click += new EventHandler(this.btnStatusOutput_Click);
-            this.btnIOTest.Location = new Point(12, 171);
+            this.btnIOTest.Location = new Point(12, 234);
             this.btnIOTest.Name = "btnIOTest";
             this.btnIOTest.Size = new Size(318, 26);
             this.btnIOTest.TabIndex = 4;
             this.btnIOTest.Text = "I/O Test";
             this.btnIOTest.Click += new EventHandler(this.btnIOTest_Click);
             this.btnOk.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.btnOk.Location = new Point(144, 220);
+            this.btnOk.Location = new Point(144, 283);
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new Size(90, 26);
             this.btnOk.TabIndex = 5;
             this.btnOk.Text = "OK";
             this.btnOk.Click += new EventHandler(this.btnOk_Click);
             this.btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.btnCancel.Location = new Point(240, 220);
+            this.btnCancel.Location = new Point(240, 283);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new Size(90, 26);
             this.btnCancel.TabIndex = 6;
             this.btnCancel.Text = "Cancel";
             this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
-            base.ClientSize = new Size(342, 258);
+            base.ClientSize = new Size(342, 321);
+            base.Controls.Add(this.lblModule);
+            base.Controls.Add(this.cbModules);
             base.Controls.Add(this.lblEngineConfiguration);
             base.Controls.Add(this.cbEngineConfiguration);
             base.Controls.Add(this.btnUIConfig);
@@ -188,6 +243,14 @@ namespace BeldaNo
             this.Text = "Fathom Generator Control";
             base.ResumeLayout(false);
             base.PerformLayout();
+        }
+
+        private unsafe void cbModules_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (this.cbModules.SelectedIndex >= 0)
+            {
+                this.m_FathomConfig->DipSwitch = this.m_ModuleDipswitches[this.cbModules.SelectedIndex];
+            }
         }
 
         private unsafe void cbEngineConfiguration_SelectedIndexChanged(object sender, EventArgs e)

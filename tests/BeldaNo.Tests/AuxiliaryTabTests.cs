@@ -35,9 +35,9 @@ namespace BeldaNo.Tests
             button.PerformClick();
         }
 
-        private static void AddModule(byte dipswitch, string name)
+        private static void AddModule(byte dipswitch, string name, tModuleType type = tModuleType.eM_IOM44)
         {
-            tModuleConfig module = new tModuleConfig { dipswitch = dipswitch, moduleType = (int)tModuleType.eM_IOM44 };
+            tModuleConfig module = new tModuleConfig { dipswitch = dipswitch, moduleType = (int)type };
             Module1.xdr(name, module.name, 32u);
             Module1.AddModule(&module);
         }
@@ -207,6 +207,26 @@ namespace BeldaNo.Tests
             });
             Assert.Equal(1u, outputs);
             Assert.Equal(0u, signals);
+        }
+
+        // Each new Fathom generator takes a control interface that no other one has, and the list names it by it.
+        [Fact]
+        public void FathomGeneratorsAreListedByTheirOwnModules()
+        {
+            string listed = null;
+            OnNewConfiguration(f =>
+            {
+                AddModule(3, "Helm");
+                AddModule(7, "Port engine room", tModuleType.eModuleType_Control);
+                AddModule(8, "Stbd engine room", tModuleType.eModuleType_Control);
+                for (int i = 0; i < 2; i++)
+                {
+                    Ui.WhenShown<frmFathom2Main>(d => Ui.Press(d, "OK"));
+                    Click(f, "btnAddFathomGenerator");
+                }
+                listed = string.Join(",", Ui.Get<TreeView>(f, "tvFathomGenerators").Nodes.Cast<TreeNode>().Select(n => n.Text + " " + n.Tag));
+            });
+            Assert.Equal("PORT ENGINE ROOM 7,STBD ENGINE ROOM 8", listed);
         }
     }
 }
