@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -35,9 +36,9 @@ namespace BeldaNo.Tests
             button.PerformClick();
         }
 
-        private static void AddModule(byte dipswitch, string name)
+        private static void AddModule(byte dipswitch, string name, tModuleType type = tModuleType.eM_IOM44)
         {
-            tModuleConfig module = new tModuleConfig { dipswitch = dipswitch, moduleType = (int)tModuleType.eM_IOM44 };
+            tModuleConfig module = new tModuleConfig { dipswitch = dipswitch, moduleType = (int)type };
             Module1.xdr(name, module.name, 32u);
             Module1.AddModule(&module);
         }
@@ -156,6 +157,77 @@ namespace BeldaNo.Tests
             Assert.Equal(0x300, address);
             Assert.Null(removed);
             Assert.True(Module1.FindRecord(376, 36, address, true) == null && Module1.FindRecord(696, 36, address, true) == null);
+        }
+
+        // A new HVAC is offered only slots where no other output lies, and Edit opens on the HVAC's own output though
+        // a water maker (as an older file may hold) has the same address.
+        [Fact]
+        public void DometicHVACTakesAFreeSlotAndEditOpensOnItsOwnOutput()
+        {
+            string edited = null;
+            int added = 0;
+            OnNewConfiguration(f =>
+            {
+                AddModule(3, "Helm");
+                foreach (string name in new[] { "Watermaker", "Cabin AC" })
+                {
+                    tZoneOutputChannelConfig output = new tZoneOutputChannelConfig { outputNumber = 0x0300, cfgPriority = (name == "Watermaker" ? 3 : 4) << 9 };
+                    output.nameLength = (sbyte)Module1.xdr(name, output.name, 32u);
+                    Module1.AddRecord(376, &output);
+                }
+                tDometicHvacConfig hvac = new tDometicHvacConfig { address = 0x0300 };
+                Module1.AddRecord(696, &hvac);
+                Ui.WhenShown<frmDometicHVAC>(d => { Ui.Get<ComboBox>(d, "cbModules").SelectedIndex = 0; Ui.Get<ComboBox>(d, "cbName").Text = "Saloon"; Ui.Press(d, "OK"); });
+                Click(f, "btnAddDometicHVAC");
+                TreeView hvacs = Ui.Get<TreeView>(f, "tvDometicHVACs");
+                added = (int)hvacs.Nodes.Cast<TreeNode>().Single(n => n.Text == "Saloon").Tag;
+                hvacs.SelectedNode = hvacs.Nodes.Cast<TreeNode>().Single(n => (int)n.Tag == 0x0300);
+                Ui.WhenShown<frmDometicHVAC>(d => { edited = Ui.Get<ComboBox>(d, "cbName").Text; Ui.Press(d, "Cancel"); });
+                Click(f, "btnEditDometicHVAC");
+            });
+            Assert.Equal(0x0304, added);
+            Assert.Equal("Cabin AC", edited);
+        }
+
+        // A wiper whose interface has no park input adds its motor output and no nameless SI channel.
+        [Fact]
+        public void WiperAddsNoChannelTheDialogGaveNoAddress()
+        {
+            uint outputs = 0, signals = 1;
+            OnNewConfiguration(f =>
+            {
+                tModuleConfig module = new tModuleConfig { dipswitch = 5, moduleType = (int)tModuleType.eModuleType_Control };
+                Module1.xdr("Bridge", module.name, 32u);
+                t_available_output motor = new t_available_output { logicAddress = 1, channelAddress = 0x0501 };
+                Module1.xdr("Output 1", motor.name, 32u);
+                std.VectorBody.PushBack(&Module1.AddModule(&module)->channels, &motor, std.sc.ElementSize);
+                Ui.WhenShown<frmWiperControl>(d => { Ui.Get<ComboBox>(d, "cbName").Text = "Port wiper"; Ui.Get<ComboBox>(d, "cbChannels").SelectedIndex = 0; Ui.Press(d, "OK"); });
+                Click(f, "btnAddWiper");
+                outputs = std.VectorBody.Size(&Module1.coo->m_OutputChannels);
+                signals = std.VectorBody.Size(&Module1.coo->m_AdChannels);
+            });
+            Assert.Equal(1u, outputs);
+            Assert.Equal(0u, signals);
+        }
+
+        // Each new Fathom generator takes a control interface that no other one has, and the list names it by it.
+        [Fact]
+        public void FathomGeneratorsAreListedByTheirOwnModules()
+        {
+            string listed = null;
+            OnNewConfiguration(f =>
+            {
+                AddModule(3, "Helm");
+                AddModule(7, "Port engine room", tModuleType.eModuleType_Control);
+                AddModule(8, "Stbd engine room", tModuleType.eModuleType_Control);
+                for (int i = 0; i < 2; i++)
+                {
+                    Ui.WhenShown<frmFathom2Main>(d => Ui.Press(d, "OK"));
+                    Click(f, "btnAddFathomGenerator");
+                }
+                listed = string.Join(",", Ui.Get<TreeView>(f, "tvFathomGenerators").Nodes.Cast<TreeNode>().Select(n => n.Text + " " + n.Tag));
+            });
+            Assert.Equal("PORT ENGINE ROOM 7,STBD ENGINE ROOM 8", listed);
         }
     }
 }
