@@ -70,15 +70,14 @@ namespace BeldaNo
 
         public static tZoneMeterConfig* AddMeter(tZoneMeterConfig* meter) => (tZoneMeterConfig*)AddRecord(308, meter);
 
-        // Meter inputs of a module type (the module's +4). AC: the AC mains module's three lines, 9 = ACMI, 14 =
+        // Meter inputs of a module type (the module's +4). AC: the three lines of the AC mains interface (9), 14 =
         // meter interface; DC: the DC metering modules and the meter interface; 8 = MasterBus interface meters a
         // MasterBus device of either kind.
         public static int MeterInputCount(int moduleType, bool ac)
         {
             switch (moduleType)
             {
-                case (int)tModuleType.ACM: return ac ? 3 : 0;
-                case 9: return ac ? 1 : 0;
+                case 9: return ac ? 3 : 0;
                 case 14: return 3;
                 case 8: return 1;
                 case 28: case (int)tModuleType.eM_DCM44: case (int)tModuleType.eM_IOM44: return ac ? 0 : 4;

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -72,19 +71,6 @@ namespace BeldaNo.Tests
             });
         }
 
-        // Save to a file, a new configuration in memory, then Load of that file; closing the window afterwards
-        // asks to save the loaded file, and is told No.
-        private static void SaveAndLoad(Form main)
-        {
-            string path = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName, "kept.zcf");
-            Ui.WhenFileDialogShown(path);
-            Ui.Get<Button>(main, "btnSaveConfigDataToFile").PerformClick();
-            Module1.NewConfiguration();
-            Ui.WhenFileDialogShown(path);
-            Ui.Get<Button>(main, "btnLoadConfigFromFile").PerformClick();
-            Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
-        }
-
         [Fact]
         public void AcmiContactorsAreAddedEditedRemovedAndKeptOnAnAcMainsInterface()
         {
@@ -109,7 +95,7 @@ namespace BeldaNo.Tests
                 SelectLeaf(main, "tvACMIContactors", "Generator");
                 Ui.Get<Button>(main, "btnRemoveACMIContactor").PerformClick();
                 edited = Leaves(main, "tvACMIContactors");
-                SaveAndLoad(main);
+                PgnSwitchingTests.SaveAndLoad(main);
                 kept = Leaves(main, "tvACMIContactors");
             });
             Assert.Equal("AC Mains Interface", group);
@@ -176,7 +162,7 @@ namespace BeldaNo.Tests
                 SelectLeaf(main, "tvMBRepeatData", "Genset DC");
                 Ui.Get<Button>(main, "btnMBRepeatRemove").PerformClick();
                 edited = Leaves(main, "tvMBRepeatData");
-                SaveAndLoad(main);
+                PgnSwitchingTests.SaveAndLoad(main);
                 kept = Leaves(main, "tvMBRepeatData");
             });
             Assert.Equal("No MasterBus Interfaces Configured.", refused);

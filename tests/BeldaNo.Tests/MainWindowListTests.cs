@@ -13,35 +13,8 @@ namespace BeldaNo.Tests
     public unsafe class MainWindowListTests
     {
         // The main window on a bus with one DC module (dipswitch 1, address 20, firmware 6.12.4) and a new
-        // configuration made through its New button; the steps run on it, then it closes without saving.
-        private static void OnNewConfiguration(Action<Form> steps)
-        {
-            Module1.NewConfiguration();
-            string moduleFile = Module1.NetworkModuleFile;
-            Module1.NetworkModuleFile = Path.GetTempFileName();
-            File.WriteAllLines(Module1.NetworkModuleFile, new[] { "eM_DCM44 1 20 6.12.4" });
-            try
-            {
-                using (frmZoneSystemConfigurationTool form = new frmZoneSystemConfigurationTool())
-                {
-                    Ui.WhenShown<frmZoneSystemConfigurationTool>(f =>
-                    {
-                        Ui.WhenShown<frmSystemModification>(d => Ui.Press(d, "OK"));
-                        Ui.Get<Button>(f, "btnNewSystemConfig").PerformClick();
-                        steps(f);
-                        if (Ui.Get<Label>(f, "lblSystemConfigName").Text != "Double-click here to load a CZone config file.")
-                            Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
-                        f.Close();
-                    });
-                    form.ShowDialog();
-                }
-            }
-            finally
-            {
-                Module1.DisconnectNetwork();
-                Module1.NetworkModuleFile = moduleFile;
-            }
-        }
+        // configuration made through its New button, as the network tab's tests run it.
+        private static void OnNewConfiguration(Action<Form> steps) => NetworkTabTests.OnNewConfiguration(steps);
 
         private static void AddModule(byte dipswitch, string name)
         {
@@ -79,6 +52,7 @@ namespace BeldaNo.Tests
             {
                 AddModule(1, "Helm");
                 Ui.Get<Button>(main, "btnWriteConfigDataToNetwork").PerformClick();
+                Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
                 Ui.Get<Button>(main, "btnReadConfigDataFromNetwork").PerformClick();
                 Ui.WhenShown<frmCommissioningWizardX>(f =>
                 {

@@ -99,7 +99,7 @@ namespace BeldaNo.Tests
         public void MetersTabAddsEditsAndDeletesAnAcMeter()
         {
             Module1.NewConfiguration();
-            OnPage(1, () => AddModule(5, tModuleType.ACM, "Mains"), main =>
+            OnPage(1, () => AddModule(5, tModuleType.RCOM, "Mains"), main =>
             {
                 Assert.True(Ui.Get<Button>(main, "btnAddAcMeter").Enabled);
                 Press<frmACMeterMain>(main, "btnAddAcMeter", f =>

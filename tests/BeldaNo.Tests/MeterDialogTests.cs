@@ -87,7 +87,7 @@ namespace BeldaNo.Tests
         public void AcMeterEditWritesNameFreeInputAndAlarmSwitchSettings()
         {
             Module1.NewConfiguration();
-            AddModule(5, (int)tModuleType.ACM, "Mains");
+            AddModule(5, (int)tModuleType.RCOM, "Mains");
             AddMeter("Generator", 0x0500, 1);
             tZoneMeterConfig* meter = AddMeter("Shore", 0x0502, 1);
             string firstInput = null;
@@ -125,7 +125,7 @@ namespace BeldaNo.Tests
         public void AcCurrentCalibrationTakesTheLiveReadingOfTheMeteredInput()
         {
             Module1.NewConfiguration();
-            AddModule(5, (int)tModuleType.ACM, "Mains");
+            AddModule(5, (int)tModuleType.RCOM, "Mains");
             tZoneMeterConfig* meter = AddMeter("Shore", 0x0500, 1);
             ConnectTo("ACM 5 24 3.1.0", 0x0500, 30);
             EditAc(meter, f => Sub<frmAcCurrentCalibration>(f, "Calibrate Current", c =>
@@ -144,7 +144,7 @@ namespace BeldaNo.Tests
         public void AcVoltageCalibrationTakesTheLiveReadingOfTheMeteredInput()
         {
             Module1.NewConfiguration();
-            AddModule(5, (int)tModuleType.ACM, "Mains");
+            AddModule(5, (int)tModuleType.RCOM, "Mains");
             tZoneMeterConfig* meter = AddMeter("Shore", 0x0500, 1);
             ConnectTo("ACM 5 24 3.1.0", 0x0500, 0);
             EditAc(meter, f => Sub<frmAcVoltageCalibration>(f, "Calibrate Voltage", c =>

@@ -12,7 +12,7 @@ namespace BeldaNo.Tests
         // The main window on a bus with one DC module at dipswitch 1, a new configuration made through
         // its New button (which names it); the action runs on it, then the window closes without saving
         // and the bus goes.
-        private static void OnNewConfiguration(Action<frmZoneSystemConfigurationTool> act)
+        internal static void OnNewConfiguration(Action<frmZoneSystemConfigurationTool> act)
         {
             Module1.NewConfiguration();
             string moduleFile = Module1.NetworkModuleFile;
@@ -200,6 +200,7 @@ namespace BeldaNo.Tests
                 tZoneCommanderConfig and = new tZoneCommanderConfig { configOptions = 23 };
                 std.VectorBody.PushBack(&block->controls, &and, std.el.ElementSize);
                 Ui.Get<Button>(f, "btnWriteConfigDataToNetwork").PerformClick();
+                Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
                 Ui.Get<Button>(f, "btnReadConfigDataFromNetwork").PerformClick();
                 Show(f, "tpLogic");
                 Ui.Get<ListView>(f, "lvLogicBlocks").Items[0].Selected = true;

@@ -127,7 +127,7 @@ namespace BeldaNo.Tests
 
         // Shows the main window as the program runs it, starts a new configuration through its New button, adds
         // what setup adds, lists it as the window's own refresh does and runs the steps on this page of the
-        // Advanced tab (0 Custom PGN, 1 RGB Lighting).
+        // Advanced tab (0 Custom PGN, 1 RGB Lighting); closing then asks to save, which the test declines.
         internal static void OnAdvancedPage(int page, System.Action setup, System.Action<Form> steps)
         {
             using (frmZoneSystemConfigurationTool form = new frmZoneSystemConfigurationTool())
@@ -142,14 +142,14 @@ namespace BeldaNo.Tests
                     Ui.Get<TabControl>(f, "tcSystemConfigurationTool").SelectedIndex = 14;
                     Ui.Get<TabControl>(f, "tcAdvanced").SelectedIndex = page;
                     steps(f);
+                    Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
                     f.Close();
                 });
                 form.ShowDialog();
             }
         }
 
-        // Saves the configuration with the main window's Save, empties it and loads the file with its Load;
-        // closing the window then asks to save the loaded file, which the test declines.
+        // Saves the configuration with the main window's Save, empties it and loads the file with its Load.
         internal static void SaveAndLoad(Form main)
         {
             string path = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName, "boat.zcf");
@@ -158,7 +158,6 @@ namespace BeldaNo.Tests
             Module1.NewConfiguration();
             Ui.WhenFileDialogShown(path);
             Click(main, "btnLoadConfigFromFile");
-            Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
         }
 
         internal static string Nodes(Form main, string tree) => string.Join(",", Ui.Get<TreeView>(main, tree).Nodes.Cast<TreeNode>().Select(n => n.Text));
