@@ -420,6 +420,7 @@ namespace BeldaNo
             this.tcMaster.Name = "tcMaster";
             this.tcMaster.Size = new System.Drawing.Size(1000, 600);
             this.tcMaster.TabIndex = 0;
+            this.tcMaster.SelectedIndexChanged += new System.EventHandler(this.ShowListHeaders);
             // 
             // tpFirmware
             // 
@@ -610,6 +611,7 @@ namespace BeldaNo
             this.tcSystemConfigurationTool.Size = new System.Drawing.Size(986, 568);
             this.tcSystemConfigurationTool.TabIndex = 0;
             this.tcSystemConfigurationTool.SelectedIndexChanged += new System.EventHandler(this.tcSystemConfigurationTool_SelectedIndexChanged);
+            this.tcSystemConfigurationTool.SelectedIndexChanged += new System.EventHandler(this.ShowListHeaders);
             // 
             // tpModules
             // 

@@ -16,6 +16,28 @@ namespace BeldaNo
     /// </summary>
     public unsafe partial class frmZoneSystemConfigurationTool : Form
     {
+        // Under Mono a details list refilled while its tab page is hidden loses its column headers (the firmware
+        // list after a module edit, a circuit's switch list); setting its view again once the page is shown
+        // draws them.
+        private void ShowListHeaders(object sender, System.EventArgs e)
+        {
+            void Show(Control parent)
+            {
+                foreach (Control child in parent.Controls)
+                {
+                    if (child is ListView list && list.View == View.Details)
+                    {
+                        list.View = View.List;
+                        list.View = View.Details;
+                    }
+                    if (child.Visible)
+                        Show(child);
+                }
+            }
+            if (((TabControl)sender).SelectedTab != null)
+                Show(((TabControl)sender).SelectedTab);
+        }
+
         private void UpdateLvModules()
         {
             List<TreeNode> roots = new List<TreeNode>();
