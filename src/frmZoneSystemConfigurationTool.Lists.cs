@@ -17,7 +17,7 @@ namespace BeldaNo
     public unsafe partial class frmZoneSystemConfigurationTool : Form
     {
         // Under Mono a details list refilled while its tab page is hidden loses its column headers (the firmware
-        // list after a module edit, a circuit's switch list); setting its view again once the page is shown
+        // list after a module edit, a circuit's switch list); an update of the list once the page is shown
         // draws them.
         private void ShowListHeaders(object sender, System.EventArgs e)
         {
@@ -27,8 +27,8 @@ namespace BeldaNo
                 {
                     if (child is ListView list && list.View == View.Details)
                     {
-                        list.View = View.List;
-                        list.View = View.Details;
+                        list.BeginUpdate();
+                        list.EndUpdate();
                     }
                     if (child.Visible)
                         Show(child);
