@@ -5,9 +5,24 @@ using Xunit;
 
 // The dialogs run one at a time: each test's modal loop owns the screen while it runs.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: BeldaNo.Tests.FinalizeAfterTest]
 
 namespace BeldaNo.Tests
 {
+    /// <summary>
+    /// Mono finalizes the fonts of closed windows on its finalizer thread, and libgdiplus is not safe to use from
+    /// two threads: a font freed there while the test's thread draws corrupts the heap now and then (an abort in
+    /// GdipDeleteFont). Each test ends with them finalized while the test's thread waits.
+    /// </summary>
+    internal sealed class FinalizeAfterTestAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+    {
+        public override void After(System.Reflection.MethodInfo methodUnderTest)
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+    }
+
     /// <summary>
     /// Drives the program's modal dialogs as a user would: a WinForms timer on the test's thread
     /// waits until a dialog of the given type is shown, then acts on its controls. An exception in
