@@ -27,7 +27,11 @@ namespace BeldaNo
         }
 
         // The dipswitch of the first configured module of this type; 0 when there is none.
-        public static byte FirstModuleOfType(tModuleType type) => FindModuleOfType(type) == null ? (byte)0 : FindModuleOfType(type)->dipswitch;
+        public static byte FirstModuleOfType(tModuleType type)
+        {
+            tModuleConfig* module = FindModuleOfType(type);
+            return module == null ? (byte)0 : module->dipswitch;
+        }
 
         // A water maker is an output channel of the first module, on the first channel the water maker list
         // takes from that module (past an I/O module's own outputs) that no output channel uses.
