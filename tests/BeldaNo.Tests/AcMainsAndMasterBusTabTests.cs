@@ -11,20 +11,10 @@ namespace BeldaNo.Tests
     /// </summary>
     public unsafe partial class MainWindowTabTests
     {
-        // The button, with the tab pages it is on shown.
-        private static Button OnItsPage(Form main, string name)
-        {
-            Button button = Ui.Get<Button>(main, name);
-            for (Control c = button; c != null; c = c.Parent)
-                if (c is TabPage page)
-                    ((TabControl)page.Parent).SelectedTab = page;
-            return button;
-        }
-
         private static void PressOnItsPage<T>(Form main, string button, Action<T> answer) where T : Form
         {
             Ui.WhenShown<T>(answer);
-            OnItsPage(main, button).PerformClick();
+            Ui.OnItsPage(main, button).PerformClick();
         }
 
         // The message a button shows instead of its dialog.
@@ -32,7 +22,7 @@ namespace BeldaNo.Tests
         {
             string text = null;
             Ui.WhenShown<frmDialog>(d => { text = Ui.Get<Label>(d, "lblText").Text; Ui.Press(d, "OK"); });
-            OnItsPage(main, button).PerformClick();
+            Ui.OnItsPage(main, button).PerformClick();
             return text;
         }
 

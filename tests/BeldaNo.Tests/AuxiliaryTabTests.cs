@@ -7,34 +7,14 @@ namespace BeldaNo.Tests
 {
     public unsafe class AuxiliaryTabTests
     {
-        // The main window on a new configuration (New, the system details answered OK), then closed without
-        // saving (the new configuration has its name, so closing asks).
+        // The main window on a new configuration, from an empty one.
         private static void OnNewConfiguration(Action<Form> act)
         {
             Module1.NewConfiguration();
-            using (frmZoneSystemConfigurationTool form = new frmZoneSystemConfigurationTool())
-            {
-                Ui.WhenShown<frmZoneSystemConfigurationTool>(f =>
-                {
-                    Ui.WhenShown<frmSystemModification>(d => Ui.Press(d, "OK"));
-                    Ui.Get<Button>(f, "btnNewSystemConfig").PerformClick();
-                    act(f);
-                    Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
-                    f.Close();
-                });
-                form.ShowDialog();
-            }
+            Ui.OnNewConfiguration(act);
         }
 
-        // Shows the tab pages the button is on, then clicks it.
-        private static void Click(Form form, string name)
-        {
-            Button button = Ui.Get<Button>(form, name);
-            for (Control c = button; c != null; c = c.Parent)
-                if (c is TabPage page)
-                    ((TabControl)page.Parent).SelectedTab = page;
-            button.PerformClick();
-        }
+        private static void Click(Form form, string name) => Ui.OnItsPage(form, name).PerformClick();
 
         private static void AddModule(byte dipswitch, string name, tModuleType type = tModuleType.eM_IOM44)
         {

@@ -13,22 +13,12 @@ namespace BeldaNo.Tests
     {
         // Shows the main window, starts a new configuration through its New button, adds what setup adds and
         // runs the steps on this page of the configuration tab; closing then asks to save the named configuration: No.
-        private static void OnPage(int page, Action setup, Action<Form> steps)
+        private static void OnPage(int page, Action setup, Action<Form> steps) => Ui.OnNewConfiguration(f =>
         {
-            using (frmZoneSystemConfigurationTool form = new frmZoneSystemConfigurationTool())
-            {
-                Ui.WhenShown<frmZoneSystemConfigurationTool>(f =>
-                {
-                    Press<frmSystemModification>(f, "btnNewSystemConfig", d => Ui.Press(d, "OK"));
-                    setup();
-                    Ui.Get<TabControl>(f, "tcSystemConfigurationTool").SelectedIndex = page;
-                    steps(f);
-                    Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
-                    f.Close();
-                });
-                form.ShowDialog();
-            }
-        }
+            setup();
+            Ui.Get<TabControl>(f, "tcSystemConfigurationTool").SelectedIndex = page;
+            steps(f);
+        });
 
         // Presses a button of the main window and answers the dialog it opens.
         private static void Press<T>(Form main, string button, Action<T> answer) where T : Form

@@ -20,18 +20,7 @@ namespace BeldaNo.Tests
             File.WriteAllLines(Module1.NetworkModuleFile, new[] { "eM_DCM44 1 20 6.12.4" });
             try
             {
-                using (frmZoneSystemConfigurationTool form = new frmZoneSystemConfigurationTool())
-                {
-                    Ui.WhenShown<frmZoneSystemConfigurationTool>(f =>
-                    {
-                        Ui.WhenShown<frmSystemModification>(d => Ui.Press(d, "OK"));
-                        Ui.Get<Button>(f, "btnNewSystemConfig").PerformClick();
-                        act(f);
-                        Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
-                        f.Close();
-                    });
-                    form.ShowDialog();
-                }
+                Ui.OnNewConfiguration(f => act((frmZoneSystemConfigurationTool)f));
             }
             finally
             {

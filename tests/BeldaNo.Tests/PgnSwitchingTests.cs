@@ -128,26 +128,15 @@ namespace BeldaNo.Tests
         // Shows the main window as the program runs it, starts a new configuration through its New button, adds
         // what setup adds, lists it as the window's own refresh does and runs the steps on this page of the
         // Advanced tab (0 Custom PGN, 1 RGB Lighting); closing then asks to save, which the test declines.
-        internal static void OnAdvancedPage(int page, System.Action setup, System.Action<Form> steps)
+        internal static void OnAdvancedPage(int page, System.Action setup, System.Action<Form> steps) => Ui.OnNewConfiguration(f =>
         {
-            using (frmZoneSystemConfigurationTool form = new frmZoneSystemConfigurationTool())
-            {
-                Ui.WhenShown<frmZoneSystemConfigurationTool>(f =>
-                {
-                    Ui.WhenShown<frmSystemModification>(d => Ui.Press(d, "OK"));
-                    Click(f, "btnNewSystemConfig");
-                    setup();
-                    Ui.Get<CustomPGNControl>(f, "wCustomPGN").UpdateCustomPGNView(false);
-                    Ui.Get<RGBLightingControl>(f, "wRGBLighting").UpdateRGBLighting(false);
-                    Ui.Get<TabControl>(f, "tcSystemConfigurationTool").SelectedIndex = 14;
-                    Ui.Get<TabControl>(f, "tcAdvanced").SelectedIndex = page;
-                    steps(f);
-                    Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
-                    f.Close();
-                });
-                form.ShowDialog();
-            }
-        }
+            setup();
+            Ui.Get<CustomPGNControl>(f, "wCustomPGN").UpdateCustomPGNView(false);
+            Ui.Get<RGBLightingControl>(f, "wRGBLighting").UpdateRGBLighting(false);
+            Ui.Get<TabControl>(f, "tcSystemConfigurationTool").SelectedIndex = 14;
+            Ui.Get<TabControl>(f, "tcAdvanced").SelectedIndex = page;
+            steps(f);
+        });
 
         // Saves the configuration with the main window's Save, empties it and loads the file with its Load.
         internal static void SaveAndLoad(Form main)

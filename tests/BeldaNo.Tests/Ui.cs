@@ -64,6 +64,35 @@ namespace BeldaNo.Tests
             wait.Start();
         });
 
+        /// <summary>Shows the main window as the program runs it, starts a new configuration through its New button
+        /// (the system details answered OK), runs the steps, then closes it; closing asks to save the named
+        /// configuration, which the test declines.</summary>
+        public static void OnNewConfiguration(Action<Form> steps)
+        {
+            using (frmZoneSystemConfigurationTool form = new frmZoneSystemConfigurationTool())
+            {
+                WhenShown<frmZoneSystemConfigurationTool>(f =>
+                {
+                    WhenShown<frmSystemModification>(d => Press(d, "OK"));
+                    Get<Button>(f, "btnNewSystemConfig").PerformClick();
+                    steps(f);
+                    WhenShown<frmDialog>(d => Press(d, "No"));
+                    f.Close();
+                });
+                form.ShowDialog();
+            }
+        }
+
+        /// <summary>The button, with the tab pages it is on shown.</summary>
+        public static Button OnItsPage(Form form, string name)
+        {
+            Button button = Get<Button>(form, name);
+            for (Control c = button; c != null; c = c.Parent)
+                if (c is TabPage page)
+                    ((TabControl)page.Parent).SelectedTab = page;
+            return button;
+        }
+
         public static C Get<C>(Form form, string name) where C : Control
         {
             return (C)form.Controls.Find(name, true).Single();
