@@ -12,7 +12,8 @@ namespace BeldaNo.Tests
     /// <summary>
     /// Mono finalizes the fonts of closed windows on its finalizer thread, and libgdiplus is not safe to use from
     /// two threads: a font freed there while the test's thread draws corrupts the heap now and then (an abort in
-    /// GdipDeleteFont). Each test ends with them finalized while the test's thread waits.
+    /// GdipDeleteFont). Each test ends with them finalized while the test's thread waits; .ci/run's nursery size
+    /// leaves no other collection inside a test.
     /// </summary>
     internal sealed class FinalizeAfterTestAttribute : Xunit.Sdk.BeforeAfterTestAttribute
     {
