@@ -69,8 +69,12 @@ namespace BeldaNo
 
         protected void FastPacketCheckedChanged() => Message->fastpacket = (byte)(cbFastpacket.Checked ? 1 : 0);
 
+        // A typed spinner value reaches the message through its ValueChanged once it is validated, as the field
+        // editor's OK validates its spinners.
         private void btnOk_Click(object sender, EventArgs e)
         {
+            if (!Globals.ValidateNumericInput(this, nbPGN, "PGN") || !Globals.ValidateNumericInput(this, nbOffset, "Offset") || !Globals.ValidateNumericInput(this, nbMultiplier, "Multiplier"))
+                return;
             bool ok;
             int width = BitWidth(&ok);
             long value;

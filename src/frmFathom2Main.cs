@@ -101,6 +101,12 @@ namespace BeldaNo
             this.m_WattsOnLoadCircuits = Module1.ReadWattsOnCircuits(&fathomControl->m_watts_on_loads);
             this.m_WattsOnMeterCircuits = Module1.ReadWattsOnCircuits(&fathomControl->m_watts_on_meters);
             this.FillModules(fathomControl);
+            // Without a control interface of its own the generator would have no module.
+            if (this.cbModules.Items.Count == 0)
+            {
+                frmDialog.ShowDialogForm(owner, "No Available Control Interfaces.", "Whoops!...", MessageBoxButtons.OK);
+                return false;
+            }
             this.cbEngineConfiguration.SelectedIndex = Math.Min(3, (int) fathomControl->vessel_propulsion_configuration);
             if (this.ShowDialog(owner) != DialogResult.OK)
             {

@@ -46,7 +46,7 @@ namespace BeldaNo
             if (chkbShowUnconfiguredModules.Checked)
                 foreach (NetworkModule module in Module1.NetworkModules)
                     if (Module1.FindModule(module.Dipswitch) == null)
-                        Group(roots, ModuleTypeInfo.NameOf((int)module.Type)).Nodes.Add(new TreeNode(module.Type + " (" + module.Dipswitch + ")") { Tag = (int)m_Db->getModuleConfigCount(), ForeColor = Color.Gray });
+                        Group(roots, ModuleTypeInfo.NameOf((int)module.Type)).Nodes.Add(new TreeNode(ModuleTypeInfo.NameOf((int)module.Type) + " (" + module.Dipswitch + ")") { Tag = (int)m_Db->getModuleConfigCount(), ForeColor = Color.Gray });
             FillTree(tvModules, roots);
         }
 
@@ -88,7 +88,7 @@ namespace BeldaNo
                 else if (cbLoadsDisplayOrdering.SelectedIndex != 2)
                     roots.Add(leaf);
                 else
-                    Group(Group(roots, Module1.GetModuleTypeFromDipswitch(dipswitch).ToString()).Nodes, GetModuleNameForDipswitch(dipswitch)).Nodes.Add(leaf);
+                    Group(Group(roots, ModuleTypeInfo.NameOf((int)Module1.GetModuleTypeFromDipswitch(dipswitch))).Nodes, GetModuleNameForDipswitch(dipswitch)).Nodes.Add(leaf);
                 if (cbLoadsDisplayOrdering.SelectedIndex == 2 && chkbShowNetFuseRatings.Checked)
                     leaf.Text += " (" + ((output->outputNumber >> 21 & 2047) / 10.0).ToString("F1") + "A)";
             }

@@ -92,7 +92,8 @@ namespace BeldaNo
         }
 
         // Checks that a box holds a decimal or 0x-hexadecimal number (within Minimum..Maximum for a
-        // spin box); otherwise names the field in a message, focuses the box and returns false.
+        // spin box, whose typed text then becomes its Value, as a spin box's validation does);
+        // otherwise names the field in a message, focuses the box and returns false.
         internal static bool ValidateNumber(Form form, Control box, string label)
         {
             string text = box.Text.Trim();
@@ -102,6 +103,8 @@ namespace BeldaNo
             {
                 decimal number;
                 valid = decimal.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out number) && number >= spin.Minimum && number <= spin.Maximum;
+                if (valid)
+                    spin.Value = number;
             }
             else
             {

@@ -9,7 +9,7 @@ namespace BeldaNo
 {
     public sealed unsafe partial class JalneLorConfiguration
     {
-        public const int SZ_SYSTEMNAME = 32;
+        public const int SZ_SYSTEMNAME = 40;
         public const int SZ_CATEGORY = 32;
         public const int SZ_INFOTXTFILENAME = 32;
         public const int C_UI_PAD2_LEGACY_FUSES_RLSHIFT = 3;

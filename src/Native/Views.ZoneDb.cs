@@ -46,7 +46,7 @@ namespace BeldaNo
                 return null;
             tZoneConfigFileData* data = (tZoneConfigFileData*)db;
             TreeNode node = new TreeNode(Common.Helpers.extractNormal(module->getName()));
-            node.Nodes.Add("Module Type: " + (tModuleType)module->moduleType);
+            node.Nodes.Add("Module Type: " + ModuleTypeInfo.NameOf(module->moduleType));
             node.Nodes.Add("Dipswitch: " + module->dipswitch);
             TreeNode outputs = new TreeNode("Outputs:");
             for (uint i = 0; i < lpp(data->m_OutputChannels); i++)

@@ -190,7 +190,8 @@ namespace BeldaNo.Tests
             Assert.Equal(0u, signals);
         }
 
-        // Each new Fathom generator takes a control interface that no other one has, and the list names it by it.
+        // Each new Fathom generator takes a control interface that no other one has, and the list names it by it; with
+        // none left, Add says so (its OK) and adds nothing.
         [Fact]
         public void FathomGeneratorsAreListedByTheirOwnModules()
         {
@@ -200,9 +201,9 @@ namespace BeldaNo.Tests
                 AddModule(3, "Helm");
                 AddModule(7, "Port engine room", tModuleType.eModuleType_Control);
                 AddModule(8, "Stbd engine room", tModuleType.eModuleType_Control);
-                for (int i = 0; i < 2; i++)
+                for (int i = 0; i < 3; i++)
                 {
-                    Ui.WhenShown<frmFathom2Main>(d => Ui.Press(d, "OK"));
+                    Ui.WhenShown<Form>(d => Ui.Press(d, "OK"));
                     Click(f, "btnAddFathomGenerator");
                 }
                 listed = string.Join(",", Ui.Get<TreeView>(f, "tvFathomGenerators").Nodes.Cast<TreeNode>().Select(n => n.Text + " " + n.Tag));

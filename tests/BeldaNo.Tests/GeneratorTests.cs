@@ -133,7 +133,8 @@ namespace BeldaNo.Tests
             Assert.Equal(7, record->enableChannel);
         }
     
-        // A Fathom generator beside the generator setup: an output (a load), a meter that is a 12V DC source, and the Fathom record.
+        // A Fathom generator beside the generator setup: an output (a load), a meter that is a 12V DC source, and the Fathom record
+        // on its control interface.
         private static tFathomGeneratorConfig* FathomSetup()
         {
             Setup();
@@ -145,6 +146,8 @@ namespace BeldaNo.Tests
             Module1.AddRecord(308, &meter);
             tMeteringSource source = new tMeteringSource { m_Address = 0x0601, m_LogicIndex = 4 };
             Module1.AddRecord(1104, &source);
+            tModuleConfig controlInterface = new tModuleConfig { dipswitch = 9, moduleType = (int)tModuleType.eModuleType_Control };
+            Module1.AddModule(&controlInterface);
             tFathomGeneratorConfig fathom = new tFathomGeneratorConfig { DipSwitch = 9 };
             return (tFathomGeneratorConfig*)Module1.AddRecord(464, &fathom);
         }

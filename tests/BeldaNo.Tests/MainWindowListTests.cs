@@ -90,7 +90,7 @@ namespace BeldaNo.Tests
                 byModule = loads.Nodes[0].Text + "/" + loads.Nodes[0].Nodes[0].Text + ": " + Leaves(loads.Nodes);
             });
             Assert.Equal("Anchor,Deck", byName);
-            Assert.Equal("eM_DCM44/HELM: Deck (7.5A),Anchor (10.0A)", byModule);
+            Assert.Equal("DC Output Module/HELM: Deck (7.5A),Anchor (10.0A)", byModule);
         }
     }
 }

@@ -71,6 +71,7 @@ namespace BeldaNo.Tests
                 });
                 Assert.Equal("Helm", Leaves(main, "tvModules"));
                 SelectLeaf(main, "tvModules", "Helm");
+                Assert.Contains("Module Type: DC Output Module", Leaves(main, "tvModuleDetails"));
                 Press<frmModuleModification>(main, "btnEditModule", f =>
                 {
                     Ui.Get<TextBox>(f, "tbModuleName").Text = "Bridge";

@@ -65,6 +65,28 @@ namespace BeldaNo.Tests
             Assert.Equal(new[] { "Anchor light" }, read);
         }
 
+        // New takes a system name of 40 characters; the configuration keeps them all, so Read Network shows it whole.
+        [Fact]
+        public void SystemNameOfFortyCharactersIsKeptThroughTheNetwork()
+        {
+            string name = "Sea Breeze of the North Harbour Yacht Co", read = null;
+            OnNewConfiguration(f =>
+            {
+                Ui.WhenShown<frmDialog>(d =>
+                {
+                    Ui.WhenShown<frmSystemModification>(s => { Ui.Get<TextBox>(s, "tbSystemName").Text = name; Ui.Press(s, "OK"); });
+                    Ui.Press(d, "No");
+                });
+                Ui.Get<Button>(f, "btnNewSystemConfig").PerformClick();
+                Ui.Get<Button>(f, "btnWriteConfigDataToNetwork").PerformClick();
+                Module1.NewConfiguration();
+                Ui.WhenShown<frmDialog>(d => Ui.Press(d, "No"));
+                Ui.Get<Button>(f, "btnReadConfigDataFromNetwork").PerformClick();
+                read = Ui.Get<Label>(f, "lblSystemConfigName").Text;
+            });
+            Assert.Equal(name, read);
+        }
+
         [Fact]
         public void ReprogrammingUpdatesTheCheckedModulesToTheLoadedFirmware()
         {

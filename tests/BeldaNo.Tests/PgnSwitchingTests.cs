@@ -153,6 +153,7 @@ namespace BeldaNo.Tests
 
         private static void EditSlot(Form form, int slot) => Click(form.Controls.OfType<CustomPGNField>().ElementAt(slot), "btnEdit");
 
+        // The feedback's PGN and offset are typed: their OK validates them into the message.
         [Fact]
         public void CustomPgnAddedOnTheAdvancedTabWithAFieldSentToADeviceAndItsFeedbackIsKeptBySaveAndLoad()
         {
@@ -182,8 +183,8 @@ namespace BeldaNo.Tests
                     EditSlot(f, 0);
                     Ui.WhenShown<frmCustomPGNFeedback>(feedback =>
                     {
-                        Ui.Get<NumericUpDown>(feedback, "nbPGN").Value = 65281;
-                        Ui.Get<NumericUpDown>(feedback, "nbOffset").Value = 16;
+                        Ui.Get<NumericUpDown>(feedback, "nbPGN").Text = "65281";
+                        Ui.Get<NumericUpDown>(feedback, "nbOffset").Text = "16";
                         Ui.Get<TextBox>(feedback, "tbBitWidth").Text = "8";
                         Ui.Press(feedback, "Ok");
                     });
