@@ -1,9 +1,36 @@
 namespace BeldaNo
 {
-    // The missing half of frmOutputAdvancedDC: the load of the dialog from an output channel, the reverse of
-    // GetConfig and GetParallelledChannels, so that OK without changes writes back what the channel held.
+    // The missing half of frmOutputAdvancedDC: the panels of the edited channel's kind, and the load of the dialog
+    // from an output channel, the reverse of GetConfig and GetParallelledChannels, so that OK without changes
+    // writes back what the channel held.
     public partial class frmOutputAdvancedDC
     {
+        /// <summary>
+        /// Shows the panels of the channel's kind, each with the flag GetConfig reads, stacked 10 pixels apart with
+        /// the buttons below them. Every output has the run current, power-up and sleep panels; an H-bridge load has
+        /// the H-bridge panel, any other load the PWM level that GetConfig writes in its place; a channel that may be
+        /// paralleled has the parallel panel, with a box for each channel it may be paralleled with. No module of the
+        /// program is a relay module or a systems adapter, so the relay and external systems-on panels stay hidden.
+        /// </summary>
+        public void SetChannel(_tLoadType loadType, ulong parallellableChannels)
+        {
+            bool hBridge = loadType == _tLoadType.Load_HBridge;
+            bool[] visible = { true, false, !hBridge, hBridge, false, parallellableChannels != 0, true, true };
+            int top = pnlCurrent.Top;
+            for (int index = 0; index < m_ConfigPanels.Length; index++)
+            {
+                m_VisibleConfigPanels[index] = m_ConfigPanels[index].Visible = visible[index];
+                if (visible[index])
+                {
+                    m_ConfigPanels[index].Top = top;
+                    top += m_ConfigPanels[index].Height + 10;
+                }
+            }
+            for (int index = 0; index < m_ParallelCheckBoxes.Length; index++)
+                m_ParallelCheckBoxes[index].Enabled = ((parallellableChannels >> (index + m_Parallel_Channels_Offset)) & 1) != 0;
+            ClientSize = new System.Drawing.Size(ClientSize.Width, top + btnOutputConfigurationAdvancedOk.Height + 13);
+        }
+
         /// <summary>
         /// Shows the advanced settings of an output channel and its paralleled channels. The run current is
         /// stored per channel in tenths of an amp and shown in amps for all paralleled channels; levels and

@@ -164,6 +164,7 @@ namespace BeldaNo
         private unsafe void btnAdvancedOutputOptions_Click(object sender, EventArgs e)
         {
             m_FrmOutputAdvancedDC.SetNominalVoltage(m_NominalVoltage);
+            m_FrmOutputAdvancedDC.SetChannel(m_LoadType, Module1.abum(cbSelectedChannel, m_AvailableChannels) ? ((t_available_output*)Module1.abuj(m_AvailableChannels, (uint)cbSelectedChannel.SelectedIndex))->parallelledChannels : 0);
             m_FrmOutputAdvancedDC.SetConfig(m_ModifiedConfig, m_ParallelledChannels);
             if (m_FrmOutputAdvancedDC.ShowDialog(this) != DialogResult.OK)
                 return;

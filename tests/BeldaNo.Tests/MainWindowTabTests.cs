@@ -273,6 +273,18 @@ namespace BeldaNo.Tests
             });
         }
 
+        // Edit on the load, Advanced Settings answered by the steps and OK, then OK.
+        private static void EditAdvanced(Form main, string load, Action<Form> advanced)
+        {
+            SelectLeaf(main, "tvLoads", load);
+            Press<frmOutputModification>(main, "btnEditOutput", f =>
+            {
+                Ui.WhenShown<frmOutputAdvancedDC>(a => { advanced(a); Ui.Press(a, "OK"); });
+                Ui.Press(f, "Advanced Settings");
+                Ui.Press(f, "OK");
+            });
+        }
+
         // Advanced Settings opens on the edited load's own values, so OK there without changes leaves the load as
         // it was, though another load's settings were set there just before.
         [Fact]
@@ -282,20 +294,10 @@ namespace BeldaNo.Tests
             byte[] before = null, after = null;
             OnPage(2, () => AddModule(3, tModuleType.eM_DCM44, "Helm", 0x0301, 0x0302), main =>
             {
-                void EditAdvanced(string load, Action<Form> advanced)
-                {
-                    SelectLeaf(main, "tvLoads", load);
-                    Press<frmOutputModification>(main, "btnEditOutput", f =>
-                    {
-                        Ui.WhenShown<frmOutputAdvancedDC>(a => { advanced(a); Ui.Press(a, "OK"); });
-                        Ui.Press(f, "Advanced Settings");
-                        Ui.Press(f, "OK");
-                    });
-                }
                 byte[] Cabin() => Enumerable.Range(0, sizeof(tZoneOutputChannelConfig)).Select(i => ((byte*)Module1.lpo(&Module1.coo->m_OutputChannels, 1u))[i]).ToArray();
                 foreach (string name in new[] { "Deck", "Cabin" })
                     Press<frmOutputModification>(main, "btnNewOutput", f => { Ui.Get<ComboBox>(f, "cbOutputName").Text = name; Ui.Press(f, "OK"); });
-                EditAdvanced("Deck", a =>
+                EditAdvanced(main, "Deck", a =>
                 {
                     Ui.Get<NumericUpDown>(a, "nbNominalRunCurrent").Value = 3.5m;
                     Ui.Get<ComboBox>(a, "cbLowRunCurrentAlarmSeverity").SelectedIndex = 2;
@@ -303,10 +305,33 @@ namespace BeldaNo.Tests
                 });
                 Assert.Equal(35, Module1.lpo(&Module1.coo->m_OutputChannels, 0u)->motorOffCmd & 0xFF);
                 before = Cabin();
-                EditAdvanced("Cabin", a => { });
+                EditAdvanced(main, "Cabin", a => { });
                 after = Cabin();
             });
             Assert.Equal(before, after);
+        }
+
+        // For a load on a DC output module Advanced shows the panels whose boxes GetConfig writes (no relay, H-bridge,
+        // external systems-on or parallel panel), and the Power-Up State set there shows again after Save + Load.
+        [Fact]
+        public void LoadAdvancedSettingsShowTheWrittenPanelsAndKeepThePowerUpState()
+        {
+            Module1.NewConfiguration();
+            string shown = null;
+            int powerUp = -1;
+            OnPage(2, () => AddModule(3, tModuleType.eM_DCM44, "Helm", 0x0301), main =>
+            {
+                Press<frmOutputModification>(main, "btnNewOutput", f => { Ui.Get<ComboBox>(f, "cbOutputName").Text = "Deck"; Ui.Press(f, "OK"); });
+                EditAdvanced(main, "Deck", a => Ui.Get<ComboBox>(a, "cbPowerUpState").SelectedIndex = 1);
+                PgnSwitchingTests.SaveAndLoad(main);
+                EditAdvanced(main, "Deck", a =>
+                {
+                    shown = string.Join(",", a.Controls.OfType<Panel>().Where(p => p.Visible).OrderBy(p => p.Top).Select(p => p.Name));
+                    powerUp = Ui.Get<ComboBox>(a, "cbPowerUpState").SelectedIndex;
+                });
+            });
+            Assert.Equal("pnlCurrent,pnlPWM,pnlDefaultPowerStates,pnlDefaultSleepStates", shown);
+            Assert.Equal(1, powerUp);
         }
     }
 }
