@@ -118,7 +118,7 @@ namespace BeldaNo
                     // Stbd Inner, Port Inner. Within each engine they are Key ACC in, Key ON/Wake
                     // in, wake relay out, AMS 12V out and AMS 48V out, so slots 0 to 19 are read
                     // only when at least 20 entries exist.
-                    if (m_pItemIndexAddresses->size() >= 20)
+                    if (m_pItemIndexAddresses != null && m_pItemIndexAddresses->size() >= 20)
                     {
                         // Stbd Engine
                         if (*m_pItemIndexAddresses->at(0U) == statusBitExtendedAddress)
@@ -394,7 +394,7 @@ namespace BeldaNo
                                         }
                                         else
                                         {
-                                            if (*m_pItemIndexAddresses->at(20U) == statusBitExtendedAddress)
+                                            if (m_pItemIndexAddresses->size() > 20 && *m_pItemIndexAddresses->at(20U) == statusBitExtendedAddress)
                                             {
                                                 // A set bit disables the manual output test group
                                                 // for the Stbd engine, and a cleared bit enables it.
@@ -411,7 +411,7 @@ namespace BeldaNo
                                             }
                                             else
                                             {
-                                                if (*m_pItemIndexAddresses->at(21U) == statusBitExtendedAddress)
+                                                if (m_pItemIndexAddresses->size() > 21 && *m_pItemIndexAddresses->at(21U) == statusBitExtendedAddress)
                                                 {
                                                     // A set bit disables the Port output test group, and
                                                     // a cleared bit enables it.
@@ -426,7 +426,7 @@ namespace BeldaNo
                                                 }
                                                 else
                                                 {
-                                                    if (*m_pItemIndexAddresses->at(22U) == statusBitExtendedAddress)
+                                                    if (m_pItemIndexAddresses->size() > 22 && *m_pItemIndexAddresses->at(22U) == statusBitExtendedAddress)
                                                     {
                                                         // A set bit disables the Stbd Inner output test
                                                         // group, and a cleared bit enables it.
@@ -441,7 +441,7 @@ namespace BeldaNo
                                                     }
                                                     else
                                                     {
-                                                        if (*m_pItemIndexAddresses->at(23U) == statusBitExtendedAddress)
+                                                        if (m_pItemIndexAddresses->size() > 23 && *m_pItemIndexAddresses->at(23U) == statusBitExtendedAddress)
                                                         {
                                                             // A set bit disables the Port Inner output test
                                                             // group, and a cleared bit enables it.
