@@ -778,7 +778,7 @@ namespace BeldaNo
 			{
 				*pFlags = *pFlags & ~0xF;
 			}
-			else if (cbAutoChangeOverPriority.SelectedIndex >= 6)
+			else if (cbAutoChangeOverPriority.SelectedIndex > 6)
 			{
 				int index = cbAutoChangeOverPriority.SelectedIndex;
 				*pFlags = *pFlags & ~0xF | (index - 6 + 8) & 0xF;
