@@ -1228,6 +1228,10 @@ private void chkbUseDefaultHysteresis_CheckedChanged(object sender, System.Event
 				conf->VeryHighOffThreshold2 != (conf->VeryHighOnThreshold2 - defaultHysteresisPowerThreshold)) {
 				return false;
 			 }
+			 if(conf->VeryHighAlarmOnThreshold2 >= defaultHysteresisPowerThreshold &&
+				conf->VeryHighAlarmOffThreshold2 != (conf->VeryHighAlarmOnThreshold2 - defaultHysteresisPowerThreshold)) {
+				return false;
+			 }
 			 // Low
 			 if(conf->LowOffThreshold >= defaultHysteresisPowerThreshold &&
 				conf->LowOnThreshold != (conf->LowOffThreshold - defaultHysteresisPowerThreshold)) {
