@@ -280,7 +280,7 @@ namespace BeldaNo
             UpdateInstanceLists(
                 cbMegaboxTemperatureType,
                 (StringCollection*) ((ulong) m_AdVC + 1308),
-                cbThermistorTemperatureType,
+                cbMegaboxTemperatureType,
                 Globals.GetInstanceListData((AdInstanceList*) ((ulong) m_AdVC + 1176)));
         }
 
