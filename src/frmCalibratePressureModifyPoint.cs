@@ -122,11 +122,11 @@ namespace BeldaNo
 				{
 					this.lblSenderOutput.Text = "Sender Output: (V)";
 				}
+				this.m_Max = max;
 				// Must follow the mode assignment, because the mode decides how the stored raw
 				// value is scaled into text.
 				this.SetCalibrationValues(this.m_ModifiedCalibrationPoint);
 				this.m_ExitOk = false;
-				this.m_Max = max;
 				this.ShowDialog(owner);
 				// Restores the live-data choice only when the user left it off, so turning it on
 				// during the edit sticks.

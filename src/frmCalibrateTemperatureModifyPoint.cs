@@ -379,11 +379,11 @@ charArray = null;
 					lblSenderOutput.Text = "Sender Output: (V)";
 				}
 
+				m_Max = max;
+
 				SetCalibrationValues( m_ModifiedCalibrationPoint );
 
 				m_ExitOk = false;
-
-				m_Max = max;
 
 				this.ShowDialog( owner);
 

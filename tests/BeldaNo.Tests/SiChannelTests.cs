@@ -269,6 +269,35 @@ namespace BeldaNo.Tests
             Assert.Equal(40000, Point(channel, 1).m_RealData);
         }
 
+        // Editing a point, as the point dialog's first use, keeps its sender output when only the temperature changes.
+        [Fact]
+        public void EditingATemperaturePointKeepsItsSenderOutput()
+        {
+            tZoneAdChannelConfig* channel = AddChannel(tModuleType.eM_IOM44, 1, 3, 100, 27315, 1500, 35315);
+            Ui.WhenShown<frmAdChannelModification>(form =>
+            {
+                Ui.WhenShown<frmCalibrateTemperatureMain>(calibration =>
+                {
+                    Ui.WhenShown<frmCalibrateTemperatureModifyPoint>(edited =>
+                    {
+                        Ui.Get<TextBox>(edited, "tbTemperature").Text = "10";
+                        Ui.Press(edited, "OK");
+                        Ui.WhenShown<frmCalibrateTemperatureMain>(done =>
+                        {
+                            Ui.Press(done, "OK");
+                            ThenPress<frmAdChannelModification>("OK");
+                        });
+                    });
+                    Ui.Get<ListView>(calibration, "lvCalibrateTemperatureMainPoints").Items[0].Selected = true;
+                    Ui.Press(calibration, "Edit Point");
+                });
+                Ui.Press(form, "Edit Calibration");
+            });
+            Assert.True(Modify(channel));
+            Assert.Equal(100, Point(channel, 0).m_RawData);
+            Assert.Equal(28315, Point(channel, 0).m_RealData);
+        }
+
         // A first calibration also sets the default switch levels from its range, 0..80 C with 5 C hysteresis.
         [Fact]
         public void ATemperatureTableNeedsTwoPointsAndAFirstOneSetsDefaultSwitchLevels()
