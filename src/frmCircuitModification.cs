@@ -1206,8 +1206,10 @@ namespace BeldaNo
                 // leave the categories unchanged.
                 if (index < global.CategoryVectorSize(this.m_GalraraCategories))
                 {
+                    var previousCategories = this.g_pModifiedCircuitConfig->displayCategories;
                     this.g_pModifiedCircuitConfig->displayCategories = *global.CategoryVectorAt(this.m_GalraraCategories, index);
                     this.SetDisplayCategories(this.g_pModifiedCircuitConfig, &global.g_pConfig->disp);
+                    this.g_pModifiedCircuitConfig->displayCategories = previousCategories;
                 }
             }
         }
