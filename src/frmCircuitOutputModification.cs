@@ -165,7 +165,7 @@ namespace BeldaNo
             cbOnOffLimitAndSet.Visible = false;
             lblOnOffOutput.Text = "State:";
             pnlOnOff.Height = 50;
-            cbWiperSingleSpeed.Top = cbWiperSingleSpeed.Top;
+            cbWiperSingleSpeed.Top = cbWiperTwoSpeed.Top;
             cbWiperSingleSpeed.Visible = false;
             pnlWiper.Height = 50;
             this.Height = 203;
