@@ -52,6 +52,7 @@ namespace BeldaNo
             if (this.m_CheckBoxIndexes != null)
             {
                 ago* mCheckBoxIndexes = this.m_CheckBoxIndexes;
+                this.m_CheckBoxIndexes = null;
                 if (mCheckBoxIndexes != null)
                 {
                     Module1.aanc(mCheckBoxIndexes, 1u);
