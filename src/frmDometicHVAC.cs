@@ -241,7 +241,7 @@ namespace BeldaNo
                 returnValue = 0;
             }
             /* The inputs have not been selected yet */
-            else if ((int)cb.SelectedValue < 0)
+            else if (cb.SelectedValue == null || (int)cb.SelectedValue < 0)
             {
                 returnValue = 0;
             }
@@ -2392,6 +2392,8 @@ namespace BeldaNo
                 {
                     UpdateDisplay();
                 }
+                (m_FrmDometicHVACAdvanced).SetDometicHvacType(m_HVAC_Type);
+                SetAvailableChannels();
             }
         }
     }
