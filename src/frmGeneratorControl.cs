@@ -333,7 +333,7 @@ namespace BeldaNo
             }
 
 
-            if (Count >= this.m_ACMIModules.Count)
+            if (Count >= this.m_ACMIModules.Count && this.cbACMIModules.Items.Count > 0)
             {
                 this.cbACMIModules.SelectedIndex = 0;
             }
@@ -570,15 +570,14 @@ namespace BeldaNo
                         // This tries "Generator 1", "Generator 2", and so on. It stops at the
                         // first name that no generator uses, which shows up as Counter running to
                         // the end of the list. For example, if 1 and 2 are taken, the suggestion
-                        // is "Generator 3". The comparison includes all 32 chars of each stored
-                        // name.
+                        // is "Generator 3". Each stored name is compared without its padding.
                         do
                         {
                             string_Hallo = "Generator " + Count.ToString("D0");
 
                             for (Counter = 0; Counter < frmMain.m_API.m_Generators.Count; Counter += 1)
                             {
-                                if (new String(frmMain.m_API.m_Generators[Counter].m_Name, 0, 32)
+                                if (new String(frmMain.m_API.m_Generators[Counter].m_Name, 0, 32).TrimEnd('\0', ' ')
                                     == string_Hallo)
                                 {
                                     break;
@@ -627,7 +626,7 @@ namespace BeldaNo
                             new String(frmMain.m_API.m_Generators[count_Generators].m_Name, 0, 32);
 
 
-                        if (string_1_BigCircuit == string_Hallo)
+                        if (string_1_BigCircuit.TrimEnd('\0', ' ') == string_Hallo.TrimEnd('\0', ' '))
                         {
                             break;
                         }

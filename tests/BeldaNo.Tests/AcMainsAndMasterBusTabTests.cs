@@ -100,7 +100,7 @@ namespace BeldaNo.Tests
         public void GeneratorAddNeedsAnAcMainsInterfaceContactorThenTheGeneratorIsListed()
         {
             Module1.NewConfiguration();
-            string refused = null, listed = null;
+            string refused = null, listed = null, duplicate = null;
             OnPage(0, () => { }, main =>
             {
                 refused = Refusal(main, "btnAddGenerator");
@@ -112,16 +112,22 @@ namespace BeldaNo.Tests
                     Module1.AddCircuit(circuit);
                     Module1.ooe(circuit, 1u);
                 }
-                PressOnItsPage<frmGeneratorControl>(main, "btnAddGenerator", f =>
-                {
-                    Ui.Get<ComboBox>(f, "cbGeneratorName").Text = "Port generator";
-                    Ui.Get<ComboBox>(f, "cbGen1StartCircuit").SelectedIndex = 1;
-                    Ui.Get<ComboBox>(f, "cbGen1StopCircuit").SelectedIndex = 2;
-                    Ui.Press(f, "OK");
-                });
+                foreach (bool again in new[] { false, true })
+                    PressOnItsPage<frmGeneratorControl>(main, "btnAddGenerator", f =>
+                    {
+                        Ui.Get<ComboBox>(f, "cbGeneratorName").Text = "Port generator";
+                        Ui.Get<ComboBox>(f, "cbGen1StartCircuit").SelectedIndex = 1;
+                        Ui.Get<ComboBox>(f, "cbGen1StopCircuit").SelectedIndex = 2;
+                        if (again)
+                            Ui.WhenShown<frmDialog>(d => { duplicate = Ui.Get<Label>(d, "lblText").Text; Ui.Press(d, "OK"); });
+                        Ui.Press(f, "OK");
+                        if (again)
+                            Ui.Press(f, "Cancel");
+                    });
                 listed = Leaves(main, "tvGenerators");
             });
             Assert.Equal("No AC Mains Interface Contactors Configured.", refused);
+            Assert.StartsWith("'Port generator' already used.", duplicate);
             Assert.Equal("Port generator", listed);
             Assert.Equal(5, Module1.pct(Module1.coo->m_Generators, 0u)->m_DeviceInstance);
         }
