@@ -141,10 +141,14 @@ namespace BeldaNo
             *(int*)((byte*)m_pModifiedOutputConfig + 36) = (int)(*(int*)((byte*)m_pModifiedOutputConfig + 36) & -65536 | (int)(address & 65535));
             *(int*)((byte*)m_pModifiedOutputConfig + 48) = *(int*)((byte*)m_pModifiedOutputConfig + 48) & 65535;
 
-            // Bit 21 (2097152) is set for any choice after "None (No Alarm)".
+            // Bit 21 (2097152) is set for any choice after "None (No Alarm)" and cleared for it.
             if (cbAlarmSeverity.SelectedIndex > 0)
             {
                 *(int*)((byte*)m_pModifiedOutputConfig + 44) = *(int*)((byte*)m_pModifiedOutputConfig + 44) | 2097152;
+            }
+            else
+            {
+                *(int*)((byte*)m_pModifiedOutputConfig + 44) = *(int*)((byte*)m_pModifiedOutputConfig + 44) & -2097153;
             }
             // The severity is kept to 4 bits at bits 10-13, and the mask -15361 clears only those
             // bits. For example, severity 3 stores 3 << 10 = 3072.

@@ -225,8 +225,10 @@ namespace BeldaNo.Tests
                 Press<frmLogicBlockModification>(main, "btnAddLogicBlock", f =>
                 {
                     Ui.Get<ComboBox>(f, "cbLogicBlockName").Text = "Pump interlock";
+                    Ui.Get<ComboBox>(f, "cbAlarmSeverity").SelectedIndex = 1;
                     Ui.Press(f, "OK");
                 });
+                Assert.Equal(0x200000, Module1.lpo(&Module1.coo->m_OutputChannels, 0u)->feedbackCmd & 0x200000);
                 Assert.Equal("Pump interlock AND", string.Join(" ", Ui.Get<ListView>(main, "lvLogicBlocks").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)));
                 Assert.Equal("Pump interlock", Module1.xdu(Module1.lpo(&Module1.coo->m_OutputChannels, 0u)->name, 32u));
                 SelectRow(main, "lvLogicBlocks", 0);
@@ -241,9 +243,11 @@ namespace BeldaNo.Tests
                 Press<frmLogicBlockModification>(main, "btnEditLogicBlock", f =>
                 {
                     Ui.Get<ComboBox>(f, "cbLogicType").SelectedIndex = 1;
+                    Ui.Get<ComboBox>(f, "cbAlarmSeverity").SelectedIndex = 0;
                     Ui.Press(f, "OK");
                 });
                 Assert.Equal("OR", Ui.Get<ListView>(main, "lvLogicBlocks").Items[0].SubItems[1].Text);
+                Assert.Equal(0, Module1.lpo(&Module1.coo->m_OutputChannels, 0u)->feedbackCmd & 0x200000);
                 Ui.Get<Button>(main, "btnDeleteLogicBlock").PerformClick();
                 Assert.Equal("", Rows(main, "lvLogicBlocks"));
             });
