@@ -68,6 +68,7 @@ namespace BeldaNo
 			if (this.m_Addresses != null)
 			{
 				cs* addresses = this.m_Addresses;
+				this.m_Addresses = null;
 				if (addresses != null)
 				{
 					// Frees the block allocated in the constructor; runs only when disposing
