@@ -403,6 +403,11 @@ namespace BeldaNo
             this.nbAbsorptionMaxTimer.Font = new System.Drawing.Font("Calibri", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.nbAbsorptionMaxTimer.Location = new System.Drawing.Point(9, 150);
             this.nbAbsorptionMaxTimer.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.nbAbsorptionMaxTimer.Maximum = new decimal(new int[] {
+            600,
+            0,
+            0,
+            0});
             this.nbAbsorptionMaxTimer.Name = "nbAbsorptionMaxTimer";
             this.nbAbsorptionMaxTimer.Size = new System.Drawing.Size(70, 26);
             this.nbAbsorptionMaxTimer.TabIndex = 7;
