@@ -165,6 +165,7 @@ namespace BeldaNo
                     if (m_DcInstances != null)
                     {
                         Module1.DeleteByteVector(m_DcInstances, 1u);
+                        m_DcInstances = null;
                     }
                 }
                 finally
