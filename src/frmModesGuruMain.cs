@@ -1147,11 +1147,12 @@ namespace BeldaNo
                         }
                         streamWriter.WriteLine(header);
                     }
-                    // Any failure while writing is ignored without a message.
+                    // A failure while writing is reported in a message.
                     streamWriter.Close();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    frmDialog.ShowDialogForm(this, ex.Message, "Whoops!...", MessageBoxButtons.OK);
                 }
             }
         }
@@ -1246,7 +1247,7 @@ namespace BeldaNo
                         pdfPTable.AddCell(pdfPCell);
                     }
                 }
-                // Any failure while writing the file is ignored without a message.
+                // A failure while writing the file is reported in a message.
                 try
                 {
                     FileStream fileStream = new FileStream(saveFileDialog.FileName, FileMode.Create);
@@ -1257,8 +1258,9 @@ namespace BeldaNo
                     document.Close();
                     fileStream.Close();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    frmDialog.ShowDialogForm(this, ex.Message, "Whoops!...", MessageBoxButtons.OK);
                 }
             }
         }
