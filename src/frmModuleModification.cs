@@ -838,7 +838,7 @@ namespace BeldaNo
             NativeMethods.SelectDipswitch(m_ModulesVC, cbDipswitch.SelectedIndex);
             if (NativeMethods.DipswitchAffectsSwitches(NativeMethods.GetModifiedModule(m_ModulesVC)))
             {
-                NativeMethods.UpdateSwitchList(m_ModulesVC);
+                PopulateSwitchList();
                 cbSwitches.SelectedIndex = NativeMethods.GetSelectedSwitchIndex(&m_ModulesVC->Switches);
             }
         }
