@@ -96,7 +96,7 @@ namespace BeldaNo
             byte NumberOfParalleledChannels = 0;
             for (uint index = 0; index < m_ParallelCheckBoxes.Length; index++)
             {
-                if (m_ParallelCheckBoxes[(int)index].Checked && m_ParallelCheckBoxes[(int)index].Checked)
+                if (m_ParallelCheckBoxes[(int)index].Checked && m_ParallelCheckBoxes[(int)index].Enabled)
                 {
                     NumberOfParalleledChannels++;
                 }
@@ -705,6 +705,7 @@ namespace BeldaNo
             this.chkbParallel15.TabIndex = 190;
             this.chkbParallel15.Text = "15";
             this.chkbParallel15.UseVisualStyleBackColor = true;
+            this.chkbParallel15.CheckedChanged += new System.EventHandler(this.chkbParallel_CheckedChanged);
             // 
             // chkbParallel20
             // 
@@ -719,6 +720,7 @@ namespace BeldaNo
             this.chkbParallel20.TabIndex = 189;
             this.chkbParallel20.Text = "20";
             this.chkbParallel20.UseVisualStyleBackColor = true;
+            this.chkbParallel20.CheckedChanged += new System.EventHandler(this.chkbParallel_CheckedChanged);
             // 
             // chkbParallel19
             // 
@@ -733,6 +735,7 @@ namespace BeldaNo
             this.chkbParallel19.TabIndex = 188;
             this.chkbParallel19.Text = "19";
             this.chkbParallel19.UseVisualStyleBackColor = true;
+            this.chkbParallel19.CheckedChanged += new System.EventHandler(this.chkbParallel_CheckedChanged);
             // 
             // chkbParallel18
             // 
@@ -747,6 +750,7 @@ namespace BeldaNo
             this.chkbParallel18.TabIndex = 187;
             this.chkbParallel18.Text = "18";
             this.chkbParallel18.UseVisualStyleBackColor = true;
+            this.chkbParallel18.CheckedChanged += new System.EventHandler(this.chkbParallel_CheckedChanged);
             // 
             // chkbParallel17
             // 
@@ -760,6 +764,7 @@ namespace BeldaNo
             this.chkbParallel17.TabIndex = 186;
             this.chkbParallel17.Text = "17";
             this.chkbParallel17.UseVisualStyleBackColor = true;
+            this.chkbParallel17.CheckedChanged += new System.EventHandler(this.chkbParallel_CheckedChanged);
             // 
             // chkbParallel16
             // 
@@ -773,6 +778,7 @@ namespace BeldaNo
             this.chkbParallel16.TabIndex = 185;
             this.chkbParallel16.Text = "16";
             this.chkbParallel16.UseVisualStyleBackColor = true;
+            this.chkbParallel16.CheckedChanged += new System.EventHandler(this.chkbParallel_CheckedChanged);
             // 
             // chkbParallel13
             // 
@@ -786,6 +792,7 @@ namespace BeldaNo
             this.chkbParallel13.TabIndex = 183;
             this.chkbParallel13.Text = "13";
             this.chkbParallel13.UseVisualStyleBackColor = true;
+            this.chkbParallel13.CheckedChanged += new System.EventHandler(this.chkbParallel_CheckedChanged);
             // 
             // chkbParallel14
             // 
@@ -799,6 +806,7 @@ namespace BeldaNo
             this.chkbParallel14.TabIndex = 184;
             this.chkbParallel14.Text = "14";
             this.chkbParallel14.UseVisualStyleBackColor = true;
+            this.chkbParallel14.CheckedChanged += new System.EventHandler(this.chkbParallel_CheckedChanged);
             // 
             // pnlExternalSystemsOn
             // 
