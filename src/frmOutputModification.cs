@@ -959,10 +959,9 @@ namespace BeldaNo
                 *outputNumber = (*outputNumber & 2097151) | 209715200;
             }
             this.ResetFuseLevelDropDownValues();
-            // The stored rating is per channel. The remembered value divides the stored value by
-            // the count once more, and SetFuseLevel then multiplies it back up for display. For
-            // example, 75 tenths on 2 channels shows 15.0.
-            this.m_LastUserSelectedFuseRating = (float)((uint)(*outputNumber >> 21 & 2047) / 10d / (float)this.m_NumberOfParallelledChannels);
+            // The stored rating is per channel and is remembered as it is, and SetFuseLevel then
+            // multiplies it up for display. For example, 75 tenths on 2 channels shows 15.0.
+            this.m_LastUserSelectedFuseRating = (float)((uint)(*outputNumber >> 21 & 2047) / 10d);
             SetFuseLevel((float)((uint)(*outputNumber >> 21 & 2047) / 10d), m_NumberOfParallelledChannels);
             // Bits 9-12 of offset 52 hold a load mode; 1 means Lumitec, which only lighting loads
             // can use and only when Lumitec is enabled.
