@@ -38,7 +38,7 @@ namespace BeldaNo
                 if ( nbPositionBytes.Value == 0 ) nbPositionBytes.Value = xIndexLowerLimit;
                 // update minimum and maximum values for upper index positions
                 const int xBitBase = 8;
-                const int xByteMax = 256;
+                const int xByteMax = 32;
                 nbPositionBits.Minimum = xIndexLowerLimit;
                 nbPositionBits.Maximum = xBitBase;
                 nbPositionBytes.Minimum = xIndexLowerLimit;
@@ -49,8 +49,8 @@ namespace BeldaNo
                 // updated maximums for zero based index 
                 const int xBitBase = 8;
                 const int x0BitMax = 7;
-                const int xByteMax = 256;
-                const int x0ByteMax = 255;
+                const int xByteMax = 32;
+                const int x0ByteMax = 31;
                 if ( nbPositionBits.Value == xBitBase ) nbPositionBits.Value = x0BitMax;
                 if ( nbPositionBytes.Value == xByteMax ) nbPositionBytes.Value = x0ByteMax;
                 nbPositionBits.Minimum = 0;
@@ -158,11 +158,11 @@ namespace BeldaNo
             if ( chkbZeroBasedIndexing.Checked )
             {
                 const int x0BitMax = 7;
-                const int x0ByteMax = 255;
+                const int x0ByteMax = 31;
                 // Move a one-based top value inside the zero-based range before Maximum is
                 // lowered.
                 if ( nbPositionBits.Value == 8 ) nbPositionBits.Value = x0BitMax;
-                if ( nbPositionBytes.Value == 256 ) nbPositionBytes.Value = x0ByteMax;
+                if ( nbPositionBytes.Value == 32 ) nbPositionBytes.Value = x0ByteMax;
                 nbPositionBits.Minimum = 0;
                 nbPositionBits.Maximum = x0BitMax;
                 nbPositionBytes.Minimum = 0;
@@ -174,7 +174,7 @@ namespace BeldaNo
                 if ( nbPositionBits.Value == 0 ) nbPositionBits.Value = xIndexLowerLimit;
                 if ( nbPositionBytes.Value == 0 ) nbPositionBytes.Value = xIndexLowerLimit;
                 xBitBase = 8;
-                xByteMax = 256;
+                xByteMax = 32;
                 nbPositionBits.Minimum = xIndexLowerLimit;
                 nbPositionBits.Maximum = xBitBase;
                 nbPositionBytes.Minimum = xIndexLowerLimit;
