@@ -458,13 +458,14 @@ namespace BeldaNo {
         }
 
         /// <summary>
-        /// This sets the same bit as the Edit button, but unlike that path it does not refresh the
+        /// This sets the same bit as the Edit button and, like that path, refreshes the
         /// threshold limits afterwards.
         /// </summary>
         private unsafe void lblCustomPGNSwitchFieldValue_DoubleClick(object sender, EventArgs e) {
             *(int*) ((IntPtr) this.m_CustomPGNSwitchField + 36) |= 134217728;
             if (this.m_FrmPGNSwitchCustomPGNField.EditField(this, this.m_CustomPGNSwitchField)) {
                 this.UpdateTvCustomPGNMatchFields();
+                this.UpdateCustomPGNSwitchThresholdLimits();
             }
         }
 
