@@ -926,7 +926,7 @@ namespace BeldaNo
 								*configOptions = (*configOptions & -64) | (b2 & 63);
 							}
 						}
-						bool exponential_dimming = this.m_exponential_dimming;
+						bool exponential_dimming = this.m_exponential_dimming && ((*configOptions & 63) == 11 || (*configOptions & 63) == 12);
 						if (exponential_dimming)
 						{
 							*configOptions = (*configOptions & -64) | ((*configOptions & 63) + 2 & 63);
