@@ -89,14 +89,17 @@ namespace BeldaNo
          if (m_all_possible_ui_relationships != null)
          {
             Module1.afhv(m_all_possible_ui_relationships, 1u);
+            m_all_possible_ui_relationships = null;
          }
          if (m_existing_items != null)
          {
             Module1.afhw(m_existing_items, 1u);
+            m_existing_items = null;
          }
          if (m_selected_items != null)
          {
             Module1.afhw(m_selected_items, 1u);
+            m_selected_items = null;
          }
       }
 
