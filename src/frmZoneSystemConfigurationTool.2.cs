@@ -176,7 +176,7 @@ namespace BeldaNo
 					{
 						uint newFirstBankControl = Module1.GetFirstBankControl(newPgnAddress);
 						Module1.CopyFirstBankControl(oldFirstBankControl, newFirstBankControl);
-						uint newmm1 = Module1.GetSecondBankControl(pgnAddress);
+						uint newmm1 = Module1.GetSecondBankControl(newPgnAddress);
 						Module1.CopySecondBankControl(oldmm1, newmm1);
 						if (Module1.IsOutputSwitchType(Module1.GetSwitchType(Module1.GetSwitchEntry(pgnAddress))))
 						{
@@ -554,7 +554,7 @@ namespace BeldaNo
 			}
 			else
 			{
-				ppbNetworkStatus.Visible = false;
+				ppbNetworkStatus.Visible = true;
 				if (progressPercent > ppbNetworkStatus.Maximum)
 				{
 					progressPercent = (int)ppbNetworkStatus.Maximum;
