@@ -393,11 +393,10 @@ namespace BeldaNo
             {
                 float max = 100;
                 // The value is limited by EnforceStrToFloat against 100. When it changes the text,
-                // it is limited again against 65535 / 10 = 6553.5, formatted as "6553.5".
+                // the limited value against 100 replaces the text.
                 if (box.Text != JalneLorConfiguration.EnforceStrToFloat(box.Text, max.ToString("F1"), false))
                 {
-                    float temp = (float)65535 / 10;
-                    box.Text = JalneLorConfiguration.EnforceStrToFloat(box.Text, temp.ToString("F1"), false);
+                    box.Text = JalneLorConfiguration.EnforceStrToFloat(box.Text, max.ToString("F1"), false);
                     // The caret is moved to the end, because setting Text moves it to the start
                     // while the user is typing.
                     box.SelectionStart = box.Text.Length;
