@@ -47,7 +47,7 @@ namespace BeldaNo
             for (uint i = 0; i < Module1.CustomPGNCount(); i++)
             {
                 tCustomPGNConfig* config = Module1.CustomPGNAt(i);
-                TreeNode node = tvCustomPGNs.Nodes.Add(Module1.xdu(config->name, config->nameLength) + " (Module " + (config->m_DipswitchChannel >> 8) + ", Channel " + ((config->m_DipswitchChannel & 0xFF) + 1) + ")");
+                TreeNode node = tvCustomPGNs.Nodes.Add(Module1.ReadChars(config->name, config->nameLength) + " (Module " + (config->m_DipswitchChannel >> 8) + ", Channel " + ((config->m_DipswitchChannel & 0xFF) + 1) + ")");
                 node.Tag = (int)i;
                 if (selectLast)
                     tvCustomPGNs.SelectedNode = node;

@@ -24,7 +24,7 @@ namespace BeldaNo
 
         public void Populate()
         {
-            tbName.Text = Module1.xdu(m_VC->name, m_VC->nameLength);
+            tbName.Text = Module1.ReadChars(m_VC->name, m_VC->nameLength);
         }
 
         public bool ValidateAndCommit()
@@ -35,7 +35,7 @@ namespace BeldaNo
                 tbName.Focus();
                 return false;
             }
-            m_VC->nameLength = (byte)Module1.xdr(tbName.Text, m_VC->name, 32u);
+            m_VC->nameLength = (byte)Module1.WriteChars(tbName.Text, m_VC->name, 32u);
             return true;
         }
 

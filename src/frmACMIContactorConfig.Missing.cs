@@ -73,7 +73,7 @@ namespace BeldaNo
 					continue;
 				}
 				byte instance = meter->Ac.Nmea2kInstance;
-				string name = Module1.xdu(meter->Name, 32u);
+				string name = Module1.ReadChars(meter->Name, 32u);
 				uint entry = 2u;
 				while (entry < Module1.size(m_AcInstances) && *Module1.at(m_AcInstances, entry) != instance)
 				{

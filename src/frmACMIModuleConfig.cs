@@ -50,7 +50,7 @@ namespace BeldaNo
             Module1.LoadRecord(576, 204, dipswitch, false, this.m_Config);
             for (int group = 0; group < GROUPS; group++)
             {
-                this.tbGroupNames[group].Text = Module1.xdu(this.m_Config->m_generatorDescriptions + group * 33, 32u);
+                this.tbGroupNames[group].Text = Module1.ReadChars(this.m_Config->m_generatorDescriptions + group * 33, 32u);
                 this.cbGroupLines[group].SelectedIndex = this.m_Config->channelGroups[group] & 7;
             }
             if (this.ShowDialog(owner) != DialogResult.OK)
@@ -59,7 +59,7 @@ namespace BeldaNo
             }
             for (int group = 0; group < GROUPS; group++)
             {
-                Module1.xdr(this.tbGroupNames[group].Text, this.m_Config->m_generatorDescriptions + group * 33, 32u);
+                Module1.WriteChars(this.tbGroupNames[group].Text, this.m_Config->m_generatorDescriptions + group * 33, 32u);
                 this.m_Config->channelGroups[group] = (byte)this.cbGroupLines[group].SelectedIndex;
             }
             Module1.StoreRecord(576, 204, false, this.m_Config);

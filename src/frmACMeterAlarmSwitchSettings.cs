@@ -18,7 +18,7 @@ namespace BeldaNo {
 		public unsafe void SetAlarmSwitchSettings(tZoneMeterConfig* pMeterConfig, tZoneMeterAcChannelConfig* pAcMeterConfig) {
 			m_UpdatingForm = true;
 			// The name is read as 32 units from the fixed buffer in the meter record.
-			String name = Module1.xdu(pMeterConfig->Name, 32u);
+			String name = Module1.ReadChars(pMeterConfig->Name, 32u);
 			UpdateName(name);
 
 			// Check for default hysteresis.

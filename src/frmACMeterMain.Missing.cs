@@ -58,7 +58,7 @@ namespace BeldaNo
 				this.cbMeterName.Items.Add(this.m_AcLabels[i]);
 				this.cbMeterName.AutoCompleteCustomSource.Add(this.m_AcLabels[i]);
 			}
-			this.cbMeterName.Text = Module1.xdu(this.g_pMeterConfig->Name, 32U);
+			this.cbMeterName.Text = Module1.ReadChars(this.g_pMeterConfig->Name, 32U);
 
 			Module1.GetAvailableMeterChannels(this.g_AvailableMeterChannels, true, this.g_pMeterConfig);
 			this.cbMeterChannel.Items.Clear();
@@ -126,7 +126,7 @@ namespace BeldaNo
 		private unsafe void UpdateToAcMeterConfig()
 		{
 			tZoneMeterAcChannelConfig* ac = this.g_pAcMeterConfig;
-			this.g_pMeterConfig->NameLength = (byte)Module1.xdr(this.cbMeterName.Text, this.g_pMeterConfig->Name, 32U);
+			this.g_pMeterConfig->NameLength = (byte)Module1.WriteChars(this.cbMeterName.Text, this.g_pMeterConfig->Name, 32U);
 			this.g_pMeterConfig->m_DipswitchChannel = *Module1.MeterChannelAt(this.g_AvailableMeterChannels, (uint)this.cbMeterChannel.SelectedIndex);
 			this.g_pMeterConfig->m_ModuleType = 1;
 			if (this.cbNmea2kInstance.SelectedIndex >= 0)

@@ -114,7 +114,7 @@ namespace BeldaNo
             for (uint c = 0; c < Module1.ChannelInfoListSize(m_AvailableChannels); c++)
             {
                 t_available_output* input = (t_available_output*)Module1.ChannelInfoListAt(m_AvailableChannels, c);
-                cbSelectedChannel.Items.Add(Module1.xdu(input->name, 32u));
+                cbSelectedChannel.Items.Add(Module1.ReadChars(input->name, 32u));
                 if ((byte)input->channelAddress == (byte)m_AdConfig->Address)
                 {
                     selected = (int)c;
@@ -148,7 +148,7 @@ namespace BeldaNo
                 namesBox.Items.Clear();
                 for (uint i = 0; i < VectorBody.Size(typeNames); i++)
                 {
-                    namesBox.Items.Add(Module1.xdu(((tConfigText*)VectorBody.At(typeNames, i, StringCollection.ElementSize))->text, 32u));
+                    namesBox.Items.Add(Module1.ReadChars(((tConfigText*)VectorBody.At(typeNames, i, StringCollection.ElementSize))->text, 32u));
                 }
             }
             typeBox.SelectedIndex = -1;
@@ -206,7 +206,7 @@ namespace BeldaNo
             m_VeryHighLevelSeverity = m_AdConfig->m_VeryHighLevelSeverity;
             m_VeryLowLevelSeverity = m_AdConfig->m_VeryLowLevelSeverity;
 
-            tbChannelName.Text = Module1.xdu(m_AdConfig->name, 32u);
+            tbChannelName.Text = Module1.ReadChars(m_AdConfig->name, 32u);
             GetAvailableModules();
             int module = 0;
             for (uint i = 0; i < Globals.GetDataSiteCount(m_AllAvailableChannels); i++)
@@ -363,7 +363,7 @@ namespace BeldaNo
         {
             tModuleConfig* module = Globals.GetDataSiteMetadata(m_AllAvailableChannels, (uint)cbAdModules.SelectedIndex);
             t_available_output* input = (t_available_output*)Module1.ChannelInfoListAt(m_AvailableChannels, (uint)cbSelectedChannel.SelectedIndex);
-            m_AdConfig->nameLength = (byte)Module1.xdr(tbChannelName.Text, m_AdConfig->name, 32u);
+            m_AdConfig->nameLength = (byte)Module1.WriteChars(tbChannelName.Text, m_AdConfig->name, 32u);
             m_AdConfig->Address = (ushort)(module->dipswitch << 8 | (byte)input->channelAddress);
             m_AdConfig->m_AnalogueMode = m_CurrentAnalogueMode;
             m_AdConfig->mode = (m_AdConfig->mode & ~7) | (m_CurrentAnalogueDataType & 7);

@@ -84,7 +84,7 @@ namespace BeldaNo
                 ushort address = *(ushort*)(record + 36);
                 if (address >> 8 == dipswitch)
                 {
-                    string name = Module1.xdu((sbyte*)record + nameOffset, 32u);
+                    string name = Module1.ReadChars((sbyte*)record + nameOffset, 32u);
                     cbSelectedChannel.Items.Add(new tComboDataStore(name != "" ? name : "Channel " + ((address & 0xFF) + 1), (int)VectorBody.Size(list), type));
                     VectorBody.PushBack(list, record, size);
                 }

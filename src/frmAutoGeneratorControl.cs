@@ -68,7 +68,7 @@ namespace BeldaNo
                 return false;
             }
             m_pConfig = config;
-            cbName.Text = Module1.xdu(config->name, 32u);
+            cbName.Text = Module1.ReadChars(config->name, 32u);
 
             m_EnableChannels.Clear();
             m_EnableChannels.Add(0);
@@ -79,13 +79,13 @@ namespace BeldaNo
             {
                 t_available_output* channel = (t_available_output*)VectorBody.At(&module->channels, i, sc.ElementSize);
                 m_EnableChannels.Add((byte)channel->channelAddress);
-                cbEnableChannel.Items.Add(Module1.xdu(channel->name, 32u));
+                cbEnableChannel.Items.Add(Module1.ReadChars(channel->name, 32u));
             }
             cbEnableChannel.SelectedIndex = Math.Max(0, m_EnableChannels.IndexOf(config->enableChannel));
 
             if (ShowDialog(owner) != DialogResult.OK)
                 return false;
-            Module1.xdr(cbName.Text, config->name, 32u);
+            Module1.WriteChars(cbName.Text, config->name, 32u);
             config->enableChannel = m_EnableChannels[cbEnableChannel.SelectedIndex];
             return true;
         }

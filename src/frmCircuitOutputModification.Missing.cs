@@ -32,7 +32,7 @@ namespace BeldaNo
                 t_available_output load = new t_available_output { channelAddress = output->outputNumber & 65535, loadType = (int)_tLoadType.Load_DcBreaker };
                 Module1.memcpy(load.name, output->name, 32u);
                 VectorBody.PushBack(m_CircuitOutputs, &load, CircuitOutputConfigList.ElementSize);
-                cbOutputChannels.Items.Add(Module1.xdu(output->name, 32u));
+                cbOutputChannels.Items.Add(Module1.ReadChars(output->name, 32u));
             }
             cbOutputChannels.Enabled = !m_DisableLoadReselection;
             UpdateLoadType();

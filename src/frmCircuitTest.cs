@@ -60,7 +60,7 @@ namespace BeldaNo
 			{
 				m_pCircuitConfig = pExistingCircuitConfig;
 				// The name is read from byte offset 6 of the config, at most 32 bytes.
-				lblCircuitName.Text = Module1.xdu((sbyte*)m_pCircuitConfig + 6, 32u);
+				lblCircuitName.Text = Module1.ReadChars((sbyte*)m_pCircuitConfig + 6, 32u);
 				decimal pwmValue = (decimal)defaultPwm;
 				nbPwmValue.Value = pwmValue;
 				m_LastCommandOn = false;

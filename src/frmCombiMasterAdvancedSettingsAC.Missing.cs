@@ -8,8 +8,8 @@ namespace BeldaNo
         public unsafe void SetData(tCZoneMBInverterChargerConfig* pCombiMasterConfig, tZoneMeterConfig*[] meterConfigs, tZoneMeterAcChannelConfig*[] acMeterConfigs)
         {
             m_pAcMeterConfigs = acMeterConfigs;
-            tbAc1InName.Text = Module1.xdu(meterConfigs[1]->Name, 32u);
-            tbAc1OutName.Text = Module1.xdu(meterConfigs[2]->Name, 32u);
+            tbAc1InName.Text = Module1.ReadChars(meterConfigs[1]->Name, 32u);
+            tbAc1OutName.Text = Module1.ReadChars(meterConfigs[2]->Name, 32u);
             UpdateAcInstance(cbAc1InN2kInstance, acMeterConfigs[0]->nmea2000Instance, acMeterConfigs[1]->nmea2000Instance);
             UpdateAcInstance(cbAc1OutN2kInstance, acMeterConfigs[1]->nmea2000Instance, acMeterConfigs[0]->nmea2000Instance);
             chkbAc1InTransmitNewPGNs.Checked = pCombiMasterConfig->acInTransmitAlternatePgns != 0;
@@ -23,8 +23,8 @@ namespace BeldaNo
 
         public unsafe void GetData(tCZoneMBInverterChargerConfig* pCombiMasterConfig, tZoneMeterConfig*[] meterConfigs, tZoneMeterAcChannelConfig*[] acMeterConfigs)
         {
-            meterConfigs[1]->NameLength = (byte)Module1.xdr(tbAc1InName.Text, meterConfigs[1]->Name, 32u);
-            meterConfigs[2]->NameLength = (byte)Module1.xdr(tbAc1OutName.Text, meterConfigs[2]->Name, 32u);
+            meterConfigs[1]->NameLength = (byte)Module1.WriteChars(tbAc1InName.Text, meterConfigs[1]->Name, 32u);
+            meterConfigs[2]->NameLength = (byte)Module1.WriteChars(tbAc1OutName.Text, meterConfigs[2]->Name, 32u);
             acMeterConfigs[0]->nmea2000Instance = (byte)Utils.GetSelectedInstance(cbAc1InN2kInstance);
             acMeterConfigs[1]->nmea2000Instance = (byte)Utils.GetSelectedInstance(cbAc1OutN2kInstance);
             pCombiMasterConfig->acInTransmitAlternatePgns = (byte)(chkbAc1InTransmitNewPGNs.Checked ? 1 : 0);

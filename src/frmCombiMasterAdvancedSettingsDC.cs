@@ -39,7 +39,7 @@ namespace BeldaNo
 
         public unsafe void SetData(tCZoneMBInverterChargerConfig* pCombiMasterConfig, tZoneMeterConfig*[] meterConfigs, tZoneMeterDcChannelConfig*[] dcMeterConfigs)
         {
-            tbDc1Name.Text = Module1.xdu(meterConfigs[0]->Name, 32u);
+            tbDc1Name.Text = Module1.ReadChars(meterConfigs[0]->Name, 32u);
             Module1.FillInstanceComboBox(cbDc1N2kInstance, m_DcInstances, dcMeterConfigs[0]->nmea2000Instance, -1);
             MacPlusBank.Show(ChargerBoxes, (ushort*)&pCombiMasterConfig->bulk, MacPlusBank.ChargeScales);
             Module1.xfe(nbTempCompensate, pCombiMasterConfig->temperatureCompensation);
@@ -47,7 +47,7 @@ namespace BeldaNo
 
         public unsafe void GetData(tCZoneMBInverterChargerConfig* pCombiMasterConfig, tZoneMeterConfig*[] meterConfigs, tZoneMeterDcChannelConfig*[] dcMeterConfigs)
         {
-            meterConfigs[0]->NameLength = (byte)Module1.xdr(tbDc1Name.Text, meterConfigs[0]->Name, 32u);
+            meterConfigs[0]->NameLength = (byte)Module1.WriteChars(tbDc1Name.Text, meterConfigs[0]->Name, 32u);
             dcMeterConfigs[0]->nmea2000Instance = (byte)Utils.GetSelectedInstance(cbDc1N2kInstance);
             MacPlusBank.Read(ChargerBoxes, (ushort*)&pCombiMasterConfig->bulk, MacPlusBank.ChargeScales);
             pCombiMasterConfig->temperatureCompensation = (short)nbTempCompensate.Value;

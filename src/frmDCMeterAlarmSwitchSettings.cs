@@ -17,7 +17,7 @@ namespace BeldaNo {
 		/// alarmSeverities holding the combo index, 0 meaning no alarm.
 		/// </summary>
 		public unsafe void SetAlarmSwitchSettings(tZoneMeterConfig* pMeterConfig, tZoneMeterDcChannelConfig* pDcMeterConfig) {
-			UpdateName(Module1.xdu(pMeterConfig->Name, 32u));
+			UpdateName(Module1.ReadChars(pMeterConfig->Name, 32u));
 			nbHighVoltageOn.Value = Volts(pDcMeterConfig->HighLimitSetPt);
 			nbHighVoltageOff.Value = Volts(pDcMeterConfig->HighOffSetPt);
 			nbLowVoltageOn.Value = Volts(pDcMeterConfig->LowLimitSetPt);

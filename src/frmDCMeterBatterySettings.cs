@@ -343,7 +343,7 @@ namespace BeldaNo
             string name = null;
 
             // The name is read from 32 bytes starting one byte into the meter record.
-            name = Module1.xdu((sbyte*)pMeterConfig + 1, 32);
+            name = Module1.ReadChars((sbyte*)pMeterConfig + 1, 32);
 			UpdateName(name);
 
 			// Set battery type

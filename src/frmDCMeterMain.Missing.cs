@@ -53,7 +53,7 @@ namespace BeldaNo
                 cbMeterName.Items.Add(m_DcLabels[i]);
                 cbMeterName.AutoCompleteCustomSource.Add(m_DcLabels[i]);
             }
-            cbMeterName.Text = Module1.xdu(meter->Name, 32u);
+            cbMeterName.Text = Module1.ReadChars(meter->Name, 32u);
 
             // The input list points into the module list, so it goes first.
             m_AvailableChannels = null;
@@ -140,7 +140,7 @@ namespace BeldaNo
             tZoneMeterDcChannelConfig* dc = &meter->Dc;
             tJalneLorMBMeteringConfig* mb = (tJalneLorMBMeteringConfig*)m_pMasterBusMeterConfig;
 
-            meter->NameLength = (byte)Module1.xdr(cbMeterName.Text, meter->Name, 32u);
+            meter->NameLength = (byte)Module1.WriteChars(cbMeterName.Text, meter->Name, 32u);
             meter->m_DipswitchChannel = (ushort)api.avail_channels_array(m_AvailableChannels, (uint)cbMeterInput.SelectedIndex)->channel_TypeAndSensor;
             meter->m_ModuleType = 0;
             if (cbNmea2kInstance.SelectedIndex >= 0)

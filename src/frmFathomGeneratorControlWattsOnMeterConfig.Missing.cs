@@ -26,7 +26,7 @@ namespace BeldaNo
                     tZoneOutputChannelConfig entry = *(tZoneOutputChannelConfig*)meter;
                     entry.outputNumber = meter->m_DipswitchChannel;
                     VectorBody.PushBack(m_meter_configs, &entry, ef.ElementSize);
-                    cbMeters.Items.Add(Module1.xdu(meter->Name, 32u));
+                    cbMeters.Items.Add(Module1.ReadChars(meter->Name, 32u));
                     if (meter->m_DipswitchChannel == (ushort)circuit_output_config->CircuitOutput)
                         cbMeters.SelectedIndex = cbMeters.Items.Count - 1;
                 }

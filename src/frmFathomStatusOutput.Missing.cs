@@ -17,7 +17,7 @@ namespace BeldaNo
             for (uint i = 0; i < VectorBody.Size(&Module1.coo->m_OutputChannels); i++)
             {
                 tZoneOutputChannelConfig* output = Module1.lpo(&Module1.coo->m_OutputChannels, i);
-                cbFathomStatusOutputs.Items.Add(Module1.xdu(output->name, 32u));
+                cbFathomStatusOutputs.Items.Add(Module1.ReadChars(output->name, 32u));
                 if (fathom_generator_config->m_status_output != 0 && (ushort)output->outputNumber == fathom_generator_config->m_status_output)
                     cbFathomStatusOutputs.SelectedIndex = (int)i + 1;
             }

@@ -89,7 +89,7 @@ namespace BeldaNo
             g.m_DeviceInstance = m_ACMIModules[cbACMIModules.SelectedIndex].m_DeviceInstance;
             g.Record->m_Contactor[0] = m_Contactors[cbGenerator1Contactor.SelectedIndex].m_InstanceNumber;
             g.Record->m_Contactor[1] = cbGenerator2Contactor.SelectedIndex < 0 ? (byte)0 : m_Contactors[cbGenerator2Contactor.SelectedIndex].m_InstanceNumber;
-            Module1.xdr(cbGeneratorName.Text, g.Record->m_description, 32u);
+            Module1.WriteChars(cbGeneratorName.Text, g.Record->m_description, 32u);
         }
 
         private int SelectedLogic(ComboBox combo)
@@ -111,8 +111,8 @@ namespace BeldaNo
                 if ((contactor->address >> 8 & 0xFF) != m_ACMIModules[cbACMIModules.SelectedIndex].m_DeviceInstance)
                     continue;
                 m_Contactors.Add(new tCZoneContactorConfig { m_InstanceNumber = (byte)contactor->address });
-                cbGenerator1Contactor.Items.Add(Module1.xdu(contactor->name, 32u));
-                cbGenerator2Contactor.Items.Add(Module1.xdu(contactor->name, 32u));
+                cbGenerator1Contactor.Items.Add(Module1.ReadChars(contactor->name, 32u));
+                cbGenerator2Contactor.Items.Add(Module1.ReadChars(contactor->name, 32u));
             }
         }
     }

@@ -33,7 +33,7 @@ namespace BeldaNo
         private unsafe void UpdateFromLogicConfig()
         {
             int address = m_pModifiedOutputConfig->outputNumber & 0xFFFF;
-            m_PreviousName = Module1.xdu(m_pModifiedOutputConfig->name, 32u);
+            m_PreviousName = Module1.ReadChars(m_pModifiedOutputConfig->name, 32u);
             cbLogicBlockName.Text = m_PreviousName;
 
             VectorBody.Clear(m_LogicBlockModules);

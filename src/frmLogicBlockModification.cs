@@ -132,8 +132,8 @@ namespace BeldaNo
         /// </summary>
         private unsafe void UpdateToLogicConfig()
         {
-            *(sbyte*)m_pModifiedOutputConfig = (sbyte)Module1.xdr(cbLogicBlockName.Text, (sbyte*)((byte*)m_pModifiedOutputConfig) + 1, (uint)32);
-            *(sbyte*)((byte*)m_pModifiedCircuitConfig + 5) = (sbyte)Module1.xdr(cbLogicBlockName.Text, (sbyte*)((byte*)m_pModifiedCircuitConfig + 6), (uint)32);
+            *(sbyte*)m_pModifiedOutputConfig = (sbyte)Module1.WriteChars(cbLogicBlockName.Text, (sbyte*)((byte*)m_pModifiedOutputConfig) + 1, (uint)32);
+            *(sbyte*)((byte*)m_pModifiedCircuitConfig + 5) = (sbyte)Module1.WriteChars(cbLogicBlockName.Text, (sbyte*)((byte*)m_pModifiedCircuitConfig + 6), (uint)32);
             byte moduleNumber = *(byte*)Module1.nlv(m_LogicBlockModules, (uint)cbLogicBlockModules.SelectedIndex);
             // The low 16 bits at offset 36 take this address while the upper 16 bits are kept.
             // After that, the upper 16 bits at offset 48 are cleared.

@@ -30,7 +30,7 @@ namespace BeldaNo
                 return;
             m_AvailableLogicInputs = &m_all_logic_inputs->at((uint)cbLogicInputType.SelectedIndex)->m_logic_channels;
             for (uint i = 0; i < m_AvailableLogicInputs->size(); i++)
-                cbLogicInputChannels.Items.Add(Module1.xdu(m_AvailableLogicInputs->at(i)->name, 32u));
+                cbLogicInputChannels.Items.Add(Module1.ReadChars(m_AvailableLogicInputs->at(i)->name, 32u));
         }
     }
 }

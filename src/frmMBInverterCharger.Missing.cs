@@ -108,7 +108,7 @@ namespace BeldaNo {
                 tZoneMeterConfig* meter = Module1.MeterAt(i);
                 if (meter->m_ModuleType == 0) {
                     VectorBody.PushBack(g_DcInstances, &meter->Dc.nmea2000Instance, 1);
-                    dcMeters.Add(Module1.xdu(meter->Name, 32u));
+                    dcMeters.Add(Module1.ReadChars(meter->Name, 32u));
                     continue;
                 }
                 uint supply = 0;
@@ -117,7 +117,7 @@ namespace BeldaNo {
                 if (supply == VectorBody.Size(g_AcInstances)) {
                     VectorBody.PushBack(g_AcInstances, &meter->Ac.Nmea2kInstance, 1);
                     VectorBody.PushBack(g_AcLines, &noLines, 1);
-                    acSupplies.Add(Module1.xdu(meter->Name, 32u));
+                    acSupplies.Add(Module1.ReadChars(meter->Name, 32u));
                 }
                 *VectorBody.At(g_AcLines, supply, 1) |= (byte) (1 << meter->Ac.Line);
             }
@@ -129,8 +129,8 @@ namespace BeldaNo {
             AddChoice(cbInverterControlCircuit, m_InverterCircuits, 2, 0xFFFF, "None");
             for (uint i = 0; i < Module1.CircuitCount(); i++) {
                 tCircuitConfig* circuit = Module1.CircuitAt(i);
-                AddChoice(cbChargerControlCircuit, m_ChargerCircuits, 2, circuit->id, Module1.xdu(circuit->name, 32u));
-                AddChoice(cbInverterControlCircuit, m_InverterCircuits, 2, circuit->id, Module1.xdu(circuit->name, 32u));
+                AddChoice(cbChargerControlCircuit, m_ChargerCircuits, 2, circuit->id, Module1.ReadChars(circuit->name, 32u));
+                AddChoice(cbInverterControlCircuit, m_InverterCircuits, 2, circuit->id, Module1.ReadChars(circuit->name, 32u));
             }
             AddChoice(cbDataSource, g_AvailableDataSources, 1, 255, "None");
             for (uint i = 0; i < Module1.ModuleCount(); i++)

@@ -63,7 +63,7 @@ namespace BeldaNo
 							continue;
 						m_PreConfiguredInstances.Add( tank->m_Nmea2000FluidLevelInstance );
 						m_PreConfiguredSecondaryInstances.Add( tank->m_Nmea2000FluidLevelType );
-						cbNMEA2000Instance.Items.Add( tank->m_Nmea2000FluidLevelInstance + " - " + Module1.xdu( tank->Name, 32u ) );
+						cbNMEA2000Instance.Items.Add( tank->m_Nmea2000FluidLevelInstance + " - " + Module1.ReadChars( tank->Name, 32u ) );
 					}
 					break;
 				default:

@@ -9,8 +9,8 @@ namespace BeldaNo
         public unsafe void SetData(tCZoneMBInverterChargerConfig* pMacPlusConfig, tZoneMeterConfig*[] meterConfigs, tZoneMeterDcChannelConfig*[] dcMeterConfigs)
         {
             m_DcMeterConfigs = dcMeterConfigs;
-            tbDc1InName.Text = Module1.xdu(meterConfigs[0]->Name, 32u);
-            tbDc1OutName.Text = Module1.xdu(meterConfigs[1]->Name, 32u);
+            tbDc1InName.Text = Module1.ReadChars(meterConfigs[0]->Name, 32u);
+            tbDc1OutName.Text = Module1.ReadChars(meterConfigs[1]->Name, 32u);
             UpdateDcInstance(cbN2kDc1INInstance, dcMeterConfigs[0]->nmea2000Instance, dcMeterConfigs[1]->nmea2000Instance);
             UpdateDcInstance(cbN2kDc1OutInstance, dcMeterConfigs[1]->nmea2000Instance, dcMeterConfigs[0]->nmea2000Instance);
             Module1.FillInstanceComboBox(cbN2kChargerInstance, m_DcInstances, pMacPlusConfig->n2kInstance, -1);
@@ -26,8 +26,8 @@ namespace BeldaNo
 
         public unsafe void GetData(tCZoneMBInverterChargerConfig* pMacPlusConfig, tZoneMeterConfig*[] meterConfigs, tZoneMeterDcChannelConfig*[] dcMeterConfigs)
         {
-            meterConfigs[0]->NameLength = (byte)Module1.xdr(tbDc1InName.Text, meterConfigs[0]->Name, 32u);
-            meterConfigs[1]->NameLength = (byte)Module1.xdr(tbDc1OutName.Text, meterConfigs[1]->Name, 32u);
+            meterConfigs[0]->NameLength = (byte)Module1.WriteChars(tbDc1InName.Text, meterConfigs[0]->Name, 32u);
+            meterConfigs[1]->NameLength = (byte)Module1.WriteChars(tbDc1OutName.Text, meterConfigs[1]->Name, 32u);
             dcMeterConfigs[0]->nmea2000Instance = (byte)Module1.GetSelectedInstance(cbN2kDc1INInstance);
             dcMeterConfigs[1]->nmea2000Instance = (byte)Module1.GetSelectedInstance(cbN2kDc1OutInstance);
             pMacPlusConfig->n2kInstance = (byte)Module1.GetSelectedInstance(cbN2kChargerInstance);

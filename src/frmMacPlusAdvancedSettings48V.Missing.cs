@@ -36,8 +36,8 @@ namespace BeldaNo
         {
             m_MacPlusConfig = pMacPlusConfig;
             m_DcMeterConfigs = dcMeterConfigs;
-            tbDcName.Text = Module1.xdu(meterConfigs[0]->Name, 32u);
-            tbDcName2.Text = Module1.xdu(meterConfigs[1]->Name, 32u);
+            tbDcName.Text = Module1.ReadChars(meterConfigs[0]->Name, 32u);
+            tbDcName2.Text = Module1.ReadChars(meterConfigs[1]->Name, 32u);
             UpdateDcInstance(cbN2kDcInstance, dcMeterConfigs[0]->nmea2000Instance, dcMeterConfigs[1]->nmea2000Instance);
             UpdateDcInstance(cbN2kDcInstance2, dcMeterConfigs[1]->nmea2000Instance, dcMeterConfigs[0]->nmea2000Instance);
             Module1.FillInstanceComboBox(cbN2kChargerInstance, m_DcInstances, pMacPlusConfig->n2kInstance, -1);
@@ -57,8 +57,8 @@ namespace BeldaNo
 
         public unsafe void GetData(tCZoneMBInverterChargerConfig* pMacPlusConfig, tZoneMeterConfig*[] meterConfigs, tZoneMeterDcChannelConfig*[] dcMeterConfigs)
         {
-            meterConfigs[0]->NameLength = (byte)Module1.xdr(tbDcName.Text, meterConfigs[0]->Name, 32u);
-            meterConfigs[1]->NameLength = (byte)Module1.xdr(tbDcName2.Text, meterConfigs[1]->Name, 32u);
+            meterConfigs[0]->NameLength = (byte)Module1.WriteChars(tbDcName.Text, meterConfigs[0]->Name, 32u);
+            meterConfigs[1]->NameLength = (byte)Module1.WriteChars(tbDcName2.Text, meterConfigs[1]->Name, 32u);
             dcMeterConfigs[0]->nmea2000Instance = (byte)Module1.GetSelectedDcInstance(cbN2kDcInstance);
             dcMeterConfigs[1]->nmea2000Instance = (byte)Module1.GetSelectedDcInstance(cbN2kDcInstance2);
             pMacPlusConfig->n2kInstance = (byte)Module1.GetSelectedInstance(cbN2kChargerInstance);

@@ -116,7 +116,7 @@ namespace BeldaNo
             }
             for (uint r = 0; dgvConfigurableLoads.Columns.Count > 0 && r < VectorBody.Size(m_ConfigurableLoads); r++)
             {
-                dgvConfigurableLoads.Rows[dgvConfigurableLoads.Rows.Add()].HeaderCell.Value = Module1.xdu(NativeConfig.GetLoad(m_ConfigurableLoads, r)->name, 32u);
+                dgvConfigurableLoads.Rows[dgvConfigurableLoads.Rows.Add()].HeaderCell.Value = Module1.ReadChars(NativeConfig.GetLoad(m_ConfigurableLoads, r)->name, 32u);
                 for (uint m = 0; m < dgvConfigurableLoads.Columns.Count; m++)
                 {
                     UpdateCellVisualisation(m, r);

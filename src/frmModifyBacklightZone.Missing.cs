@@ -27,9 +27,9 @@ namespace BeldaNo
         // Another zone in the list holds this name; the zone being edited may keep its own.
         private bool CheckBacklightZoneNameExist(string name)
         {
-            string ownName = isEditMode ? Module1.xdu((sbyte*)g_ModifiedBacklightZone->blzName, 32u) : null;
+            string ownName = isEditMode ? Module1.ReadChars((sbyte*)g_ModifiedBacklightZone->blzName, 32u) : null;
             for (uint i = 0; i < std.VectorBody.Size(g_BacklightZones); i++)
-                if (Module1.xdu((sbyte*)((tBacklightZone*)std.VectorBody.At(g_BacklightZones, i, std.ei.ElementSize))->blzName, 32u) == name && name != ownName)
+                if (Module1.ReadChars((sbyte*)((tBacklightZone*)std.VectorBody.At(g_BacklightZones, i, std.ei.ElementSize))->blzName, 32u) == name && name != ownName)
                     return true;
             return false;
         }
@@ -50,7 +50,7 @@ namespace BeldaNo
                 return;
             }
             Module1.memset(g_ModifiedBacklightZone->blzName, 0, 33);
-            g_ModifiedBacklightZone->nameLength = (byte)Module1.xdr(name, (sbyte*)g_ModifiedBacklightZone->blzName, 32u);
+            g_ModifiedBacklightZone->nameLength = (byte)Module1.WriteChars(name, (sbyte*)g_ModifiedBacklightZone->blzName, 32u);
             System.Drawing.Color color = rgbColorPicker.SelectedColor();
             g_ModifiedBacklightZone->ledRed[0] = color.R;
             g_ModifiedBacklightZone->ledGreen[0] = color.G;

@@ -47,7 +47,7 @@ namespace BeldaNo {
         // GetModifiedBacklightZone hands back.
         g_ModifiedBacklightZone = pBacklightZone;
         // The name buffer holds at most 32 bytes, matching the text box MaxLength of 32.
-        tbBacklightZoneName.Text = Module1.xdu((sbyte*)pBacklightZone->blzName, 32u);
+        tbBacklightZoneName.Text = Module1.ReadChars((sbyte*)pBacklightZone->blzName, 32u);
         tbBacklightZoneName.SelectAll();
         // Only the first LED's colour is shown as the zone's default colour.
         red = pBacklightZone->ledRed[0];

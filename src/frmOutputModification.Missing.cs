@@ -122,7 +122,7 @@ namespace BeldaNo
             m_NominalVoltage = 12;
             m_AvailableChannels = (std.sc*)(module + 52);
             for (uint c = 0; c < Module1.abuk(m_AvailableChannels); c++)
-                cbSelectedChannel.Items.Add(Module1.xdu((sbyte*)Module1.abuj(m_AvailableChannels, c), 32u));
+                cbSelectedChannel.Items.Add(Module1.ReadChars((sbyte*)Module1.abuj(m_AvailableChannels, c), 32u));
             if (cbSelectedChannel.Items.Count > 0)
                 cbSelectedChannel.SelectedIndex = 0;
         }

@@ -416,7 +416,7 @@ namespace BeldaNo
                     }
                     if (loadGroupIndex < 7)
                     {
-                        text = Module1.xdu((sbyte*)(group + (loadGroupIndex - 1) * 33), 32u);
+                        text = Module1.ReadChars((sbyte*)(group + (loadGroupIndex - 1) * 33), 32u);
                         if (text == "")
                         {
                             return "Unnamed Load Group";
@@ -498,14 +498,14 @@ namespace BeldaNo
             // selected, ready to be typed over.
             this.cbOutputName.Text = "";
             this.cbOutputName.Focus();
-            this.m_PreviousOutputName = Module1.xdu((sbyte*)(config + 1), 32u);
+            this.m_PreviousOutputName = Module1.ReadChars((sbyte*)(config + 1), 32u);
             this.cbOutputName.Text = this.m_PreviousOutputName;
             this.cbOutputName.SelectAll();
             this.cbOutputModules.Items.Clear();
             uint moduleIndex = 0u;
             while (moduleIndex < Module1.afrm(this.m_AllAvailableChannels))
             {
-                string item = Module1.xdu((sbyte*)((byte*)Module1.afrl(this.m_AllAvailableChannels, moduleIndex) + 10), 32u);
+                string item = Module1.ReadChars((sbyte*)((byte*)Module1.afrl(this.m_AllAvailableChannels, moduleIndex) + 10), 32u);
                 this.cbOutputModules.Items.Add(item);
                 moduleIndex += 1u;
             }
@@ -1006,7 +1006,7 @@ namespace BeldaNo
             int* powerUpTime = (int*)(config + 48);
             int* cfgPriority = (int*)(config + 52);
 
-            *(sbyte*)config = (sbyte)Module1.xdr(this.cbOutputName.Text, (sbyte*)(config + 1), 32u);
+            *(sbyte*)config = (sbyte)Module1.WriteChars(this.cbOutputName.Text, (sbyte*)(config + 1), 32u);
             // A channel must be selected; the index is used without a range check.
             byte* selectedChannel = (byte*)Module1.abuj(this.m_AvailableChannels, (uint)this.cbSelectedChannel.SelectedIndex);
             *outputNumber = (*outputNumber & -65536) | (*(ushort*)(selectedChannel + 72) & 65535);

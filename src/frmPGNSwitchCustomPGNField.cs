@@ -19,7 +19,7 @@ namespace BeldaNo
             // abort if field null
             if ( field == null ) return false;
             // initialise edit dialog for NMEA2000 standard custom field
-            cbName.Text = Module1.xdu( field->acName, field->ucNameLength );
+            cbName.Text = Module1.ReadChars( field->acName, field->ucNameLength );
             // The low byte of OS holds the start as byte*8+bit, e.g. 29 (0x1D) gives byte 3, bit
             // 5, shown as byte 4, bit 6 when one-based.
             uint xBytePosition = ( field->OS & 0xFF ) >> 3;
@@ -109,7 +109,7 @@ namespace BeldaNo
             if ( ShowDialog( owner ) == DialogResult.OK )
             {
                 // update custom PGN field strucutre using form variables
-                field->ucNameLength = ( byte )Module1.xdr( cbName.Text, field->acName, 32 );
+                field->ucNameLength = ( byte )Module1.WriteChars( cbName.Text, field->acName, 32 );
                 if ( chkbZeroBasedIndexing.Checked ) // zero based index start  
                 {
                     // The byte offset times eight is written first and the bit is added to it,

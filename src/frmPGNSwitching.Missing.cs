@@ -30,7 +30,7 @@ namespace BeldaNo
                 {
                     _tPGNField* entry = NativeInterop.PGNFieldAt(this.m_PGNSwitching, i);
                     if (entry->kind == (byte)tFieldDataType.Pgn)
-                        this.cbPGN.Items.Add(entry->pgn + " " + Module1.xdu(entry->name, 24u));
+                        this.cbPGN.Items.Add(entry->pgn + " " + Module1.ReadChars(entry->name, 24u));
                 }
                 this.cbPGN.Items.Add("Custom PGN");
                 this.cbCustomPGNSourceAddress.Items.Clear();
@@ -55,7 +55,7 @@ namespace BeldaNo
             Module1.CopyNestedContainers(332, (byte*)this.m_SwitchConfig);
             tJalneLorPGNSwitchConfig* s = this.m_SwitchConfig;
             this.cbName.AutoCompleteCustomSource = labels;
-            this.cbName.Text = Module1.xdu(s->name, s->nameLength);
+            this.cbName.Text = Module1.ReadChars(s->name, s->nameLength);
             this.lblAssociatedMonitoringNote.Visible = false;
 
             VectorBody.Clear(this.m_DisplayModuleConfigs);
@@ -135,7 +135,7 @@ namespace BeldaNo
             }
 
             tJalneLorPGNSwitchConfig* s = this.m_SwitchConfig;
-            s->nameLength = (byte)Module1.xdr(this.cbName.Text, s->name, 32u);
+            s->nameLength = (byte)Module1.WriteChars(this.cbName.Text, s->name, 32u);
             tModuleConfig* module = (tModuleConfig*)NativeInterop.DisplayModuleConfigAt(this.m_DisplayModuleConfigs, (uint)this.cbDevice.SelectedIndex);
             s->m_DipswitchChannel = (ushort)(module->dipswitch << 8 | (int)*NativeInterop.ChannelAt(this.m_AvailableChannels, (uint)this.cbChannel.SelectedIndex));
             int options = (this.chkbDefaultEnabled.Visible && this.chkbDefaultEnabled.Checked ? tJalneLorPGNSwitchConfig.OptionDefaultEnabled : 0) | Math.Max(this.cbAlarmSeverity.SelectedIndex, 0) << 4;
@@ -211,7 +211,7 @@ namespace BeldaNo
         private static unsafe string CustomPGNFieldText(tCZoneCustomPGNSwitchFieldConfig* field, bool match)
         {
             uint first = (field->Pfs >> 28 & 1) != 0 ? 0u : 1u;
-            return string.Format("{0}Byte {1}, Bit {2}, {3} Bits{4}", field->ucNameLength > 0 ? Module1.xdu(field->acName, field->ucNameLength) + ": " : "",
+            return string.Format("{0}Byte {1}, Bit {2}, {3} Bits{4}", field->ucNameLength > 0 ? Module1.ReadChars(field->acName, field->ucNameLength) + ": " : "",
                 ((field->OS & 0xFF) >> 3) + first, (field->OS & 7) + first, field->OS >> 8 & 0xFF, match ? " = " + field->Oft : "");
         }
 
@@ -279,7 +279,7 @@ namespace BeldaNo
                 _tPGNField* field = NativeInterop.PGNFieldAt(this.m_PGNSwitching, i);
                 if (field->kind == (byte)tFieldDataType.Pgn)
                     break;
-                string name = Module1.xdu(field->name, 24u);
+                string name = Module1.ReadChars(field->name, 24u);
                 if (field->kind == (byte)tFieldDataType.Instance && instanceCount < 3)
                 {
                     labels[instanceCount].Text = name + ":";
@@ -351,8 +351,8 @@ namespace BeldaNo
                 uint raw = value->bitOffset;
                 VectorBody.PushBack(this.m_List1Numbers, &raw, 4);
                 VectorBody.PushBack(this.m_List2Numbers, &raw, 4);
-                this.cbList1.Items.Add(Module1.xdu(value->name, 24u));
-                this.cbList2.Items.Add(Module1.xdu(value->name, 24u));
+                this.cbList1.Items.Add(Module1.ReadChars(value->name, 24u));
+                this.cbList2.Items.Add(Module1.ReadChars(value->name, 24u));
             }
             if (this.cbList1.Items.Count > 0)
             {

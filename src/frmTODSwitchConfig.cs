@@ -50,7 +50,7 @@ namespace BeldaNo
                 return false;
             this.m_SwitchConfig = pSwitch;
             this.cbName.AutoCompleteCustomSource = labels;
-            this.cbName.Text = Module1.xdu(pSwitch->name, pSwitch->nameLength);
+            this.cbName.Text = Module1.ReadChars(pSwitch->name, pSwitch->nameLength);
             this.m_Dipswitches.Clear();
             this.cbDevice.Items.Clear();
             int device = 0;
@@ -105,7 +105,7 @@ namespace BeldaNo
                 this.cbDevice.Focus();
                 return;
             }
-            this.m_SwitchConfig->nameLength = (byte)Module1.xdr(this.cbName.Text, this.m_SwitchConfig->name, 32u);
+            this.m_SwitchConfig->nameLength = (byte)Module1.WriteChars(this.cbName.Text, this.m_SwitchConfig->name, 32u);
             this.m_SwitchConfig->m_DipswitchChannel = (ushort)(this.m_Dipswitches[this.cbDevice.SelectedIndex] << 8 | (int)this.m_Channels[this.cbChannel.SelectedIndex]);
             this.m_SwitchConfig->onTime = (int)this.dtpOnTime.Value.TimeOfDay.TotalMinutes;
             this.m_SwitchConfig->offTime = (int)this.dtpOffTime.Value.TimeOfDay.TotalMinutes;

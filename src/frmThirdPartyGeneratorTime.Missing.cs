@@ -10,7 +10,7 @@ namespace BeldaNo
         // Lists the circuits and signal inputs and shows what the record holds.
         private void UpdateFromConfig()
         {
-            cbName.Text = Module1.xdu((sbyte*)m_GenConfig + 1, 32u);
+            cbName.Text = Module1.ReadChars((sbyte*)m_GenConfig + 1, 32u);
             List<ushort> circuitIds = Module1.CircuitChoices();
             Module1.AssignCircuitIds(m_StartCircuitIds, circuitIds);
             Module1.AssignCircuitIds(m_StopCircuitIds, circuitIds);
@@ -25,7 +25,7 @@ namespace BeldaNo
             for (uint i = 0; i < VectorBody.Size(m_AdConfigs); i++)
             {
                 tZoneAdChannelConfig* channel = Module1.kmg(m_AdConfigs, i);
-                cbAdChannels.Items.Add(Module1.xdu(channel->name, 32u));
+                cbAdChannels.Items.Add(Module1.ReadChars(channel->name, 32u));
                 if (channel->m_Nmea2000FluidLevelInstance == (m_GenConfig->outputConfig >> 2 & 0xFF))
                     cbAdChannels.SelectedIndex = (int)i;
             }

@@ -287,7 +287,7 @@ namespace BeldaNo
             byte adChannel = *((byte*)p_AdChannelConfig + 45);
             *outputConfig = ((*outputConfig & -1021) | ((adChannel & 255) << 2));
             sbyte* name = (sbyte*)this.m_GenConfig + 1;
-            *(sbyte*)this.m_GenConfig = (sbyte)Module1.xdr(this.cbName.Text, name, 32u);
+            *(sbyte*)this.m_GenConfig = (sbyte)Module1.WriteChars(this.cbName.Text, name, 32u);
         }
 
         #region Component Designer generated code

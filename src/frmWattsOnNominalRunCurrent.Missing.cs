@@ -23,7 +23,7 @@ namespace BeldaNo
                     if (load_attributes->ListsElsewhere((ushort)load->outputNumber, circuit_output_config))
                         continue;
                     VectorBody.PushBack(m_load_configs, load, ef.ElementSize);
-                    cbLoads.Items.Add(Module1.xdu(load->name, 32u));
+                    cbLoads.Items.Add(Module1.ReadChars(load->name, 32u));
                     if ((ushort)load->outputNumber == (ushort)circuit_output_config->CircuitOutput)
                         cbLoads.SelectedIndex = cbLoads.Items.Count - 1;
                 }

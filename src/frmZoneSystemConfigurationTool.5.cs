@@ -38,11 +38,11 @@ namespace BeldaNo
             // visible effect here.
             if (selectedCircuit->index_is_single == 0) /* multi-index */
             {
-                groupNode = new System.Windows.Forms.TreeNode("Total Nominal Run Currents Per-Supply for '" + xdu(selectedCircuit->label, 32) + "':");
+                groupNode = new System.Windows.Forms.TreeNode("Total Nominal Run Currents Per-Supply for '" + ReadChars(selectedCircuit->label, 32) + "':");
             }
             else /* single index */
             {
-                groupNode = new System.Windows.Forms.TreeNode("Total Nominal Run Currents Per-Supply for '" + xdu(selectedCircuit->label, 32) + "':");
+                groupNode = new System.Windows.Forms.TreeNode("Total Nominal Run Currents Per-Supply for '" + ReadChars(selectedCircuit->label, 32) + "':");
             }
 
             nodeDc = new System.Windows.Forms.TreeNode("DC:");
@@ -67,7 +67,7 @@ namespace BeldaNo
                         // are not shown anywhere in the DC section.
                         if (PowerSupplyConfig->m_type == 0 && (PowerSupplyConfig->m_addr & 0xFFFF) == pcz(Module1.coo->m_Dc12Sources, i)->m_Address)
                         {
-                            nodeUnassigned = new System.Windows.Forms.TreeNode(xdu(PowerSupplyConfig->m_description, 32));
+                            nodeUnassigned = new System.Windows.Forms.TreeNode(ReadChars(PowerSupplyConfig->m_description, 32));
                         }
                         else
                         {
@@ -234,7 +234,7 @@ namespace BeldaNo
                     // low 16 bits of the address. An unmatched meter is skipped.
                     if (PowerSupplyConfig->m_type != 0 && (PowerSupplyConfig->m_addr & 0xFFFF) == pdg(Module1.coo->m_AcMeters, i)->m_Address)
                     {
-                        nodeUnassigned = new System.Windows.Forms.TreeNode(xdu(PowerSupplyConfig->m_description, 32));
+                        nodeUnassigned = new System.Windows.Forms.TreeNode(ReadChars(PowerSupplyConfig->m_description, 32));
                         // The meter key is the logic index plus a one-hot bank bit shifted into
                         // the high byte. For example, logic index 5 on bank 2 gives 5 + (4 << 8) =
                         // 0x0405. A bank number of 8 or more shifts the bit past the 16 bits
@@ -309,7 +309,7 @@ namespace BeldaNo
                     // Each generator manager holds up to 6 descriptions, each in a 33-byte slot
                     // with up to 32 characters read. An empty description marks an unused
                     // generator slot, which is skipped.
-                    if (xdu(afye(Module1.coo->m_GeneratorManagers, i)->m_generatorDescriptions + j * 33, 32) == "")
+                    if (ReadChars(afye(Module1.coo->m_GeneratorManagers, i)->m_generatorDescriptions + j * 33, 32) == "")
                     {
                         continue;
                     }
@@ -318,7 +318,7 @@ namespace BeldaNo
 
                     numMetersSet = 0;
 
-                    meterNode = new System.Windows.Forms.TreeNode(xdu(afye(Module1.coo->m_GeneratorManagers, i)->m_generatorDescriptions + j * 33, 32));
+                    meterNode = new System.Windows.Forms.TreeNode(ReadChars(afye(Module1.coo->m_GeneratorManagers, i)->m_generatorDescriptions + j * 33, 32));
                     // Generator key: display order in the low bits, the 1-based generator number
                     // in bits 11-13, and bit 15 set. For example, display order 2 and slot j=0
                     // give 2 + 0x0800 + 0x8000 = 0x8802.
@@ -506,7 +506,7 @@ namespace BeldaNo
                 return "";
             }
 
-            meterNameDescription = xdu(nqp(Module1.coo->m_LogicConfigs, i)->m_label, 32);
+            meterNameDescription = ReadChars(nqp(Module1.coo->m_LogicConfigs, i)->m_label, 32);
 
             // For type 14, each low-byte value maps to a fixed supply slot (0-2) and a condition.
             // Cases 0-14 refer to AC supplies (comparisonSense true) and cases 15-35 to DC
@@ -901,7 +901,7 @@ namespace BeldaNo
                     if (pdm(Module1.coo->m_PowerSupplyConfigs, i)->m_type == comparisonType)
                     {
                         text = meterNameDescription + " - ";
-                        text += xdu(pdm(Module1.coo->m_PowerSupplyConfigs, i)->m_description, 32);
+                        text += ReadChars(pdm(Module1.coo->m_PowerSupplyConfigs, i)->m_description, 32);
                         text += phaseSuffix;
                         return text;
                     }
@@ -918,7 +918,7 @@ namespace BeldaNo
                 if (comparisonLogicIndexCorrectedForGeneratorIndex == comparisonLogicIndex)
                 {
                     text = meterNameDescription + " - ";
-                    text += xdu(pct(Module1.coo->m_Generators, i)->m_description, 32);
+                    text += ReadChars(pct(Module1.coo->m_Generators, i)->m_description, 32);
                     text += phaseSuffix;
                     return text;
                 }

@@ -58,7 +58,7 @@ namespace BeldaNo
             for (uint i = 0; i < VectorBody.Size(m_MeterConfigs); i++)
             {
                 tZoneMeterConfig* meter = Module1.MeterConfigs_Item(m_MeterConfigs, i);
-                roots[meter->m_ModuleType == 0 ? 0 : 1].Nodes.Add(Leaf(Module1.xdu(meter->Name, 32u), (int)i));
+                roots[meter->m_ModuleType == 0 ? 0 : 1].Nodes.Add(Leaf(Module1.ReadChars(meter->Name, 32u), (int)i));
             }
             FillTree(tvPowerMetering, roots);
             btnAddDcMeter.Enabled = enableAddDcMeter();
@@ -75,7 +75,7 @@ namespace BeldaNo
             List<TreeNode> roots = new List<TreeNode>();
             List<TreeNode> leaves = new List<TreeNode>();
             for (uint i = 0; i < Module1.DCCircuitConfigs_Count(m_DCCircuitConfigs); i++)
-                leaves.Add(Leaf(Module1.xdu(Module1.lpo(m_DCCircuitConfigs, i)->name, 32u), (int)i));
+                leaves.Add(Leaf(Module1.ReadChars(Module1.lpo(m_DCCircuitConfigs, i)->name, 32u), (int)i));
             if (cbLoadsDisplayOrdering.SelectedIndex != 2)
                 leaves.Sort((a, b) => string.Compare(a.Text, b.Text, System.StringComparison.CurrentCultureIgnoreCase));
             foreach (TreeNode leaf in leaves)
@@ -101,7 +101,7 @@ namespace BeldaNo
             for (uint i = 0; i < AdChannelList.Size(m_SignalConfigs); i++)
             {
                 tZoneAdChannelConfig* signal = Module1.SignalConfigs_Item(m_SignalConfigs, i);
-                Group(roots, GetModuleNameForDipswitch(signal->SiModuleID)).Nodes.Add(Leaf(Module1.xdu(signal->name, 32u), (int)i));
+                Group(roots, GetModuleNameForDipswitch(signal->SiModuleID)).Nodes.Add(Leaf(Module1.ReadChars(signal->name, 32u), (int)i));
             }
             FillTree(tvSignals, roots);
         }
@@ -142,9 +142,9 @@ namespace BeldaNo
                 tZoneCommanderConfig* commander = (tZoneCommanderConfig*)Module1.pej(&circuit->controls, i);
                 ushort address = (ushort)commander->address;
                 t_available_output* input = Native.FindInput(address);
-                string channel = Module1.xdu(commander->name, 32u);
+                string channel = Module1.ReadChars(commander->name, 32u);
                 if (channel == "")
-                    channel = input != null ? Module1.xdu(input->name, 32u) : ((address & 0xFF) + 1).ToString();
+                    channel = input != null ? Module1.ReadChars(input->name, 32u) : ((address & 0xFF) + 1).ToString();
                 lvCircuitSwitches.Items.Add(new ListViewItem(new[] { GetModuleNameForDipswitch((byte)(address >> 8)), channel, m_FrmSwitchModification.FunctionName(commander), address.ToString("X4") }));
             }
             lvCircuitSwitches.EndUpdate();
@@ -172,7 +172,7 @@ namespace BeldaNo
             {
                 tCZoneACMIContactorConfig* contactor = Module1.ACMIContactorVectorAt(&Module1.m_ZoneSystem->m_ACMIContactors, i);
                 TreeNode panel = Group(roots, GetModuleNameForDipswitch((byte)(contactor->address >> 8)));
-                Group(panel.Nodes, "Contactor " + ((contactor->address & 0xFF) + 1)).Nodes.Add(Leaf(Module1.xdu(contactor->name, 32u), (int)i));
+                Group(panel.Nodes, "Contactor " + ((contactor->address & 0xFF) + 1)).Nodes.Add(Leaf(Module1.ReadChars(contactor->name, 32u), (int)i));
             }
             FillTree(tvACMIContactors, roots);
         }
@@ -283,7 +283,7 @@ namespace BeldaNo
             for (uint g = 0; name == null && g < all->size(); g++)
                 for (uint i = 0; name == null && i < all->at(g)->m_logic_channels.size(); i++)
                     if (all->at(g)->m_logic_channels.at(i)->configurationID == CircuitOutputConfig.GET_COI(input))
-                        name = Module1.xdu(all->at(g)->m_logic_channels.at(i)->name, 32u);
+                        name = Module1.ReadChars(all->at(g)->m_logic_channels.at(i)->name, 32u);
             all->Dispose();
             return name ?? GetLoadName((ushort)CircuitOutputConfig.GET_COI(input));
         }
@@ -299,7 +299,7 @@ namespace BeldaNo
         {
             List<TreeNode> nodes = new List<TreeNode>();
             for (uint i = 0; i < VectorBody.Size(records); i++)
-                nodes.Add(Leaf(Module1.xdu((sbyte*)VectorBody.At(records, i, elementSize) + 1, 32u), (int)i));
+                nodes.Add(Leaf(Module1.ReadChars((sbyte*)VectorBody.At(records, i, elementSize) + 1, 32u), (int)i));
             return nodes;
         }
 

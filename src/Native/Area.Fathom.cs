@@ -141,7 +141,7 @@ namespace BeldaNo
         {
             for (uint i = 0; i < VectorBody.Size(&coo->m_OutputChannels); i++)
                 if ((ushort)lpo(&coo->m_OutputChannels, i)->outputNumber == address)
-                    return xdu(lpo(&coo->m_OutputChannels, i)->name, 32u);
+                    return ReadChars(lpo(&coo->m_OutputChannels, i)->name, 32u);
             return "";
         }
 
@@ -151,7 +151,7 @@ namespace BeldaNo
             {
                 tZoneMeterConfig* meter = (tZoneMeterConfig*)VectorBody.At(&coo->m_ZoneMeters, i, MeterVector.ElementSize);
                 if (meter->m_DipswitchChannel == address)
-                    return xdu(meter->Name, 32u);
+                    return ReadChars(meter->Name, 32u);
             }
             return "";
         }

@@ -144,7 +144,7 @@ namespace BeldaNo
             for (uint i = 0; i < VectorBody.Size(logic); i++)
             {
                 t_available_output* channel = (t_available_output*)VectorBody.At(logic, i, sc.ElementSize);
-                combo.Items.Add(xdu(channel->name, 32u));
+                combo.Items.Add(ReadChars(channel->name, 32u));
                 if (selected != 0 && channel->logicAddress == selected)
                     combo.SelectedIndex = (int)i;
             }

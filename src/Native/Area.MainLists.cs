@@ -40,7 +40,7 @@ namespace BeldaNo
         static TreeNode ChannelDetailsNode(sbyte* name, ushort address)
         {
             tModuleConfig* module = FindModule((byte)(address >> 8));
-            TreeNode node = new TreeNode(xdu(name, 32u));
+            TreeNode node = new TreeNode(ReadChars(name, 32u));
             node.Nodes.Add("Module: " + (module != null ? module->getName() : "Not Found in Config File") + " (" + (address >> 8) + ")");
             node.Nodes.Add("Channel: " + ((address & 0xFF) + 1));
             return node;

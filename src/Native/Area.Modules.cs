@@ -175,7 +175,7 @@ namespace BeldaNo
             {
                 ModuleChoice choice;
                 choice.value = value(i);
-                Module1.xdr(text(i), choice.text, 35u);
+                Module1.WriteChars(text(i), choice.text, 35u);
                 VectorBody.PushBack(&list->items, &choice, sizeof(ModuleChoice));
             }
             list->selected = 0;
@@ -188,7 +188,7 @@ namespace BeldaNo
             box.BeginUpdate();
             box.Items.Clear();
             for (int i = 0; i < (int)VectorBody.Size(&list->items); i++)
-                box.Items.Add(Module1.xdu(ChoiceAt(list, i)->text, 35u));
+                box.Items.Add(Module1.ReadChars(ChoiceAt(list, i)->text, 35u));
             box.EndUpdate();
             box.SelectedIndex = list->selected < box.Items.Count ? list->selected : -1;
         }
@@ -221,7 +221,7 @@ namespace BeldaNo
         public static void UpdateBacklightZones(ModulesViewController* vc)
         {
             Fill(&vc->BacklightZones, (int)VectorBody.Size(&Module1.coo->m_BacklightZones),
-                i => Module1.xdu(((tBacklightZone*)VectorBody.At(&Module1.coo->m_BacklightZones, (uint)i, ei.ElementSize))->blzName, 32u), i => i);
+                i => Module1.ReadChars(((tBacklightZone*)VectorBody.At(&Module1.coo->m_BacklightZones, (uint)i, ei.ElementSize))->blzName, 32u), i => i);
             vc->BacklightZones.selected = vc->Modified.m_BacklightZone;
         }
 
@@ -338,7 +338,7 @@ namespace BeldaNo
                     channelAddress = module->dipswitch << 8 | c, logicAddress = (ushort)(module->dipswitch << 8 | c),
                     loadType = (int)_tLoadType._tLoadTypeGeneral, ratingX10 = info.RatingX10, inputType = info.InputType
                 };
-                Module1.xdr((info.InputType >= 0 ? "Input " : "Channel ") + (c + 1), channel.name, 32u);
+                Module1.WriteChars((info.InputType >= 0 ? "Input " : "Channel ") + (c + 1), channel.name, 32u);
                 VectorBody.PushBack(&module->channels, &channel, sc.ElementSize);
             }
             for (uint i = 0; switches && i < Module1.CircuitCount(); i++)

@@ -99,7 +99,7 @@ namespace BeldaNo
         public static byte* RGBAt(int list, int i) => VectorBody.At((byte*)coo + list, (uint)i, DatabaseElementSize(list));
 
         // Every RGB record, like the view controllers, starts with its name (length, then characters).
-        public static string RGBName(int list, int i) => xdu((sbyte*)RGBAt(list, i) + 1, *RGBAt(list, i));
+        public static string RGBName(int list, int i) => ReadChars((sbyte*)RGBAt(list, i) + 1, *RGBAt(list, i));
 
         // Index -1 starts a new entry of the given defaults (false when the list is full); else a copy of entry index.
         private static bool LoadRGB(int list, int index, void* record, int* vcIndex)

@@ -137,7 +137,7 @@ namespace BeldaNo
             }
             for (uint i = 0; i < MeterCount(); i++)
             {
-                if (MeterAt(i) != meter && xdu(MeterAt(i)->Name, 32u) == nameBox.Text)
+                if (MeterAt(i) != meter && ReadChars(MeterAt(i)->Name, 32u) == nameBox.Text)
                 {
                     frmDialog.ShowDialogForm(owner, "Meter Name '" + nameBox.Text + "' is already used.\n\nPlease enter a different name.", "Whoops!...", MessageBoxButtons.OK);
                     nameBox.Focus();

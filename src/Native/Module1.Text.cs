@@ -6,7 +6,7 @@ namespace BeldaNo
     public unsafe partial class Module1
     {
         // Reads at most max characters, stopping at the first NUL.
-        internal static string ReadChars(sbyte* chars, uint max)
+        public static string ReadChars(sbyte* chars, uint max)
         {
             StringBuilder text = new StringBuilder();
             for (uint i = 0; i < max && chars[i] != 0; i++)
@@ -19,7 +19,7 @@ namespace BeldaNo
         // Writes at most max characters and zero-fills the rest of the max bytes (a char[32] field
         // holds no more; a char[33] name keeps its last byte 0); returns the number of characters
         // written, which the forms store as the length.
-        internal static int WriteChars(string text, sbyte* chars, uint max)
+        public static int WriteChars(string text, sbyte* chars, uint max)
         {
             int count = (int)System.Math.Min((uint)text.Length, max);
             for (int i = 0; i < count; i++)
@@ -30,9 +30,6 @@ namespace BeldaNo
             return count;
         }
 
-        // xdu: native chars -> string.
-        public static string xdu(sbyte* chars, uint max) => ReadChars(chars, max);
-
         public static string ccharTostr(sbyte* chars, uint max) => ReadChars(chars, max);
 
         public static string NativeToString(sbyte* chars, uint max) => ReadChars(chars, max);
@@ -42,9 +39,6 @@ namespace BeldaNo
         public static string ConvertCharsToString(sbyte* chars, uint max) => ReadChars(chars, max);
 
         public static string MarshalString(sbyte* chars, int max) => ReadChars(chars, (uint)max);
-
-        // xdr: string -> native chars, returns the length.
-        public static int xdr(string text, sbyte* chars, uint max) => WriteChars(text, chars, max);
 
         public static int strTocchar(string text, sbyte* chars, uint max) => WriteChars(text, chars, max);
 

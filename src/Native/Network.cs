@@ -98,9 +98,9 @@ namespace BeldaNo
             {
                 tMasterBusDevice* record = (tMasterBusDevice*)VectorBody.PushBack(MasterBusDevices, null, sizeof(tMasterBusDevice));
                 record->dwuSerialNumber = device.SerialNumber;
-                xdr(device.ProductName, record->m_ShortProductName, 32u);
-                xdr(device.ModelName, record->m_ModelName, 32u);
-                xdr(device.FirmwareVersion, record->m_FirmwareVersion, 32u);
+                WriteChars(device.ProductName, record->m_ShortProductName, 32u);
+                WriteChars(device.ModelName, record->m_ModelName, 32u);
+                WriteChars(device.FirmwareVersion, record->m_FirmwareVersion, 32u);
                 Callback<tAddMasterbusModuleDelegate>()?.Invoke((byte)(MasterBusDeviceVectorSize(MasterBusDevices) - 1));
             }
             Callback<tUpdateFirmwareDeviceListDelegate>()?.Invoke();

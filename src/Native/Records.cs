@@ -494,7 +494,7 @@ namespace BeldaNo
         [FieldOffset(52)] public std.sc channels;
 
         public tModuleType getModuleType() { return (tModuleType)moduleType; }
-        public string getName() { fixed (sbyte* p = name) return Module1.xdu(p, 32u); }
+        public string getName() { fixed (sbyte* p = name) return Module1.ReadChars(p, 32u); }
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 33)]

@@ -51,13 +51,13 @@ namespace BeldaNo
             TreeNode outputs = new TreeNode("Outputs:");
             for (uint i = 0; i < lpp(data->m_OutputChannels); i++)
                 if ((lyj(data->m_OutputChannels, i)->outputNumber >> 8 & 0xFF) == module->dipswitch)
-                    outputs.Nodes.Add(xdu(lyj(data->m_OutputChannels, i)->name, 32u));
+                    outputs.Nodes.Add(ReadChars(lyj(data->m_OutputChannels, i)->name, 32u));
             TreeNode inputs = new TreeNode("Signal Inputs:");
             for (uint i = 0; i < AdChannelList.Size(&data->m_AdChannels); i++)
             {
                 tZoneAdChannelConfig* channel = (tZoneAdChannelConfig*)AdChannelList.At(&data->m_AdChannels, i);
                 if ((channel->zone_id >> 8 & 0xFF) == module->dipswitch)
-                    inputs.Nodes.Add(xdu(channel->name, 32u));
+                    inputs.Nodes.Add(ReadChars(channel->name, 32u));
             }
             if (outputs.Nodes.Count > 0)
                 node.Nodes.Add(outputs);

@@ -43,12 +43,12 @@ namespace BeldaNo
 
     public unsafe partial struct tCircuitConfig
     {
-        public string getName() { fixed (sbyte* p = name) return Module1.xdu(p, 32u); }
+        public string getName() { fixed (sbyte* p = name) return Module1.ReadChars(p, 32u); }
     }
 
     public unsafe partial struct tMBRepeatData
     {
-        public string getName() { fixed (sbyte* p = label) return Module1.xdu(p, 32u); }
+        public string getName() { fixed (sbyte* p = label) return Module1.ReadChars(p, 32u); }
 
         public ushort getVendorStringNumber() { return index; }
     }
@@ -62,7 +62,7 @@ namespace BeldaNo
         [FieldOffset(34)] public byte dipswitch;
         [FieldOffset(36)] public int m_logicComparisonIndex;
 
-        public string getName() { fixed (sbyte* p = m_description) return Module1.xdu(p, 32u); }
+        public string getName() { fixed (sbyte* p = m_description) return Module1.ReadChars(p, 32u); }
 
         // The module it runs on, as the dipswitch that Module1.getModuleType turns into that module's type.
         public int getModuleType() { return dipswitch; }
@@ -84,7 +84,7 @@ namespace BeldaNo
         [FieldOffset(0)] public byte nameLength;
         [FieldOffset(1)] public fixed sbyte name[33];
 
-        public string getName() { fixed (sbyte* p = name) return Module1.xdu(p, 32u); }
+        public string getName() { fixed (sbyte* p = name) return Module1.ReadChars(p, 32u); }
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 48)]
@@ -93,7 +93,7 @@ namespace BeldaNo
         [FieldOffset(0)] public byte nameLength;
         [FieldOffset(1)] public fixed sbyte name[33];
 
-        public string getName() { fixed (sbyte* p = name) return Module1.xdu(p, 32u); }
+        public string getName() { fixed (sbyte* p = name) return Module1.ReadChars(p, 32u); }
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 40)]
@@ -102,7 +102,7 @@ namespace BeldaNo
         [FieldOffset(0)] public byte nameLength;
         [FieldOffset(1)] public fixed sbyte name[33];
 
-        public string getName() { fixed (sbyte* p = name) return Module1.xdu(p, 32u); }
+        public string getName() { fixed (sbyte* p = name) return Module1.ReadChars(p, 32u); }
     }
 }
 

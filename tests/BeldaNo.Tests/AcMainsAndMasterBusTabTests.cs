@@ -108,7 +108,7 @@ namespace BeldaNo.Tests
                 foreach (string name in new[] { "Gen start", "Gen stop" })
                 {
                     tCircuitConfig* circuit = Module1.NewCircuitConfig();
-                    circuit->nameLength = (sbyte)Module1.xdr(name, circuit->name, 32u);
+                    circuit->nameLength = (sbyte)Module1.WriteChars(name, circuit->name, 32u);
                     Module1.AddCircuit(circuit);
                     Module1.ooe(circuit, 1u);
                 }

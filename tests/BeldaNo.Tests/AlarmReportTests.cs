@@ -14,7 +14,7 @@ namespace BeldaNo.Tests
             tModuleConfig module = new tModuleConfig { dipswitch = 3, moduleType = (int)tModuleType.eM_IOM44 };
             Module1.AddModule(&module);
             tZoneAdChannelConfig tank = new tZoneAdChannelConfig { zone_id = 3 << 8 | 1 };
-            Module1.xdr("Fresh Water", tank.name, 32u);
+            Module1.WriteChars("Fresh Water", tank.name, 32u);
             Module1.AddRecord(396, &tank);
         }
 

@@ -9,7 +9,7 @@ namespace BeldaNo.Tests
         private static ushort AddCircuit(string name)
         {
             tCircuitConfig* circuit = Module1.NewCircuitConfig();
-            Module1.xdr(name, circuit->name, 32u);
+            Module1.WriteChars(name, circuit->name, 32u);
             ushort id = Module1.AddCircuit(circuit)->id;
             Module1.ooe(circuit, 1u);
             return id;
@@ -19,13 +19,13 @@ namespace BeldaNo.Tests
         private static void AddModule(byte dipswitch, tModuleType type)
         {
             tModuleConfig module = new tModuleConfig { dipswitch = dipswitch, moduleType = (int)type };
-            Module1.xdr("Helm", module.name, 32u);
+            Module1.WriteChars("Helm", module.name, 32u);
             tModuleConfig* added = Module1.AddModule(&module);
             string[] names = { "Output 1", "Output 2", "Input 7" };
             for (int i = 0; i < names.Length; i++)
             {
                 t_available_output channel = new t_available_output { logicAddress = (ushort)(i + 1), inputType = i / 2, channelAddress = 5 + i };
-                Module1.xdr(names[i], channel.name, 32u);
+                Module1.WriteChars(names[i], channel.name, 32u);
                 VectorBody.PushBack(&added->channels, &channel, sc.ElementSize);
             }
         }
@@ -33,7 +33,7 @@ namespace BeldaNo.Tests
         private static void AddSignal(string name, int address)
         {
             tZoneAdChannelConfig channel = new tZoneAdChannelConfig { zone_id = address };
-            Module1.xdr(name, channel.name, 32u);
+            Module1.WriteChars(name, channel.name, 32u);
             Module1.AddRecord(396, &channel);
         }
 
@@ -65,7 +65,7 @@ namespace BeldaNo.Tests
                 });
                 Assert.True(form.Modify(null, output, hvac));
             }
-            Assert.Equal("Saloon", Module1.xdu(output->name, 32u));
+            Assert.Equal("Saloon", Module1.ReadChars(output->name, 32u));
             Assert.Equal(4, (output->cfgPriority >> 9) & 15);
             Assert.Equal(1 << 5, hvac->modes & 0xFFFF);
             Assert.Equal(70, hvac->setPointAbsoluteMinimum);
@@ -110,7 +110,7 @@ namespace BeldaNo.Tests
             AddModule(5, tModuleType.eModuleType_Control);
             tZoneOutputChannelConfig* slow = (tZoneOutputChannelConfig*)Add(376);
             slow->outputNumber = 0x0503;
-            Module1.xdr("Wiper motor slow", slow->name, 32u);
+            Module1.WriteChars("Wiper motor slow", slow->name, 32u);
             tWiperControlConfig* wiper = (tWiperControlConfig*)Add(528);
             tZoneOutputChannelConfig output = new tZoneOutputChannelConfig();
             tZoneAdChannelConfig park = new tZoneAdChannelConfig();
@@ -130,7 +130,7 @@ namespace BeldaNo.Tests
             Assert.Equal(0x10000, wiper->options);
             Assert.Equal(0x0502, output.outputNumber & 0xFFFF);
             Assert.Equal(9, (output.cfgPriority >> 9) & 15);
-            Assert.Equal("Port wiper Park", Module1.xdu(park.name, 32u));
+            Assert.Equal("Port wiper Park", Module1.ReadChars(park.name, 32u));
             Assert.Equal(0x0507, park.zone_id & 0xFFFF);
         }
 
@@ -272,7 +272,7 @@ namespace BeldaNo.Tests
             }
             Assert.Equal(1u, VectorBody.Size(&Module1.coo->m_TyrePressures));
             tTyrePressureConfig* tyre = (tTyrePressureConfig*)VectorBody.At(&Module1.coo->m_TyrePressures, 0u, TyrePressureVector.ElementSize);
-            Assert.Equal("Front left", Module1.xdu(tyre->name, 32u));
+            Assert.Equal("Front left", Module1.ReadChars(tyre->name, 32u));
             Assert.Equal(2, tyre->instance);
         }
 

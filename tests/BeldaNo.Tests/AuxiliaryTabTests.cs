@@ -19,7 +19,7 @@ namespace BeldaNo.Tests
         private static void AddModule(byte dipswitch, string name, tModuleType type = tModuleType.eM_IOM44)
         {
             tModuleConfig module = new tModuleConfig { dipswitch = dipswitch, moduleType = (int)type };
-            Module1.xdr(name, module.name, 32u);
+            Module1.WriteChars(name, module.name, 32u);
             Module1.AddModule(&module);
         }
 
@@ -43,7 +43,7 @@ namespace BeldaNo.Tests
                 foreach (string name in new[] { "Cabin", "Deck" })
                 {
                     tCircuitConfig* circuit = Module1.NewCircuitConfig();
-                    circuit->nameLength = (sbyte)Module1.xdr(name, circuit->name, 32u);
+                    circuit->nameLength = (sbyte)Module1.WriteChars(name, circuit->name, 32u);
                     Module1.AddCircuit(circuit);
                     Module1.ooe(circuit, 1u);
                 }
@@ -152,7 +152,7 @@ namespace BeldaNo.Tests
                 foreach (string name in new[] { "Watermaker", "Cabin AC" })
                 {
                     tZoneOutputChannelConfig output = new tZoneOutputChannelConfig { outputNumber = 0x0300, cfgPriority = (name == "Watermaker" ? 3 : 4) << 9 };
-                    output.nameLength = (sbyte)Module1.xdr(name, output.name, 32u);
+                    output.nameLength = (sbyte)Module1.WriteChars(name, output.name, 32u);
                     Module1.AddRecord(376, &output);
                 }
                 tDometicHvacConfig hvac = new tDometicHvacConfig { address = 0x0300 };
@@ -177,9 +177,9 @@ namespace BeldaNo.Tests
             OnNewConfiguration(f =>
             {
                 tModuleConfig module = new tModuleConfig { dipswitch = 5, moduleType = (int)tModuleType.eModuleType_Control };
-                Module1.xdr("Bridge", module.name, 32u);
+                Module1.WriteChars("Bridge", module.name, 32u);
                 t_available_output motor = new t_available_output { logicAddress = 1, channelAddress = 0x0501 };
-                Module1.xdr("Output 1", motor.name, 32u);
+                Module1.WriteChars("Output 1", motor.name, 32u);
                 std.VectorBody.PushBack(&Module1.AddModule(&module)->channels, &motor, std.sc.ElementSize);
                 Ui.WhenShown<frmWiperControl>(d => { Ui.Get<ComboBox>(d, "cbName").Text = "Port wiper"; Ui.Get<ComboBox>(d, "cbChannels").SelectedIndex = 0; Ui.Press(d, "OK"); });
                 Click(f, "btnAddWiper");

@@ -8,7 +8,7 @@ namespace BeldaNo.Tests
         private static tCircuitConfig* AddCircuit(string name)
         {
             tCircuitConfig* circuit = Module1.NewCircuitConfig();
-            circuit->nameLength = (sbyte)Module1.xdr(name, circuit->name, 32u);
+            circuit->nameLength = (sbyte)Module1.WriteChars(name, circuit->name, 32u);
             tCircuitConfig* added = Module1.AddCircuit(circuit);
             Module1.ooe(circuit, 1u);
             return added;
@@ -18,11 +18,11 @@ namespace BeldaNo.Tests
         private static void AddModule(byte dipswitch, int moduleType, string name, params int[] channels)
         {
             tModuleConfig module = new tModuleConfig { dipswitch = dipswitch, moduleType = moduleType };
-            Module1.xdr(name, module.name, 32u);
+            Module1.WriteChars(name, module.name, 32u);
             foreach (int address in channels)
             {
                 t_available_output channel = new t_available_output { channelAddress = address, inputType = 11 };
-                Module1.xdr("Input " + (address & 0xFF), channel.name, 32u);
+                Module1.WriteChars("Input " + (address & 0xFF), channel.name, 32u);
                 std.VectorBody.PushBack(&module.channels, &channel, std.sc.ElementSize);
             }
             Module1.AddModule(&module);
@@ -32,7 +32,7 @@ namespace BeldaNo.Tests
         private static tZoneOutputChannelConfig* AddOutput(string name, int address)
         {
             tZoneOutputChannelConfig output = new tZoneOutputChannelConfig { outputNumber = address };
-            output.nameLength = (sbyte)Module1.xdr(name, output.name, 32u);
+            output.nameLength = (sbyte)Module1.WriteChars(name, output.name, 32u);
             return (tZoneOutputChannelConfig*)Module1.AddRecord(376, &output);
         }
 
@@ -121,7 +121,7 @@ namespace BeldaNo.Tests
             }
             Assert.Equal(1u, std.VectorBody.Size(&circuit->controls));
             tZoneCommanderConfig* commander = (tZoneCommanderConfig*)Module1.pej(&circuit->controls, 0u);
-            Assert.Equal("Helm", Module1.xdu(commander->name, 32u));
+            Assert.Equal("Helm", Module1.ReadChars(commander->name, 32u));
             Assert.Equal(0x0501, commander->address);
             Assert.Equal(circuit->id, commander->circuitId);
             Assert.Equal(1 << 6, commander->configOptions & (1 << 6));
@@ -223,7 +223,7 @@ namespace BeldaNo.Tests
                 });
                 Assert.True(form.ModifyLogicBlock(null, circuit, output, new AutoCompleteStringCollection()));
             }
-            Assert.Equal("Pump interlock", Module1.xdu(output->name, 32u));
+            Assert.Equal("Pump interlock", Module1.ReadChars(output->name, 32u));
             Assert.Equal("Pump interlock", circuit->getName());
             Assert.Equal(0x0701, output->outputNumber & 0xFFFF);
             Assert.Equal(0x0700, Module1.lpo(&Module1.coo->m_OutputChannels, 0u)->outputNumber);
@@ -238,7 +238,7 @@ namespace BeldaNo.Tests
         {
             Module1.NewConfiguration();
             tZoneAdChannelConfig channel = new tZoneAdChannelConfig { zone_id = 0x0904 };
-            channel.nameLength = (byte)Module1.xdr("Float switch", channel.name, 32u);
+            channel.nameLength = (byte)Module1.WriteChars("Float switch", channel.name, 32u);
             Module1.AddRecord(396, &channel);
             tCircuitConfig* circuit = AddCircuit("Pump interlock");
             tZoneCircuitOutputConfig* input = AddLoad(circuit, 0, 0);

@@ -13,7 +13,7 @@ namespace BeldaNo.Tests
         private static tModuleConfig* AddModule(byte dipswitch, string name)
         {
             tModuleConfig module = new tModuleConfig { dipswitch = dipswitch };
-            module.nameLength = (byte)Module1.xdr(name, module.name, 32u);
+            module.nameLength = (byte)Module1.WriteChars(name, module.name, 32u);
             return Module1.AddModule(&module);
         }
 
@@ -94,7 +94,7 @@ namespace BeldaNo.Tests
                 Ui.Press(a, "OK");
             });
             Assert.True(refused);
-            Assert.Equal("Shore", Module1.xdu(Module1.FindMeter(7, 1)->Name, 32u));
+            Assert.Equal("Shore", Module1.ReadChars(Module1.FindMeter(7, 1)->Name, 32u));
             Assert.Equal(1, (int)Module1.FindMeter(7, 2)->Ac.nmea2000Instance);
             Assert.Equal(1, (int)Module1.FindInverterCharger(7)->inverterFrequency);
         }
@@ -114,7 +114,7 @@ namespace BeldaNo.Tests
                 });
                 Ui.Press(a, "OK");
             });
-            Assert.Equal("House", Module1.xdu(Module1.FindMeter(7, 0)->Name, 32u));
+            Assert.Equal("House", Module1.ReadChars(Module1.FindMeter(7, 0)->Name, 32u));
             Assert.Equal(2, (int)Module1.FindMeter(7, 0)->Dc.nmea2000Instance);
             Assert.Equal(1380, (int)(ushort)Module1.FindInverterCharger(7)->floatCharge);
         }
@@ -237,7 +237,7 @@ namespace BeldaNo.Tests
             }));
             tCZoneMBInverterChargerConfig* device = Module1.FindInverterCharger(9);
             Assert.Equal(tMasterBusDeviceKind.MacPlus, device->deviceKind);
-            Assert.Equal("Bow", Module1.xdu(Module1.FindMeter(9, 1)->Name, 32u));
+            Assert.Equal("Bow", Module1.ReadChars(Module1.FindMeter(9, 1)->Name, 32u));
             Assert.Equal(1440, (int)(ushort)device->bulk);
             Assert.Equal(1, (int)device->macPlusBank.chargeMethod);
             Assert.Equal(120, (int)device->macPlusBank.values[8]);

@@ -31,14 +31,14 @@ namespace BeldaNo.Tests
         {
             Module1.NewConfiguration();
             tModuleConfig module = new tModuleConfig { dipswitch = 0x21, moduleType = (int)tModuleType.Dometic_AC };
-            Module1.xdr("Helm", module.name, 32u);
+            Module1.WriteChars("Helm", module.name, 32u);
             t_available_output channel = new t_available_output { channelAddress = 0x2103 };
             std.VectorBody.PushBack(&module.channels, &channel, sizeof(t_available_output));
             Module1.AddModule(&module);
             std.VectorBody.Clear(&module.channels);
 
             tCircuitConfig* circuit = Module1.NewCircuitConfig();
-            circuit->nameLength = (sbyte)Module1.xdr("Nav lights", circuit->name, 32u);
+            circuit->nameLength = (sbyte)Module1.WriteChars("Nav lights", circuit->name, 32u);
             tZoneCommanderConfig commander = new tZoneCommanderConfig { address = 0x2105, circuitId = circuit->id };
             std.VectorBody.PushBack(&circuit->controls, &commander, sizeof(tZoneCommanderConfig));
             tZoneCircuitOutputConfig output = new tZoneCircuitOutputConfig { CircuitOutput = 0x2103 };
@@ -47,10 +47,10 @@ namespace BeldaNo.Tests
             Module1.ooe(circuit, 1u);
 
             tZoneMeterConfig meter = new tZoneMeterConfig { m_DipswitchChannel = 0x3001 };
-            meter.NameLength = (byte)Module1.xdr("House battery", meter.Name, 32u);
+            meter.NameLength = (byte)Module1.WriteChars("House battery", meter.Name, 32u);
             std.VectorBody.PushBack(&Module1.m_ZoneSystem->m_ZoneMeters, &meter, sizeof(tZoneMeterConfig));
             tZoneAdChannelConfig si = new tZoneAdChannelConfig { zone_id = 0x2102 };
-            si.nameLength = (byte)Module1.xdr("Fuel tank", si.name, 32u);
+            si.nameLength = (byte)Module1.WriteChars("Fuel tank", si.name, 32u);
             byte* storedSi = std.VectorBody.PushBack(&Module1.m_ZoneSystem->m_AdChannels, &si, sizeof(tZoneAdChannelConfig));
             tAnalogueModuleCalibrationPoint point = new tAnalogueModuleCalibrationPoint { m_RawData = 410, m_RealData = 25000 };
             std.VectorBody.PushBack(storedSi + 52, &point, sizeof(tAnalogueModuleCalibrationPoint));
@@ -58,7 +58,7 @@ namespace BeldaNo.Tests
             std.VectorBody.PushBack(&Module1.m_ZoneSystem->m_ACMIContactors, &contactor, sizeof(tCZoneACMIContactorConfig));
             tJalneLorPGNSwitchConfig pgnSwitch = new tJalneLorPGNSwitchConfig { pgn = 127501, m_DipswitchChannel = 0x2104 };
             std.VectorBody.PushBack(&Module1.m_ZoneSystem->m_PGNSwitches, &pgnSwitch, sizeof(tJalneLorPGNSwitchConfig));
-            Module1.m_ZoneSystem->PasswordLength = (byte)Module1.xdr("1234", Module1.m_ZoneSystem->Password, 32u);
+            Module1.m_ZoneSystem->PasswordLength = (byte)Module1.WriteChars("1234", Module1.m_ZoneSystem->Password, 32u);
         }
 
         [Fact]
@@ -73,11 +73,11 @@ namespace BeldaNo.Tests
             Assert.Equal("Helm", Module1.FindModule(0x21)->getName());
             Assert.Equal(0x2103, ((t_available_output*)std.VectorBody.At(&Module1.FindModule(0x21)->channels, 0u, sizeof(t_available_output)))->channelAddress);
             tCircuitConfig* circuit = Module1.CircuitAt(0u);
-            Assert.Equal("Nav lights", Module1.xdu(circuit->name, 32u));
+            Assert.Equal("Nav lights", Module1.ReadChars(circuit->name, 32u));
             Assert.Equal(0x2105, ((tZoneCommanderConfig*)std.VectorBody.At(&circuit->controls, 0u, sizeof(tZoneCommanderConfig)))->address);
             Assert.Equal(0x2103, ((tZoneCircuitOutputConfig*)std.VectorBody.At(&circuit->m_Loads, 0u, sizeof(tZoneCircuitOutputConfig)))->CircuitOutput);
-            Assert.Equal("House battery", Module1.xdu(Module1.MeterVectorAt(&Module1.m_ZoneSystem->m_ZoneMeters, 0u)->Name, 32u));
-            Assert.Equal("1234", Module1.xdu(Module1.m_ZoneSystem->Password, 32u));
+            Assert.Equal("House battery", Module1.ReadChars(Module1.MeterVectorAt(&Module1.m_ZoneSystem->m_ZoneMeters, 0u)->Name, 32u));
+            Assert.Equal("1234", Module1.ReadChars(Module1.m_ZoneSystem->Password, 32u));
             byte* si = std.VectorBody.At(&Module1.m_ZoneSystem->m_AdChannels, 0u, sizeof(tZoneAdChannelConfig));
             Assert.Equal(25000, ((tAnalogueModuleCalibrationPoint*)std.VectorBody.At(si + 52, 0u, sizeof(tAnalogueModuleCalibrationPoint)))->m_RealData);
             Assert.Equal(saved, Save());
@@ -100,7 +100,7 @@ namespace BeldaNo.Tests
             otherVersion[4] = 2;
             Assert.Contains("version 2", Load(otherVersion));
 
-            Assert.Equal("Nav lights", Module1.xdu(Module1.CircuitAt(0u)->name, 32u));
+            Assert.Equal("Nav lights", Module1.ReadChars(Module1.CircuitAt(0u)->name, 32u));
             Assert.Equal(saved, Save());
         }
 

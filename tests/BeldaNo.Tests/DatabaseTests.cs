@@ -10,7 +10,7 @@ namespace BeldaNo.Tests
         private static tCircuitConfig* AddCircuit(string name)
         {
             tCircuitConfig* circuit = Module1.NewCircuitConfig();
-            circuit->nameLength = (sbyte)Module1.xdr(name, circuit->name, 32u);
+            circuit->nameLength = (sbyte)Module1.WriteChars(name, circuit->name, 32u);
             tCircuitConfig* added = Module1.AddCircuit(circuit);
             Module1.ooe(circuit, 1u);
             return added;
@@ -52,7 +52,7 @@ namespace BeldaNo.Tests
 
             JalneLorConfiguration.Instance = new JalneLorConfiguration();
             Assert.Equal(0u, Module1.CircuitCount());
-            Assert.Equal("", Module1.xdu(Module1.coo->m_ConfigName, 40u));
+            Assert.Equal("", Module1.ReadChars(Module1.coo->m_ConfigName, 40u));
             Assert.Equal(0, JalneLorConfiguration.Instance.arrCircuit.Count);
         }
 
@@ -61,7 +61,7 @@ namespace BeldaNo.Tests
         {
             Module1.NewConfiguration();
             tModuleConfig module = new tModuleConfig { dipswitch = 0x21, moduleType = (int)tModuleType.Dometic_AC };
-            Module1.xdr("Galley", module.name, 32u);
+            Module1.WriteChars("Galley", module.name, 32u);
             Module1.AddModule(&module);
 
             var audioView = (ModuleConfigs*)((byte*)Native.GlobalConfig + 64);
@@ -77,7 +77,7 @@ namespace BeldaNo.Tests
         {
             Module1.NewConfiguration();
             tZoneMeterConfig meter = new tZoneMeterConfig { m_DipswitchChannel = 0x3001 };
-            meter.NameLength = (byte)Module1.xdr("House battery", meter.Name, 32u);
+            meter.NameLength = (byte)Module1.WriteChars("House battery", meter.Name, 32u);
             meter.Dc.noiseFloorCurrent = 50;
             std.VectorBody.PushBack(&Module1.m_ZoneSystem->m_ZoneMeters, &meter, sizeof(tZoneMeterConfig));
 
@@ -92,7 +92,7 @@ namespace BeldaNo.Tests
 
             // The metering summary reads the meters as power supplies: same name, same address.
             YamlData.tPowerSupplyConfig* supply = Module1.pdm(Module1.coo->m_PowerSupplyConfigs, 0u);
-            Assert.Equal("House battery", Module1.xdu(supply->m_description, 32u));
+            Assert.Equal("House battery", Module1.ReadChars(supply->m_description, 32u));
             Assert.Equal(0x3001, supply->m_addr & 0xFFFF);
             Assert.Equal(7, ((tZoneMeterConfig*)supply)->Dc.noiseFloorCurrent);
         }
@@ -103,7 +103,7 @@ namespace BeldaNo.Tests
             Module1.NewConfiguration();
             // The main window writes the user categories into m_ZoneSystem; the display groups
             // dialog reads the same bytes as display_config.
-            Module1.m_ZoneSystem->m_UserCategoryLength[0] = (sbyte)Module1.xdr("Deck", Module1.m_ZoneSystem->m_UserCategory, 32u);
+            Module1.m_ZoneSystem->m_UserCategoryLength[0] = (sbyte)Module1.WriteChars("Deck", Module1.m_ZoneSystem->m_UserCategory, 32u);
             tCircuitConfig circuit = new tCircuitConfig { displayCategories = 1 };
             using (var dialog = new frmModifyDisplayGroups())
             {

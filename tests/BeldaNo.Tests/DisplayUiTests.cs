@@ -8,7 +8,7 @@ namespace BeldaNo.Tests
         private static void AddCircuit(string name)
         {
             tCircuitConfig* circuit = Module1.NewCircuitConfig();
-            circuit->nameLength = (sbyte)Module1.xdr(name, circuit->name, 32u);
+            circuit->nameLength = (sbyte)Module1.WriteChars(name, circuit->name, 32u);
             Module1.AddCircuit(circuit);
             Module1.ooe(circuit, 1u);
         }
@@ -17,7 +17,7 @@ namespace BeldaNo.Tests
         private static tCircuitConfig* NewConfiguration()
         {
             Module1.NewConfiguration();
-            Module1.coo->display_config.custCat_1_usage = (byte)Module1.xdr("Deck", &Module1.coo->display_config.custCat_1_name, 32u);
+            Module1.coo->display_config.custCat_1_usage = (byte)Module1.WriteChars("Deck", &Module1.coo->display_config.custCat_1_name, 32u);
             AddCircuit("Galley");
             AddCircuit("Deck lights");
             return Module1.CircuitAt(0);
@@ -184,7 +184,7 @@ namespace BeldaNo.Tests
                 JalneLorConfiguration.Instance.system.name = JalneLorConfiguration.Ehs2String(form.GetSystemName(), JalneLorConfiguration.SZ_SYSTEMNAME);
                 Assert.Equal("Harbour Yachts", form.GetManufacturer());
             }
-            Assert.Equal("Sea Breeze", Module1.xdu(Module1.coo->m_ConfigName, 40u));
+            Assert.Equal("Sea Breeze", Module1.ReadChars(Module1.coo->m_ConfigName, 40u));
         }
     }
 }

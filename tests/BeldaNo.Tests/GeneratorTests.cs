@@ -13,23 +13,23 @@ namespace BeldaNo.Tests
             foreach (string name in new[] { "Gen start", "Gen stop" })
             {
                 tCircuitConfig* circuit = Module1.NewCircuitConfig();
-                Module1.xdr(name, circuit->name, 32u);
+                Module1.WriteChars(name, circuit->name, 32u);
                 Module1.AddCircuit(circuit);
                 Module1.ooe(circuit, 1u);
             }
             tModuleConfig module = new tModuleConfig { dipswitch = 5 };
-            Module1.xdr("Engine room", module.name, 32u);
+            Module1.WriteChars("Engine room", module.name, 32u);
             tModuleConfig* added = Module1.AddModule(&module);
             t_available_output channel = new t_available_output { logicAddress = 0x0501, channelAddress = 0x0507 };
-            Module1.xdr("Low battery", channel.name, 32u);
+            Module1.WriteChars("Low battery", channel.name, 32u);
             VectorBody.PushBack(&added->channels, &channel, sc.ElementSize);
             tCZoneACMIModuleConfig acmi = new tCZoneACMIModuleConfig { dipswitch = 5 };
             Module1.AddRecord(576, &acmi);
             tCZoneACMIContactorConfig contactor = new tCZoneACMIContactorConfig { address = 0x0502 };
-            Module1.xdr("Port Gen Phase 1", contactor.name, 32u);
+            Module1.WriteChars("Port Gen Phase 1", contactor.name, 32u);
             Module1.AddRecord(320, &contactor);
             tGensetConfig genset = new tGensetConfig();
-            Module1.xdr("Port generator", genset.m_description, 32u);
+            Module1.WriteChars("Port generator", genset.m_description, 32u);
             return (tGensetConfig*)Module1.AddRecord(656, &genset);
         }
 
@@ -82,7 +82,7 @@ namespace BeldaNo.Tests
         {
             Setup();
             tZoneAdChannelConfig input = new tZoneAdChannelConfig { m_Nmea2000FluidLevelInstance = 3 };
-            Module1.xdr("Generator running", input.name, 32u);
+            Module1.WriteChars("Generator running", input.name, 32u);
             Module1.AddRecord(396, &input);
             tThirdPartyGeneratorTime generator = new tThirdPartyGeneratorTime();
             tThirdPartyGeneratorTime* record = (tThirdPartyGeneratorTime*)Module1.AddRecord(716, &generator);
@@ -105,7 +105,7 @@ namespace BeldaNo.Tests
             Assert.False(okBeforeStop);
             Assert.Equal(Module1.CircuitAt(0u)->id | Module1.CircuitAt(1u)->id << 16, record->circuitIds);
             Assert.Equal(2 | 3 << 2, record->outputConfig);
-            Assert.Equal("Bow thruster genset", Module1.xdu(record->name, 32u));
+            Assert.Equal("Bow thruster genset", Module1.ReadChars(record->name, 32u));
         }
     
         [Fact]
@@ -129,7 +129,7 @@ namespace BeldaNo.Tests
                 Assert.True(form.ModifyConfig(null, record));
             }
             Assert.StartsWith("'Port generator' already used.", message);
-            Assert.Equal("Stbd generator", Module1.xdu(record->name, 32u));
+            Assert.Equal("Stbd generator", Module1.ReadChars(record->name, 32u));
             Assert.Equal(7, record->enableChannel);
         }
     
@@ -139,10 +139,10 @@ namespace BeldaNo.Tests
         {
             Setup();
             tZoneOutputChannelConfig load = new tZoneOutputChannelConfig { outputNumber = 0x0503 };
-            Module1.xdr("Water heater", load.name, 32u);
+            Module1.WriteChars("Water heater", load.name, 32u);
             Module1.AddRecord(376, &load);
             tZoneMeterConfig meter = new tZoneMeterConfig { m_DipswitchChannel = 0x0601 };
-            Module1.xdr("House 12V", meter.Name, 32u);
+            Module1.WriteChars("House 12V", meter.Name, 32u);
             Module1.AddRecord(308, &meter);
             tMeteringSource source = new tMeteringSource { m_Address = 0x0601, m_LogicIndex = 4 };
             Module1.AddRecord(1104, &source);

@@ -13,18 +13,18 @@ namespace BeldaNo.Tests
         {
             Module1.NewConfiguration();
             tModuleConfig module = new tModuleConfig { dipswitch = 3, moduleType = (int)tModuleType.eM_DCM44 };
-            Module1.xdr("Helm", module.name, 32u);
+            Module1.WriteChars("Helm", module.name, 32u);
             for (int channel = 1; channel <= 2; channel++)
             {
                 t_available_output info = new t_available_output { logicAddress = (ushort)(0x0300 | channel), loadType = (int)_tLoadType._tLoadTypeLighting, ratingX10 = 150 };
-                Module1.xdr("Channel " + channel, info.name, 32u);
+                Module1.WriteChars("Channel " + channel, info.name, 32u);
                 std.VectorBody.PushBack(&module.channels, &info, std.sc.ElementSize);
             }
             Module1.AddModule(&module);
             std.VectorBody.Clear(&module.channels);
 
             tZoneOutputChannelConfig output = new tZoneOutputChannelConfig { outputNumber = 0x0301 | (100 << 21) };
-            Module1.xdr("Deck", (sbyte*)&output + 1, 32u);
+            Module1.WriteChars("Deck", (sbyte*)&output + 1, 32u);
             std.VectorBody.PushBack(&Module1.coo->m_OutputChannels, &output, std.ef.ElementSize);
             return Module1.lpo(&Module1.coo->m_OutputChannels, 0u);
         }
@@ -46,7 +46,7 @@ namespace BeldaNo.Tests
                 });
                 Assert.Equal(DialogResult.OK, dialog.ModifyOutput(null, output));
             }
-            Assert.Equal("Deck lights", Module1.xdu((sbyte*)output + 1, 32u));
+            Assert.Equal("Deck lights", Module1.ReadChars((sbyte*)output + 1, 32u));
             Assert.Equal(0x0302, output->outputNumber & 0xFFFF);
             Assert.Equal(75, output->outputNumber >> 21 & 2047);
 
@@ -59,7 +59,7 @@ namespace BeldaNo.Tests
                 });
                 Assert.Equal(DialogResult.Cancel, dialog.ModifyOutput(null, output));
             }
-            Assert.Equal("Deck lights", Module1.xdu((sbyte*)output + 1, 32u));
+            Assert.Equal("Deck lights", Module1.ReadChars((sbyte*)output + 1, 32u));
         }
 
         [Fact]

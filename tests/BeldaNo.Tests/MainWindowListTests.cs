@@ -19,11 +19,11 @@ namespace BeldaNo.Tests
         private static void AddModule(byte dipswitch, string name)
         {
             tModuleConfig module = new tModuleConfig { dipswitch = dipswitch, moduleType = (int)tModuleType.eM_DCM44 };
-            Module1.xdr(name, module.name, 32u);
+            Module1.WriteChars(name, module.name, 32u);
             for (int c = 0; c < 2; c++)
             {
                 t_available_output channel = new t_available_output { channelAddress = dipswitch << 8 | c, logicAddress = (ushort)(dipswitch << 8 | c), inputType = -1, ratingX10 = 150 };
-                Module1.xdr("Channel " + (c + 1), channel.name, 32u);
+                Module1.WriteChars("Channel " + (c + 1), channel.name, 32u);
                 std.VectorBody.PushBack(&module.channels, &channel, std.sc.ElementSize);
             }
             Module1.AddModule(&module);

@@ -47,11 +47,11 @@ namespace BeldaNo.Tests
         private static void AddModule(byte dipswitch, tModuleType type, string name, params int[] channels)
         {
             tModuleConfig module = new tModuleConfig { dipswitch = dipswitch, moduleType = (int)type };
-            Module1.xdr(name, module.name, 32u);
+            Module1.WriteChars(name, module.name, 32u);
             foreach (int address in channels)
             {
                 t_available_output channel = new t_available_output { channelAddress = address, logicAddress = (ushort)address, inputType = 11, loadType = (int)_tLoadType._tLoadTypeLighting, ratingX10 = 150 };
-                Module1.xdr("Input " + (address & 0xFF), channel.name, 32u);
+                Module1.WriteChars("Input " + (address & 0xFF), channel.name, 32u);
                 std.VectorBody.PushBack(&module.channels, &channel, std.sc.ElementSize);
             }
             Module1.AddModule(&module);
@@ -175,7 +175,7 @@ namespace BeldaNo.Tests
             {
                 AddModule(5, (tModuleType)11, "Helm switches", 0x0500, 0x0501);
                 tZoneOutputChannelConfig output = new tZoneOutputChannelConfig { outputNumber = 0x0301 };
-                output.nameLength = (sbyte)Module1.xdr("Anchor light", output.name, 32u);
+                output.nameLength = (sbyte)Module1.WriteChars("Anchor light", output.name, 32u);
                 Module1.AddRecord(376, &output);
             }, main =>
             {
@@ -218,7 +218,7 @@ namespace BeldaNo.Tests
             {
                 AddModule(7, (tModuleType)40, "Logic module", 0x0700, 0x0701);
                 tZoneAdChannelConfig channel = new tZoneAdChannelConfig { zone_id = 0x0904 };
-                channel.nameLength = (byte)Module1.xdr("Float switch", channel.name, 32u);
+                channel.nameLength = (byte)Module1.WriteChars("Float switch", channel.name, 32u);
                 Module1.AddRecord(396, &channel);
             }, main =>
             {
@@ -230,7 +230,7 @@ namespace BeldaNo.Tests
                 });
                 Assert.Equal(0x200000, Module1.lpo(&Module1.coo->m_OutputChannels, 0u)->feedbackCmd & 0x200000);
                 Assert.Equal("Pump interlock AND", string.Join(" ", Ui.Get<ListView>(main, "lvLogicBlocks").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)));
-                Assert.Equal("Pump interlock", Module1.xdu(Module1.lpo(&Module1.coo->m_OutputChannels, 0u)->name, 32u));
+                Assert.Equal("Pump interlock", Module1.ReadChars(Module1.lpo(&Module1.coo->m_OutputChannels, 0u)->name, 32u));
                 SelectRow(main, "lvLogicBlocks", 0);
                 Press<frmLogicInputModification>(main, "btnAddLogicBlockInput", f =>
                 {

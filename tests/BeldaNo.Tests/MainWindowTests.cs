@@ -24,14 +24,14 @@ namespace BeldaNo.Tests
         {
             Module1.NewConfiguration();
             tModuleConfig module = new tModuleConfig { dipswitch = 3, moduleType = (int)tModuleType.eM_IOM44 };
-            Module1.xdr("Helm", module.name, 32u);
+            Module1.WriteChars("Helm", module.name, 32u);
             Module1.AddModule(&module);
             tCircuitConfig* circuit = Module1.NewCircuitConfig();
-            circuit->nameLength = (sbyte)Module1.xdr("Nav lights", circuit->name, 32u);
+            circuit->nameLength = (sbyte)Module1.WriteChars("Nav lights", circuit->name, 32u);
             Module1.AddCircuit(circuit);
             Module1.ooe(circuit, 1u);
             tZoneMeterConfig meter = new tZoneMeterConfig { m_DipswitchChannel = 0x0301 };
-            meter.NameLength = (byte)Module1.xdr("House battery", meter.Name, 32u);
+            meter.NameLength = (byte)Module1.WriteChars("House battery", meter.Name, 32u);
             std.VectorBody.PushBack(&Module1.m_ZoneSystem->m_ZoneMeters, &meter, sizeof(tZoneMeterConfig));
             std.ByteVector bytes = default;
             Module1.ConfigurationToBytes(&bytes);

@@ -104,7 +104,7 @@ namespace BeldaNo.Tests
             Assert.Equal(3, Battery(4)->m_ClusterId);
             Assert.Equal(1, Battery(4)->m_ClusterIndex);
             tZoneMeterConfig* cluster = (tZoneMeterConfig*)Module1.FindRecord(308, 36, 0x3FF, true);
-            Assert.Equal("House bank", Module1.xdu(cluster->Name, 32u));
+            Assert.Equal("House bank", Module1.ReadChars(cluster->Name, 32u));
             Assert.Equal(9, cluster->Dc.nmea2000Instance);
         }
 
@@ -240,7 +240,7 @@ namespace BeldaNo.Tests
             Assert.Equal(0x201, repeat->index);
             Assert.Equal(2u, repeat->nmea2000DataType);
             Assert.Equal(4u, (repeat->nmea2000InstanceField >> 16) & 0xFF);
-            Assert.Equal("DC Battery 4", Module1.xdu(repeat->label, 32u));
+            Assert.Equal("DC Battery 4", Module1.ReadChars(repeat->label, 32u));
         }
 
         [Fact]
@@ -252,7 +252,7 @@ namespace BeldaNo.Tests
             tMBValueConfig* value = (tMBValueConfig*)std.VectorBody.At(&Module1.coo->m_MBValueConfigs, 0, std.MBValueVector.ElementSize);
             std.vector<tMasterBusDevice>* devices = std.vector<tMasterBusDevice>.Create();
             tMasterBusDevice device = new tMasterBusDevice { dwuSerialNumber = 0x1234 };
-            Module1.xdr("Mass Charger", device.byaName, 32u);
+            Module1.WriteChars("Mass Charger", device.byaName, 32u);
             devices->push_back(&device);
             using (frmMasterBusValue form = new frmMasterBusValue())
             {
@@ -275,7 +275,7 @@ namespace BeldaNo.Tests
                 Assert.True(refused);
             }
             devices->Dispose(1);
-            Assert.Equal("Charge current", Module1.xdu(value->ItemName, 32u));
+            Assert.Equal("Charge current", Module1.ReadChars(value->ItemName, 32u));
             Assert.Equal(0x1234u, value->MasterBusSN);
             Assert.Equal(2, value->SourceMBI);
             Assert.Equal(3000, value->nDropDownMin); // counts of the 0.1 step

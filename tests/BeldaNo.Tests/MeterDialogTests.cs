@@ -11,14 +11,14 @@ namespace BeldaNo.Tests
         private static void AddModule(byte dipswitch, int moduleType, string name)
         {
             tModuleConfig module = new tModuleConfig { dipswitch = dipswitch, moduleType = moduleType };
-            module.nameLength = (byte)Module1.xdr(name, module.name, 32u);
+            module.nameLength = (byte)Module1.WriteChars(name, module.name, 32u);
             Module1.AddModule(&module);
         }
 
         private static tZoneMeterConfig* AddMeter(string name, ushort channel, int kind)
         {
             tZoneMeterConfig meter = new tZoneMeterConfig { m_DipswitchChannel = channel, m_ModuleType = kind };
-            meter.NameLength = (byte)Module1.xdr(name, meter.Name, 32u);
+            meter.NameLength = (byte)Module1.WriteChars(name, meter.Name, 32u);
             return Module1.AddMeter(&meter);
         }
 
@@ -99,7 +99,7 @@ namespace BeldaNo.Tests
                 Sub<frmACMeterAlarmSwitchSettings>(f, "Alarm/Switch Settings", a => Ui.Get<CheckBox>(a, "chkbHighPowerAlarmEnabled").Checked = true);
             });
             Assert.Equal("Mains - AC Input 2", firstInput);
-            Assert.Equal("Shore power", Module1.xdu(meter->Name, 32u));
+            Assert.Equal("Shore power", Module1.ReadChars(meter->Name, 32u));
             Assert.Equal(0x0502, meter->m_DipswitchChannel);
             Assert.Equal(2, meter->Ac.Line);
             Assert.Equal(1, meter->Ac.VeryHighAlarmEnabled);
@@ -299,13 +299,13 @@ namespace BeldaNo.Tests
                 Ui.Get<ComboBox>(f, "cbMeterName").Text = "House";
                 Ui.WhenShown<frmDialog>(d => { refusal = Ui.Get<Label>(d, "lblText").Text; Ui.Press(d, "OK"); });
                 Ui.Press(f, "OK");
-                Assert.Equal("Start", Module1.xdu(meter->Name, 32u));
+                Assert.Equal("Start", Module1.ReadChars(meter->Name, 32u));
                 Ui.Get<ComboBox>(f, "cbMeterName").Text = "";
                 Ui.WhenShown<frmDialog>(d => Ui.Press(d, "OK"));
             });
             Assert.Contains("already used", refusal);
             // Instance 0 is the other DC meter's, so this one takes 1.
-            Assert.Equal("Battery 1", Module1.xdu(meter->Name, 32u));
+            Assert.Equal("Battery 1", Module1.ReadChars(meter->Name, 32u));
             Assert.Equal(1, meter->Dc.nmea2000Instance);
         }
 
@@ -316,7 +316,7 @@ namespace BeldaNo.Tests
             AddModule(7, 9, "Galley ACMI");
             tCZoneACMIModuleConfig acmi = new tCZoneACMIModuleConfig { dipswitch = 7 };
             acmi.channelGroups[1] = 1;
-            Module1.xdr("Galley", acmi.m_generatorDescriptions, 32u);
+            Module1.WriteChars("Galley", acmi.m_generatorDescriptions, 32u);
             Module1.AddRecord(576, &acmi);
             tCZoneACMIContactorConfig taken = new tCZoneACMIContactorConfig { address = 0x0700 };
             Module1.AddRecord(320, &taken);
@@ -337,11 +337,11 @@ namespace BeldaNo.Tests
                 });
                 Assert.True(form.ModifyContactor(null, contactor, new AutoCompleteStringCollection(), new AutoCompleteStringCollection(), acMeterMain, null));
             }
-            Assert.Equal("Shore 1", Module1.xdu(contactor->name, 32u));
+            Assert.Equal("Shore 1", Module1.ReadChars(contactor->name, 32u));
             // Contactor 1 of the ACMI is taken; contactor 2 supplies the galley.
             Assert.Equal(0x0701, contactor->address & 0xFFFF);
             Assert.Equal(1u, Module1.MeterCount());
-            Assert.Equal("Shore meter", Module1.xdu(Module1.MeterAt(0)->Name, 32u));
+            Assert.Equal("Shore meter", Module1.ReadChars(Module1.MeterAt(0)->Name, 32u));
             Assert.Equal(Module1.MeterAt(0)->Ac.Nmea2kInstance, (contactor->acSetup >> 8) & 0xFF);
         }
     }

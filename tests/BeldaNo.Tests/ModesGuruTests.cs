@@ -15,11 +15,11 @@ namespace BeldaNo.Tests
             foreach (var (name, address) in new[] { ("Cabin lights", 0x0501), ("Bilge pump", 0x0502) })
             {
                 tZoneOutputChannelConfig output = new tZoneOutputChannelConfig { outputNumber = address };
-                output.nameLength = (sbyte)Module1.xdr(name, output.name, 32u);
+                output.nameLength = (sbyte)Module1.WriteChars(name, output.name, 32u);
                 Module1.AddRecord(376, &output);
             }
             tCircuitConfig* circuit = Module1.NewCircuitConfig();
-            circuit->nameLength = (sbyte)Module1.xdr("Night", circuit->name, 32u);
+            circuit->nameLength = (sbyte)Module1.WriteChars("Night", circuit->name, 32u);
             circuit->circuitType = 1;
             tZoneCircuitOutputConfig load = new tZoneCircuitOutputConfig { CircuitOutput = 0x0501, m_VoltageData = level };
             Module1.LoadVectorPushBack(&circuit->m_Loads, &load);

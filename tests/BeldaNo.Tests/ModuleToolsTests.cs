@@ -19,7 +19,7 @@ namespace BeldaNo.Tests
         private static tModuleConfig* AddModule(tModuleType type, byte dipswitch, string name)
         {
             tModuleConfig module = new tModuleConfig { moduleType = (int)type, dipswitch = dipswitch };
-            module.nameLength = (byte)Module1.xdr(name, module.name, 32u);
+            module.nameLength = (byte)Module1.WriteChars(name, module.name, 32u);
             return Module1.AddModule(&module);
         }
 
@@ -84,7 +84,7 @@ namespace BeldaNo.Tests
             foreach (string name in new[] { "Helm", "Cabin" })
             {
                 tBacklightZone zone = new tBacklightZone();
-                Module1.xdr(name, zone.blzName, 32u);
+                Module1.WriteChars(name, zone.blzName, 32u);
                 std.VectorBody.PushBack(zones, &zone, std.ei.ElementSize);
             }
             tBacklightZone* helm = (tBacklightZone*)std.VectorBody.At(zones, 0, std.ei.ElementSize);
@@ -115,7 +115,7 @@ namespace BeldaNo.Tests
             }
             Assert.Contains("No Name Entered", messages[0]);
             Assert.Contains("\"Cabin\" already exists", messages[1]);
-            Assert.Equal("Helm", Module1.xdu(helm->blzName, 32u));
+            Assert.Equal("Helm", Module1.ReadChars(helm->blzName, 32u));
             Assert.Equal(new byte[] { 0, 128, 255 }, new[] { helm->ledRed[0], helm->ledGreen[0], helm->ledBlue[0] });
         }
 

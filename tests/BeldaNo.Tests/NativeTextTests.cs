@@ -13,16 +13,16 @@ namespace BeldaNo.Tests
             {
                 buffer[33] = 0x55;
                 string name = "Forward Cabin Lights 1234567890A";
-                Assert.Equal(32, Module1.xdr(name, buffer, 32u));
-                Assert.Equal(name, Module1.xdu(buffer, 32u));
+                Assert.Equal(32, Module1.WriteChars(name, buffer, 32u));
+                Assert.Equal(name, Module1.ReadChars(buffer, 32u));
 
-                Assert.Equal(32, Module1.xdr(name + " overflow", buffer, 32u));
+                Assert.Equal(32, Module1.WriteChars(name + " overflow", buffer, 32u));
                 Assert.Equal(name, Module1.ccharTostr(buffer, 32u));
                 Assert.Equal(0, buffer[32]);
                 Assert.Equal(0x55, buffer[33]);
 
-                Assert.Equal(4, Module1.xdr("Pump", buffer, 32u));
-                Assert.Equal("Pump", Module1.xdu(buffer, 32u));
+                Assert.Equal(4, Module1.WriteChars("Pump", buffer, 32u));
+                Assert.Equal("Pump", Module1.ReadChars(buffer, 32u));
                 Assert.Equal(0, buffer[4]);
                 Assert.Equal(0, buffer[31]);
             }

@@ -33,7 +33,7 @@ namespace BeldaNo.Tests
         private static ushort AddCircuit(string name, byte type = 0)
         {
             tCircuitConfig* circuit = Module1.AddCircuit(Module1.NewCircuitConfig());
-            circuit->nameLength = (sbyte)Module1.xdr(name, circuit->name, 32u);
+            circuit->nameLength = (sbyte)Module1.WriteChars(name, circuit->name, 32u);
             circuit->circuitType = type;
             tZoneCircuitOutputConfig output = new tZoneCircuitOutputConfig { CircuitOutput = 0x0102 };
             std.VectorBody.PushBack(&circuit->m_Loads, &output, std.LoadVector.ElementSize);
@@ -199,10 +199,10 @@ namespace BeldaNo.Tests
             OnNewConfiguration(f =>
             {
                 tZoneAdChannelConfig signal = new tZoneAdChannelConfig { zone_id = 0x0904 };
-                signal.nameLength = (byte)Module1.xdr("Float switch", signal.name, 32u);
+                signal.nameLength = (byte)Module1.WriteChars("Float switch", signal.name, 32u);
                 Module1.AddRecord(396, &signal);
                 tZoneOutputChannelConfig load = new tZoneOutputChannelConfig { outputNumber = 0x0102 };
-                load.nameLength = (sbyte)Module1.xdr("Bilge pump", load.name, 32u);
+                load.nameLength = (sbyte)Module1.WriteChars("Bilge pump", load.name, 32u);
                 Module1.AddRecord(376, &load);
                 tCircuitConfig* block = Module1.FindCircuit(AddCircuit("Pump interlock"));
                 Module1.LoadVectorAt(&block->m_Loads, 0u)->CircuitOutput = 0x0904;

@@ -31,7 +31,7 @@ namespace BeldaNo.Tests
         {
             Module1.NewConfiguration();
             tCircuitConfig* circuit = Module1.AddCircuit(Module1.NewCircuitConfig());
-            circuit->nameLength = (sbyte)Module1.xdr("Anchor light", circuit->name, 32u);
+            circuit->nameLength = (sbyte)Module1.WriteChars("Anchor light", circuit->name, 32u);
             ConnectTo("eM_DCM44 1 20 6.12.4");
             var written = (std.ByteVector*)Module1.@new(12u);
             var read = (std.ByteVector*)Module1.@new(12u);
@@ -44,7 +44,7 @@ namespace BeldaNo.Tests
             for (uint i = 0; i < Module1.ByteVectorSize(read); i++)
                 Assert.Equal(*Module1.ByteVectorAt(written, i), *Module1.ByteVectorAt(read, i));
             Assert.Null(Module1.ConfigurationFromBytes(read));
-            Assert.Equal("Anchor light", Module1.xdu(Module1.CircuitAt(0)->name, 32u));
+            Assert.Equal("Anchor light", Module1.ReadChars(Module1.CircuitAt(0)->name, 32u));
         }
 
         [Fact]
@@ -56,7 +56,7 @@ namespace BeldaNo.Tests
             ConnectTo("eM_UIO88 7 30 5.3.0 # a comment", "", "MasterBus 1001 Shunt MS-500 1.07");
             Assert.Equal(new[] { ((byte)tModuleType.eM_UIO88, (byte)7, (byte)30) }, added);
             Assert.Equal(1u, Module1.MasterBusDeviceVectorSize(Module1.MasterBusDevices));
-            Assert.Equal("Shunt", Module1.xdu(Module1.MasterBusDeviceVectorAt(Module1.MasterBusDevices, 0u)->m_ShortProductName, 32u));
+            Assert.Equal("Shunt", Module1.ReadChars(Module1.MasterBusDeviceVectorAt(Module1.MasterBusDevices, 0u)->m_ShortProductName, 32u));
 
             string error = null;
             Module1.RegisterNetworkCallback(new tReportNmea2kErrorDelegate(text => error = text));

@@ -16,7 +16,7 @@ namespace BeldaNo.Tests
         private static tJalneLorPGNSwitchConfig* AddPGNSwitch(string name, ushort dipswitchChannel, int options = 0)
         {
             tJalneLorPGNSwitchConfig record = new tJalneLorPGNSwitchConfig { m_DipswitchChannel = dipswitchChannel, pgn = 130312, options = options };
-            record.nameLength = (byte)Module1.xdr(name, record.name, 32u);
+            record.nameLength = (byte)Module1.WriteChars(name, record.name, 32u);
             return (tJalneLorPGNSwitchConfig*)Module1.AddRecord(332, &record);
         }
 
@@ -119,7 +119,7 @@ namespace BeldaNo.Tests
                 });
                 Assert.True(form.ModifyTODSwitch(null, edited, new AutoCompleteStringCollection()));
             }
-            Assert.Equal("Anchor light", Module1.xdu(edited->name, edited->nameLength));
+            Assert.Equal("Anchor light", Module1.ReadChars(edited->name, edited->nameLength));
             Assert.Equal(0x0302, edited->m_DipswitchChannel);
             Assert.Equal(19 * 60 + 30, edited->onTime);
             Assert.Equal(6 * 60, edited->offTime);
@@ -287,7 +287,7 @@ namespace BeldaNo.Tests
             {
                 AddModule(3);
                 tCustomPGNConfig record = new tCustomPGNConfig { m_DipswitchChannel = 0x0300 };
-                record.nameLength = (byte)Module1.xdr("Horn", record.name, 32u);
+                record.nameLength = (byte)Module1.WriteChars("Horn", record.name, 32u);
                 tCustomPGNField field = new tCustomPGNField { value = -3, bits = 8 | 128 };
                 std.CustomPGNFieldVector* fields = &Module1.CustomPGNMessage(&record, tCustomPGNThrow.CPN_HEARTBEAT)->fields;
                 std.VectorBody.PushBack(fields, &field, 16);
@@ -310,7 +310,7 @@ namespace BeldaNo.Tests
             Assert.Equal("The file is not a Custom PGN file.", shown);
             Assert.Equal(2u, Module1.CustomPGNCount());
             tCustomPGNConfig* copy = Module1.CustomPGNAt(1u);
-            Assert.Equal("Horn", Module1.xdu(copy->name, copy->nameLength));
+            Assert.Equal("Horn", Module1.ReadChars(copy->name, copy->nameLength));
             std.CustomPGNFieldVector* copied = &Module1.CustomPGNMessage(copy, tCustomPGNThrow.CPN_HEARTBEAT)->fields;
             Assert.True(((tCustomPGNField*)std.VectorBody.At(copied, 0u, 16))->value == -3);
             Assert.False(copied == &Module1.CustomPGNMessage(Module1.CustomPGNAt(0u), tCustomPGNThrow.CPN_HEARTBEAT)->fields);

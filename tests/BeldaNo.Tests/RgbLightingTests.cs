@@ -17,7 +17,7 @@ namespace BeldaNo.Tests
         private static void AddNamed(int list, string name, short sequence = 0)
         {
             tRGBSequence record = new tRGBSequence(); // the largest RGB record; each starts with its name
-            record.nameLength = (byte)Module1.xdr(name, record.name, 32u);
+            record.nameLength = (byte)Module1.WriteChars(name, record.name, 32u);
             tRGBScene* scene = (tRGBScene*)&record;
             scene->sequence = sequence;
             if (list == Module1.RGBScenes)

@@ -13,17 +13,17 @@ namespace BeldaNo.Tests
         {
             Module1.NewConfiguration();
             tModuleConfig module = new tModuleConfig { dipswitch = 2, moduleType = (int)moduleType };
-            Module1.xdr("Engine Room", module.name, 32u);
+            Module1.WriteChars("Engine Room", module.name, 32u);
             for (int channel = 1; channel <= 3; channel++)
             {
                 t_available_output input = new t_available_output { channelAddress = 0x0200 | channel };
-                Module1.xdr("Input " + channel, input.name, 32u);
+                Module1.WriteChars("Input " + channel, input.name, 32u);
                 std.VectorBody.PushBack(&module.channels, &input, std.sc.ElementSize);
             }
             Module1.AddModule(&module);
             std.VectorBody.Clear(&module.channels);
             tZoneAdChannelConfig record = new tZoneAdChannelConfig { Address = 0x0201, m_AnalogueMode = inputType, mode = dataType, m_TankCapacity = 2000 };
-            record.nameLength = (byte)Module1.xdr("Bilge", record.name, 32u);
+            record.nameLength = (byte)Module1.WriteChars("Bilge", record.name, 32u);
             tZoneAdChannelConfig* added = (tZoneAdChannelConfig*)Module1.AddRecord(396, &record);
             for (int i = 0; i < points.Length; i += 2)
             {
@@ -75,7 +75,7 @@ namespace BeldaNo.Tests
                 Ui.Press(form, "Alarm/Switch Settings");
             });
             Assert.True(Modify(channel));
-            Assert.Equal("Engine run", Module1.xdu(channel->name, 32u));
+            Assert.Equal("Engine run", Module1.ReadChars(channel->name, 32u));
             Assert.Equal(0x0202, channel->Address);
             Assert.Equal(4, channel->m_AnalogueMode);
             Assert.Equal(1, channel->m_SwitchesEnabled);
@@ -88,7 +88,7 @@ namespace BeldaNo.Tests
                 Ui.Press(form, "Cancel");
             });
             Assert.False(Modify(channel));
-            Assert.Equal("Engine run", Module1.xdu(channel->name, 32u));
+            Assert.Equal("Engine run", Module1.ReadChars(channel->name, 32u));
         }
 
         [Fact]
