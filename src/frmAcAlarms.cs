@@ -822,13 +822,13 @@ namespace BeldaNo
                 textBox = sender as TextBox;
                 if (textBox != null)
                 {
-                    if (Module1.qtu(textBox.Text, g_MaxOverHighPowerThreshold, false) != textBox.Text)
+                    if (Module1.LimitToMaximum(textBox.Text, g_MaxOverHighPowerThreshold, false) != textBox.Text)
                     {
                         // Assigning Text raises TextChanged again inside this handler. The nested
                         // call assigns nothing further once qtu returns the text as it is. Setting
                         // Text puts the caret at the start, so it is moved back to the end for
                         // continued typing.
-                        textBox.Text = Module1.qtu(textBox.Text, g_MaxOverHighPowerThreshold, false);
+                        textBox.Text = Module1.LimitToMaximum(textBox.Text, g_MaxOverHighPowerThreshold, false);
                         textBox.SelectionStart = textBox.Text.Length;
                     }
 
@@ -879,9 +879,9 @@ namespace BeldaNo
                 textBox = sender as TextBox;
                 if (textBox != null)
                 {
-                    if (Module1.qtu(textBox.Text, g_MaxOverHighCurrentThreshold, false) != textBox.Text)
+                    if (Module1.LimitToMaximum(textBox.Text, g_MaxOverHighCurrentThreshold, false) != textBox.Text)
                     {
-                        textBox.Text = Module1.qtu(textBox.Text, g_MaxOverHighCurrentThreshold, false);
+                        textBox.Text = Module1.LimitToMaximum(textBox.Text, g_MaxOverHighCurrentThreshold, false);
                         textBox.SelectionStart = textBox.Text.Length;
                     }
 
@@ -955,9 +955,9 @@ namespace BeldaNo
         {
             TextBox textBox;
             textBox = sender as TextBox;
-            if (textBox != null && Module1.qtu(textBox.Text, g_MaxMaximumFrequencyErrorText, false) != textBox.Text)
+            if (textBox != null && Module1.LimitToMaximum(textBox.Text, g_MaxMaximumFrequencyErrorText, false) != textBox.Text)
             {
-                textBox.Text = Module1.qtu(textBox.Text, g_MaxMaximumFrequencyErrorText, false);
+                textBox.Text = Module1.LimitToMaximum(textBox.Text, g_MaxMaximumFrequencyErrorText, false);
                 textBox.SelectionStart = textBox.Text.Length;
             }
         }
@@ -966,9 +966,9 @@ namespace BeldaNo
         {
             TextBox textBox;
             textBox = sender as TextBox;
-            if (textBox != null && Module1.qtu(textBox.Text, g_MaxMaximumVoltageErrorText, false) != textBox.Text)
+            if (textBox != null && Module1.LimitToMaximum(textBox.Text, g_MaxMaximumVoltageErrorText, false) != textBox.Text)
             {
-                textBox.Text = Module1.qtu(textBox.Text, g_MaxMaximumVoltageErrorText, false);
+                textBox.Text = Module1.LimitToMaximum(textBox.Text, g_MaxMaximumVoltageErrorText, false);
                 textBox.SelectionStart = textBox.Text.Length;
             }
         }
@@ -1013,9 +1013,9 @@ namespace BeldaNo
                 textBox = sender as TextBox;
                 if (textBox != null)
                 {
-                    if (Module1.qtu(textBox.Text, g_MaxOverHighPowerThreshold, false) != textBox.Text)
+                    if (Module1.LimitToMaximum(textBox.Text, g_MaxOverHighPowerThreshold, false) != textBox.Text)
                     {
-                        textBox.Text = Module1.qtu(textBox.Text, g_MaxOverHighPowerThreshold, false);
+                        textBox.Text = Module1.LimitToMaximum(textBox.Text, g_MaxOverHighPowerThreshold, false);
                         textBox.SelectionStart = textBox.Text.Length;
                     }
 
@@ -1062,9 +1062,9 @@ namespace BeldaNo
                 textBox = sender as TextBox;
                 if (textBox != null)
                 {
-                    if (Module1.qtu(textBox.Text, g_MaxOverHighCurrentThreshold, false) != textBox.Text)
+                    if (Module1.LimitToMaximum(textBox.Text, g_MaxOverHighCurrentThreshold, false) != textBox.Text)
                     {
-                        textBox.Text = Module1.qtu(textBox.Text, g_MaxOverHighCurrentThreshold, false);
+                        textBox.Text = Module1.LimitToMaximum(textBox.Text, g_MaxOverHighCurrentThreshold, false);
                         textBox.SelectionStart = textBox.Text.Length;
                     }
 

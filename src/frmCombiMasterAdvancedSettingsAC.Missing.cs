@@ -16,7 +16,7 @@ namespace BeldaNo
             chkbAc1OutTransmitNewPGNs.Checked = pCombiMasterConfig->acOutTransmitAlternatePgns != 0;
             chkbAcInSupport.Checked = pCombiMasterConfig->acInSupport != 0;
             cbAcInWindow.SelectedIndex = pCombiMasterConfig->acInWindow == 1 ? 1 : 0;
-            Module1.xfe(numMaxAcInLimit, pCombiMasterConfig->maxAcInLimit);
+            Module1.SetNumericUpDownValue(numMaxAcInLimit, pCombiMasterConfig->maxAcInLimit);
             cbInvertedFrequency.SelectedIndex = pCombiMasterConfig->inverterFrequency == 1 ? 1 : 0;
             chkbInveterEnergySaveMode.Checked = pCombiMasterConfig->energySaveMode != 0;
         }

@@ -42,7 +42,7 @@ namespace BeldaNo
             tbDc1Name.Text = Module1.ReadChars(meterConfigs[0]->Name, 32u);
             Module1.FillInstanceComboBox(cbDc1N2kInstance, m_DcInstances, dcMeterConfigs[0]->nmea2000Instance, -1);
             MacPlusBank.Show(ChargerBoxes, (ushort*)&pCombiMasterConfig->bulk, MacPlusBank.ChargeScales);
-            Module1.xfe(nbTempCompensate, pCombiMasterConfig->temperatureCompensation);
+            Module1.SetNumericUpDownValue(nbTempCompensate, pCombiMasterConfig->temperatureCompensation);
         }
 
         public unsafe void GetData(tCZoneMBInverterChargerConfig* pCombiMasterConfig, tZoneMeterConfig*[] meterConfigs, tZoneMeterDcChannelConfig*[] dcMeterConfigs)

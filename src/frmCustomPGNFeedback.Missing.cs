@@ -29,7 +29,7 @@ namespace BeldaNo
         {
             tbMinimumValue.Text = ValueText(Message->minimum);
             tbMaximumValue.Text = ValueText(Message->maximum);
-            tbManufacturer.Text = Module1.xec(*Module1.zxo(&Message->m_ManufacturerID), cbHex.Checked);
+            tbManufacturer.Text = Module1.FormatNumber(*Module1.zxo(&Message->m_ManufacturerID), cbHex.Checked);
         }
 
         private string ValueText(long value) => cbValueNegative.Checked ? Globals.FormatSignedValue(value, Message->bitWidth, cbHex.Checked) : Globals.FormatUnsignedValue((ulong)value, cbHex.Checked);
@@ -89,7 +89,7 @@ namespace BeldaNo
                 frmDialog.ShowDialogForm(this, "Please enter a valid value for Minimum and Maximum.", "Whoops!...", MessageBoxButtons.OK);
                 return;
             }
-            if (!Module1.xzz(this, tbManufacturer, "Manufacturer Id"))
+            if (!Module1.ValidateNumber(this, tbManufacturer, "Manufacturer Id"))
                 return;
             if (Message->offset + width > Globals.GetAvailableMemory(m_VC) * 8)
             {

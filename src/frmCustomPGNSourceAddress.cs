@@ -69,13 +69,13 @@ namespace BeldaNo
             // Each field is formatted by xec in decimal or hex according to cbHex. These
             // assignments raise TextChanged whenever the text differs, so the handlers wired in
             // InitializeComponent run during Populate.
-            this.tbDeviceClass.Text = Module1.xec(*Module1.zxq(&this.m_VC->m_CustomPGNViewControllerMessage.m_DeviceClass), this.cbHex.Checked);
-            this.tbDeviceFunction.Text = Module1.xec(*Module1.zxq(&this.m_VC->m_CustomPGNViewControllerMessage.m_DeviceFunction), this.cbHex.Checked);
-            this.tbInstance.Text = Module1.xec(*Module1.zxq(&this.m_VC->m_CustomPGNViewControllerMessage.m_Instance), this.cbHex.Checked);
-            this.tbManufacturerId.Text = Module1.xec(*Module1.zxo(&this.m_VC->m_CustomPGNViewControllerMessage.m_ManufacturerID), this.cbHex.Checked);
+            this.tbDeviceClass.Text = Module1.FormatNumber(*Module1.zxq(&this.m_VC->m_CustomPGNViewControllerMessage.m_DeviceClass), this.cbHex.Checked);
+            this.tbDeviceFunction.Text = Module1.FormatNumber(*Module1.zxq(&this.m_VC->m_CustomPGNViewControllerMessage.m_DeviceFunction), this.cbHex.Checked);
+            this.tbInstance.Text = Module1.FormatNumber(*Module1.zxq(&this.m_VC->m_CustomPGNViewControllerMessage.m_Instance), this.cbHex.Checked);
+            this.tbManufacturerId.Text = Module1.FormatNumber(*Module1.zxo(&this.m_VC->m_CustomPGNViewControllerMessage.m_ManufacturerID), this.cbHex.Checked);
             // The unique ID is read as an int and cast unchecked to uint, so the bits are kept.
             // For example, -1 is shown as 4294967295 in decimal.
-            this.tbUniqueId.Text = Module1.xec((uint)*(int*)Module1.zyy(&this.m_VC->m_CustomPGNViewControllerMessage.m_UniqueID), this.cbHex.Checked);
+            this.tbUniqueId.Text = Module1.FormatNumber((uint)*(int*)Module1.zyy(&this.m_VC->m_CustomPGNViewControllerMessage.m_UniqueID), this.cbHex.Checked);
             // When the state differs, setting Checked raises CheckedChanged, which writes the same
             // flag back through UniqueIdCheckChanged.
             this.cbUserUniqueId.Checked = Module1.aaap(&this.m_VC->m_CustomPGNViewControllerMessage.m_UniqueID);
@@ -402,17 +402,17 @@ namespace BeldaNo
         {
             // Short-circuit evaluation stops at the first field that xzz rejects, so at most one
             // field is reported per click and the dialog stays open.
-            if (!Module1.xzz(this, tbDeviceClass, "Device Class") ||
-                !Module1.xzz(this, tbInstance, "Instance") ||
-                !Module1.xzz(this, tbDeviceFunction, "Device Function") ||
-                !Module1.xzz(this, tbManufacturerId, "Manufacturer ID"))
+            if (!Module1.ValidateNumber(this, tbDeviceClass, "Device Class") ||
+                !Module1.ValidateNumber(this, tbInstance, "Instance") ||
+                !Module1.ValidateNumber(this, tbDeviceFunction, "Device Function") ||
+                !Module1.ValidateNumber(this, tbManufacturerId, "Manufacturer ID"))
             {
                 return;
             }
 
             // The unique ID is skipped when the box is unticked, because the text box is disabled
             // and its value is not used.
-            if (cbUserUniqueId.Checked && !Module1.xzz(this, tbUniqueId, "Unique ID"))
+            if (cbUserUniqueId.Checked && !Module1.ValidateNumber(this, tbUniqueId, "Unique ID"))
             {
                 return;
             }

@@ -15,7 +15,7 @@ namespace BeldaNo
             UpdateDcInstance(cbN2kDc1OutInstance, dcMeterConfigs[1]->nmea2000Instance, dcMeterConfigs[0]->nmea2000Instance);
             Module1.FillInstanceComboBox(cbN2kChargerInstance, m_DcInstances, pMacPlusConfig->n2kInstance, -1);
             cbShowBatteryTemperature.Checked = pMacPlusConfig->showBatteryTemperature != 0;
-            Module1.xfe(nbTempCompensate, pMacPlusConfig->temperatureCompensation);
+            Module1.SetNumericUpDownValue(nbTempCompensate, pMacPlusConfig->temperatureCompensation);
             MacPlusBank.Show(ChargeBoxes, (ushort*)&pMacPlusConfig->bulk, MacPlusBank.ChargeScales);
             MacPlusBank.Show(&pMacPlusConfig->macPlusBank, BankBoxes, cbChargeMethod, cbRemoteTerminal, cbEnableInputThreshold, cbCvPowerControl);
             // The loaded choices set which inputs are shown and usable, changed or not.

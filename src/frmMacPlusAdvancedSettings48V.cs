@@ -256,39 +256,39 @@ namespace BeldaNo
             // with & 0xFFFF, the high half with >> 16 then & 0xFFFF. The mask after the shift
             // drops sign-extended bits, so each half is always read as 0 to 65535.
             dBulkVoltage   = (decimal)((*(int *)((byte *)pMacPlusConfig + 100))       & 0x0000FFFF) / dScaler;
-            Module1.xfe ( nbBulkVoltage,                                                dBulkVoltage                                                                          );
-            Module1.xfe ( nbBulkMinTimer,       (decimal)((*(int *)((byte *)pMacPlusConfig + 100) >> 16)  & 0x0000FFFF)                                                  );
-            Module1.xfe ( nbBulkMaxTimer,       (decimal)((*(int *)((byte *)pMacPlusConfig + 104))        & 0x0000FFFF)                                                  );
+            Module1.SetNumericUpDownValue ( nbBulkVoltage,                                                dBulkVoltage                                                                          );
+            Module1.SetNumericUpDownValue ( nbBulkMinTimer,       (decimal)((*(int *)((byte *)pMacPlusConfig + 100) >> 16)  & 0x0000FFFF)                                                  );
+            Module1.SetNumericUpDownValue ( nbBulkMaxTimer,       (decimal)((*(int *)((byte *)pMacPlusConfig + 104))        & 0x0000FFFF)                                                  );
             // The bulk start timer is divided by 100 like the voltages, so a raw 150 shows as
             // 1.50. The min and max timers beside it are shown raw, with no scaling.
             dBulkStartTimer = (decimal)((*(int *)((byte *)pMacPlusConfig + 104) >> 16) & 0x0000FFFF) / (decimal) iScaler;
-            Module1.xfe ( nbBulkStartTimer,                                             dBulkStartTimer                                                                       );
+            Module1.SetNumericUpDownValue ( nbBulkStartTimer,                                             dBulkStartTimer                                                                       );
 
             dScaler = (decimal) iScaler;
             dAbsorptionVoltage = (decimal)((*(int *)((byte *)pMacPlusConfig + 108))       & 0x0000FFFF) / dScaler;
-            Module1.xfe ( nbAbsorptionVoltage,                                          dAbsorptionVoltage                                                                    );
-            Module1.xfe ( nbAbsorptionMinTimer, (decimal)((*(int *)((byte *)pMacPlusConfig + 108) >> 16)  & 0x0000FFFF)                                              );
-            Module1.xfe ( nbAbsorptionMaxTimer, (decimal)((*(int *)((byte *)pMacPlusConfig + 112))        & 0x0000FFFF)                                              );
+            Module1.SetNumericUpDownValue ( nbAbsorptionVoltage,                                          dAbsorptionVoltage                                                                    );
+            Module1.SetNumericUpDownValue ( nbAbsorptionMinTimer, (decimal)((*(int *)((byte *)pMacPlusConfig + 108) >> 16)  & 0x0000FFFF)                                              );
+            Module1.SetNumericUpDownValue ( nbAbsorptionMaxTimer, (decimal)((*(int *)((byte *)pMacPlusConfig + 112))        & 0x0000FFFF)                                              );
 
             // Note scaler is different here
             dScaler = (decimal) iScaler2;
             // This current uses TENTH_OF_AMPS_PER_AMP rather than 100, so its stored unit differs
             // from the voltages. If that constant is 10, a raw 25 shows as 2.5.
             dAbsorptionBatFullCurrent = (decimal)((*(int *)((byte *)pMacPlusConfig + 112) >> 16) & 0x0000FFFF) / dScaler;
-            Module1.xfe ( nbAbsorptionBatFullCurrent,                                   dAbsorptionBatFullCurrent                                                             );
+            Module1.SetNumericUpDownValue ( nbAbsorptionBatFullCurrent,                                   dAbsorptionBatFullCurrent                                                             );
 
             dScaler = (decimal) iScaler;
             dFloatVoltage = (decimal)((*(int *)((byte *)pMacPlusConfig + 116))          & 0x0000FFFF) / dScaler;
-            Module1.xfe ( nbFloatVoltage,                                               dFloatVoltage                                                                         );
-            Module1.xfe ( nbFloatReturnToBulkTimer, (decimal)((*(int *)((byte *)pMacPlusConfig + 116) >> 16)  & 0x0000FFFF)                                           );
+            Module1.SetNumericUpDownValue ( nbFloatVoltage,                                               dFloatVoltage                                                                         );
+            Module1.SetNumericUpDownValue ( nbFloatReturnToBulkTimer, (decimal)((*(int *)((byte *)pMacPlusConfig + 116) >> 16)  & 0x0000FFFF)                                           );
 
             dScaler = (decimal) iScaler;
             dFloatReturnToBulkVoltage = (decimal)((*(int *)((byte *)pMacPlusConfig + 120)) & 0x0000FFFF) / dScaler;
-            Module1.xfe ( nbFloatReturnToBulkVoltage,                                   dFloatReturnToBulkVoltage                                                             );
+            Module1.SetNumericUpDownValue ( nbFloatReturnToBulkVoltage,                                   dFloatReturnToBulkVoltage                                                             );
 
             // The temperature compensation is a signed 16-bit value at offset 96 and is passed
             // unscaled, so negative values carry through, unlike the masked unsigned halves above.
-            Module1.xfe ( nbTempCompensate,     *(short *)((byte *)pMacPlusConfig + 96)                                                                                   );
+            Module1.SetNumericUpDownValue ( nbTempCompensate,     *(short *)((byte *)pMacPlusConfig + 96)                                                                                   );
             }
 
         /// <summary>
@@ -309,36 +309,36 @@ namespace BeldaNo
 
             dScaler = (decimal) iScaler;
             dBulkVoltage = (decimal)Module1.rdh (pMacPlusConfig) / dScaler;
-            Module1.xfe ( nbBulkVoltage2,                                   dBulkVoltage                                                            );
+            Module1.SetNumericUpDownValue ( nbBulkVoltage2,                                   dBulkVoltage                                                            );
             dBulkMinTimer = (decimal)Module1.rdj (pMacPlusConfig);
-            Module1.xfe ( nbBulkMinTimer2,                                  dBulkMinTimer                                                           );
+            Module1.SetNumericUpDownValue ( nbBulkMinTimer2,                                  dBulkMinTimer                                                           );
             dBulkMaxTimer = (decimal)Module1.rdl (pMacPlusConfig);
-            Module1.xfe ( nbBulkMaxTimer2,                                  dBulkMaxTimer                                                           );
+            Module1.SetNumericUpDownValue ( nbBulkMaxTimer2,                                  dBulkMaxTimer                                                           );
             dScaler = (decimal) iScaler;
             dBulkStartTimer = (decimal)Module1.rdn (pMacPlusConfig) / dScaler;
-            Module1.xfe ( nbBulkStartTimer2,                                dBulkStartTimer                                                         );
+            Module1.SetNumericUpDownValue ( nbBulkStartTimer2,                                dBulkStartTimer                                                         );
 
             dScaler = (decimal) iScaler;
             dAbsorptionVoltage = (decimal)Module1.rdp (pMacPlusConfig) / dScaler;
-            Module1.xfe ( nbAbsorptionVoltage2,                             dAbsorptionVoltage                                                      );
+            Module1.SetNumericUpDownValue ( nbAbsorptionVoltage2,                             dAbsorptionVoltage                                                      );
             // The max timer is filled before the min timer here, the reverse of the first bank's
             // order.
-            Module1.xfe ( nbAbsorptionMaxTimer2, Module1.rdt (pMacPlusConfig)                                                                       );
-            Module1.xfe ( nbAbsorptionMinTimer2, Module1.rdr (pMacPlusConfig)                                                                       );
+            Module1.SetNumericUpDownValue ( nbAbsorptionMaxTimer2, Module1.rdt (pMacPlusConfig)                                                                       );
+            Module1.SetNumericUpDownValue ( nbAbsorptionMinTimer2, Module1.rdr (pMacPlusConfig)                                                                       );
 
             // Same different scaler for the battery-full current as on the first bank.
             dScaler = (decimal) iScaler2;
             dAbsorptionBatFullCurrent = (decimal)Module1.rdv (pMacPlusConfig) / dScaler;
-            Module1.xfe ( nbAbsorptionBatFullCurrent2,                      dAbsorptionBatFullCurrent                                               );
+            Module1.SetNumericUpDownValue ( nbAbsorptionBatFullCurrent2,                      dAbsorptionBatFullCurrent                                               );
 
             dScaler = (decimal) iScaler;
             dFloatVoltage = (decimal)Module1.rdx (pMacPlusConfig) / dScaler;
-            Module1.xfe ( nbFloatVoltage2,                                  dFloatVoltage                                                           );
-            Module1.xfe ( nbFloatReturnToBulkTimer2, Module1.rdz (pMacPlusConfig)                                                                   );
+            Module1.SetNumericUpDownValue ( nbFloatVoltage2,                                  dFloatVoltage                                                           );
+            Module1.SetNumericUpDownValue ( nbFloatReturnToBulkTimer2, Module1.rdz (pMacPlusConfig)                                                                   );
 
             dScaler = (decimal) iScaler;
             dFloatReturnToBulkVoltage = (decimal)Module1.reb (pMacPlusConfig) / dScaler;
-            Module1.xfe ( nbFloatReturnToBulkVoltage2, dFloatReturnToBulkVoltage                                                                    );
+            Module1.SetNumericUpDownValue ( nbFloatReturnToBulkVoltage2, dFloatReturnToBulkVoltage                                                                    );
             }
         }
     }

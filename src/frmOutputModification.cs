@@ -2212,9 +2212,9 @@ namespace BeldaNo
         {
             // Keeps the text limited against the last list entry, putting the caret back at the
             // end whenever the text is rewritten.
-            if (Module1.xei(this.cbFuseLevel.Text, this.cbFuseLevel.Items[this.cbFuseLevel.Items.Count - 1].ToString(), false) != this.cbFuseLevel.Text)
+            if (Module1.LimitToMaximum(this.cbFuseLevel.Text, this.cbFuseLevel.Items[this.cbFuseLevel.Items.Count - 1].ToString(), false) != this.cbFuseLevel.Text)
             {
-                this.cbFuseLevel.Text = Module1.xei(this.cbFuseLevel.Text, this.cbFuseLevel.Items[this.cbFuseLevel.Items.Count - 1].ToString(), false);
+                this.cbFuseLevel.Text = Module1.LimitToMaximum(this.cbFuseLevel.Text, this.cbFuseLevel.Items[this.cbFuseLevel.Items.Count - 1].ToString(), false);
                 this.cbFuseLevel.SelectionStart = this.cbFuseLevel.Text.Length;
             }
             // Only typing by the user updates the remembered rating; changes made in code while

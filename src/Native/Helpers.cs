@@ -55,7 +55,7 @@ namespace BeldaNo
 
     public static partial class ConfigHelpers
     {
-        public static void UpdateNumericValue(NumericUpDown box, ushort value) => Module1.xfe(box, value);
+        public static void UpdateNumericValue(NumericUpDown box, ushort value) => Module1.SetNumericUpDownValue(box, value);
 
         public static byte GetAlarmResponse(ComboBox box) => Module1.xfb(box);
     }

@@ -129,9 +129,6 @@ namespace BeldaNo
 
         public static void SetNumericUpDownValue(NumericUpDown box, decimal value) => box.Value = ClampToRange(box, value);
 
-        // xfe: SetNumericUpDownValue.
-        public static void xfe(NumericUpDown box, decimal value) => SetNumericUpDownValue(box, value);
-
         // The instance number of the selected item (the lists are rebuilt, so not the index); -1 when none.
         public static int GetSelectedInstance(ComboBox box)
         {
@@ -153,12 +150,6 @@ namespace BeldaNo
         {
             return (byte)(box.SelectedIndex <= 0 ? 0 : 6 - box.SelectedIndex);
         }
-
-        // xec: a value as decimal or 0x-hexadecimal text.
-        public static string xec(uint value, bool hex) => FormatNumber(value, hex);
-
-        // xzz: validate a numeric text box, naming the field on error.
-        public static bool xzz(Form form, TextBox box, string label) => ValidateNumber(form, box, label);
 
         public static bool IsNumericKeyAllowed(char key, TextBox box, uint decimals, bool negative) => KeyAllowed(key, box, (int)decimals, negative, 0);
 
@@ -196,12 +187,6 @@ namespace BeldaNo
         public static string ConversionTruncateStringToDecimalPlace(string text, int places, int decimals) => FilterNumber(text, decimals, true, places);
 
         public static string LimitToMaximum(string text, string max, bool negative) => LimitText(text, max, negative);
-
-        // qtu: LimitToMaximum.
-        public static string qtu(string text, string max, bool negative) => LimitText(text, max, negative);
-
-        // xei: LimitToMaximum.
-        public static string xei(string text, string max, bool negative) => LimitText(text, max, negative);
 
         public static string LimitNumericString(string text, string max, bool negative) => LimitText(text, max, negative);
     }

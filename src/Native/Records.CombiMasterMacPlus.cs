@@ -94,7 +94,7 @@ namespace BeldaNo
         {
             for (int i = 0; i < boxes.Length; i++)
                 if (boxes[i] != null)
-                    Module1.xfe(boxes[i], (decimal)values[i] / scales[i]);
+                    Module1.SetNumericUpDownValue(boxes[i], (decimal)values[i] / scales[i]);
         }
 
         public static void Read(NumericUpDown[] boxes, ushort* values, int[] scales)
