@@ -98,12 +98,12 @@ namespace BeldaNo
                         if (this.m_ImperialUnits)
                         {
                             // For pressure, one converted value is used directly as the
-                            // hysteresis: 0.25 in psi or 20 in bar.
+                            // hysteresis: 0.25 in psi or 20 in mbar.
                             pressureHysteresis = Module1.ConvertToRawValue((decimal) pressureHysteresisImperial, _tDisplayUnits.Psi);
                         }
                         else
                         {
-                            pressureHysteresis = Module1.ConvertToRawValue((decimal) pressureHysteresisMetric, _tDisplayUnits.Bar);
+                            pressureHysteresis = Module1.ConvertToRawValue((decimal) pressureHysteresisMetric, _tDisplayUnits.eUnits_mBar);
                         }
                         this.SetDefaultSwitchingThresholds(pressureHysteresis);
                     }
