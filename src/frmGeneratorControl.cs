@@ -553,10 +553,10 @@ namespace BeldaNo
         private bool CheckExitOk()
         {
             {
-                String string_Hallo;
+                String generatorName;
                 bool return_result;
 
-                string_Hallo = null;
+                generatorName = null;
 
                 // An empty name is never accepted silently. The user either takes the suggested
                 // free name or is sent back to the name box.
@@ -573,12 +573,12 @@ namespace BeldaNo
                         // is "Generator 3". Each stored name is compared without its padding.
                         do
                         {
-                            string_Hallo = "Generator " + Count.ToString("D0");
+                            generatorName = "Generator " + Count.ToString("D0");
 
                             for (Counter = 0; Counter < frmMain.m_API.m_Generators.Count; Counter += 1)
                             {
                                 if (new String(frmMain.m_API.m_Generators[Counter].m_Name, 0, 32).TrimEnd('\0', ' ')
-                                    == string_Hallo)
+                                    == generatorName)
                                 {
                                     break;
                                 }
@@ -589,7 +589,7 @@ namespace BeldaNo
                         } while (Counter < frmMain.m_API.m_Generators.Count);
                     }
 
-                    if (frmDialog.ShowDialogForm(this, "No Name Entered for Generator.\n\nClick OK to use:     \"" + string_Hallo + "\"            ",
+                    if (frmDialog.ShowDialogForm(this, "No Name Entered for Generator.\n\nClick OK to use:     \"" + generatorName + "\"            ",
                         "Whoops!...", MessageBoxButtons.OKCancel) != System.Windows.Forms.DialogResult.OK)
                     {
                         this.cbGeneratorName.Focus();
@@ -599,7 +599,7 @@ namespace BeldaNo
                     }
                     else
                     {
-                        this.cbGeneratorName.Text = string_Hallo;
+                        this.cbGeneratorName.Text = generatorName;
 
                     }
                 }
@@ -608,7 +608,7 @@ namespace BeldaNo
 
 
                     // We have to check that the name hasn't been used already.
-                    string_Hallo = this.cbGeneratorName.Text;
+                    generatorName = this.cbGeneratorName.Text;
 
                     int count_Generators;
 
@@ -622,11 +622,11 @@ namespace BeldaNo
                             continue;
                         }
 
-                        String string_1_BigCircuit =
+                        String otherName =
                             new String(frmMain.m_API.m_Generators[count_Generators].m_Name, 0, 32);
 
 
-                        if (string_1_BigCircuit.TrimEnd('\0', ' ') == string_Hallo.TrimEnd('\0', ' '))
+                        if (otherName.TrimEnd('\0', ' ') == generatorName.TrimEnd('\0', ' '))
                         {
                             break;
                         }
@@ -639,7 +639,7 @@ namespace BeldaNo
                     // The loop broke early only when another generator already has this name.
                     if (count_Generators < frmMain.m_API.m_Generators.Count)
                     {
-                        frmDialog.ShowDialogForm(this, "'" + string_Hallo + "' already used.\n\n     ", "Whoops!...", MessageBoxButtons.OK);
+                        frmDialog.ShowDialogForm(this, "'" + generatorName + "' already used.\n\n     ", "Whoops!...", MessageBoxButtons.OK);
 
                         this.cbGeneratorName.Focus();
                         return false;
