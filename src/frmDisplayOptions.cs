@@ -51,12 +51,8 @@ namespace BeldaNo
             }
             if (this.m_CheckBoxIndexes != null)
             {
-                ago* mCheckBoxIndexes = this.m_CheckBoxIndexes;
+                Module1.aanc(this.m_CheckBoxIndexes, 1u);
                 this.m_CheckBoxIndexes = null;
-                if (mCheckBoxIndexes != null)
-                {
-                    Module1.aanc(mCheckBoxIndexes, 1u);
-                }
             }
         }
 

@@ -2177,7 +2177,7 @@ namespace BeldaNo
             {
                 UpdateDisplay();
             }
-            (m_FrmDometicHVACAdvanced).SetDometicHvacType(m_HVAC_Type);
+            m_FrmDometicHVACAdvanced.SetDometicHvacType(m_HVAC_Type);
 
             // This runs after m_HVAC_Type is final, so the channel list is built for the type just
             // chosen.
@@ -2392,7 +2392,7 @@ namespace BeldaNo
                 {
                     UpdateDisplay();
                 }
-                (m_FrmDometicHVACAdvanced).SetDometicHvacType(m_HVAC_Type);
+                m_FrmDometicHVACAdvanced.SetDometicHvacType(m_HVAC_Type);
                 SetAvailableChannels();
             }
         }

@@ -67,14 +67,10 @@ namespace BeldaNo
 			}
 			if (this.m_Addresses != null)
 			{
-				cs* addresses = this.m_Addresses;
+				// Frees the block allocated in the constructor; runs only when disposing
+				// explicitly, never from the finalizer path.
+				Module1.aarw(this.m_Addresses, 1u);
 				this.m_Addresses = null;
-				if (addresses != null)
-				{
-					// Frees the block allocated in the constructor; runs only when disposing
-					// explicitly, never from the finalizer path.
-					Module1.aarw((void*)addresses, 1u);
-				}
 			}
 		}
 
