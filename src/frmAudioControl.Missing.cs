@@ -41,7 +41,7 @@ namespace BeldaNo
             {
                 byte module = ((tModuleConfig*)Native.GetModuleConfigAt(m_ModuleConfigs, (uint)cbModules.SelectedIndex))->dipswitch;
                 uint channel = VectorBody.Valid(cbChannels, m_AvailableChannels) ? ((t_available_output*)VectorBody.At(m_AvailableChannels, (uint)cbChannels.SelectedIndex, sc.ElementSize))->logicAddress : 0u;
-                audio->address = (audio->address & ~0xFFFF) | Module1.ovq(module, channel);
+                audio->address = (audio->address & ~0xFFFF) | Module1.ChannelAddress(module, channel);
             }
             audio->instance = *VectorBody.At(m_AvailableInstances, (uint)cbInstance.SelectedIndex, 1);
             audio->zone = *VectorBody.At(m_AvailableZones, (uint)cbZone.SelectedIndex, 1);

@@ -28,7 +28,7 @@ namespace BeldaNo
             cbOutputChannels.Items.Clear();
             for (uint i = 0; i < VectorBody.Size(&Module1.coo->m_OutputChannels); i++)
             {
-                tZoneOutputChannelConfig* output = Module1.lpo(&Module1.coo->m_OutputChannels, i);
+                tZoneOutputChannelConfig* output = Module1.OutputChannelAt(&Module1.coo->m_OutputChannels, i);
                 t_available_output load = new t_available_output { channelAddress = output->outputNumber & 65535, loadType = (int)_tLoadType.Load_DcBreaker };
                 Module1.memcpy(load.name, output->name, 32u);
                 VectorBody.PushBack(m_CircuitOutputs, &load, CircuitOutputConfigList.ElementSize);
@@ -90,8 +90,8 @@ namespace BeldaNo
                 return;
             tZoneOutputChannelConfig* output = null;
             for (uint i = 0; i < VectorBody.Size(&Module1.coo->m_OutputChannels); i++)
-                if ((Module1.lpo(&Module1.coo->m_OutputChannels, i)->outputNumber & 65535) == load->channelAddress)
-                    output = Module1.lpo(&Module1.coo->m_OutputChannels, i);
+                if ((Module1.OutputChannelAt(&Module1.coo->m_OutputChannels, i)->outputNumber & 65535) == load->channelAddress)
+                    output = Module1.OutputChannelAt(&Module1.coo->m_OutputChannels, i);
             using (frmCircuitOutputModificationAdvanced advanced = new frmCircuitOutputModificationAdvanced())
             {
                 advanced.SetAdvancedSettings(m_WorkingCopyCircuitOutputConfig, (tCZoneGenericLoad*)output);

@@ -121,7 +121,7 @@ namespace BeldaNo
             int selected = 0;
             for (uint slot = 0; slot < HvacSlots; slot++)
             {
-                ushort address = Module1.ovq(module, slot * 4);
+                ushort address = Module1.ChannelAddress(module, slot * 4);
                 if (IsSlotUsed(address))
                 {
                     continue;
@@ -144,7 +144,7 @@ namespace BeldaNo
         {
             for (uint i = 0; i < VectorBody.Size(&Module1.coo->m_OutputChannels); i++)
             {
-                tZoneOutputChannelConfig* output = Module1.lpo(&Module1.coo->m_OutputChannels, i);
+                tZoneOutputChannelConfig* output = Module1.OutputChannelAt(&Module1.coo->m_OutputChannels, i);
                 if (output != m_pModifiedOutputConfig && (ushort)((ushort)output->outputNumber - address) < 4)
                 {
                     return true;

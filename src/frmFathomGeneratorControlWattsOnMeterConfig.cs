@@ -46,7 +46,7 @@ namespace BeldaNo
                 // bits are kept. Otherwise that field and bits 0-9 of the second word are cleared.
                 if (Module1.abhx(this.cbMeters, this.m_meter_configs) != false)
                 {
-                    tZoneOutputChannelConfig* name = Module1.lpo(this.m_meter_configs, (uint)this.cbMeters.SelectedIndex);
+                    tZoneOutputChannelConfig* name = Module1.OutputChannelAt(this.m_meter_configs, (uint)this.cbMeters.SelectedIndex);
 
                     *(int*)circuit_output_config = (int)((uint)*(int*)circuit_output_config & 4294901760u | (*(uint*)((IntPtr)name + 36) & 65535u) & 65535u);
                 }

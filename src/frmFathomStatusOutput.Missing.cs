@@ -16,7 +16,7 @@ namespace BeldaNo
             cbFathomStatusOutputs.SelectedIndex = 0;
             for (uint i = 0; i < VectorBody.Size(&Module1.coo->m_OutputChannels); i++)
             {
-                tZoneOutputChannelConfig* output = Module1.lpo(&Module1.coo->m_OutputChannels, i);
+                tZoneOutputChannelConfig* output = Module1.OutputChannelAt(&Module1.coo->m_OutputChannels, i);
                 cbFathomStatusOutputs.Items.Add(Module1.ReadChars(output->name, 32u));
                 if (fathom_generator_config->m_status_output != 0 && (ushort)output->outputNumber == fathom_generator_config->m_status_output)
                     cbFathomStatusOutputs.SelectedIndex = (int)i + 1;
@@ -24,7 +24,7 @@ namespace BeldaNo
             if (ShowDialog(owner) != DialogResult.OK)
                 return false;
             fathom_generator_config->m_status_output = cbFathomStatusOutputs.SelectedIndex < 1 ? (ushort)0
-                : (ushort)Module1.lpo(&Module1.coo->m_OutputChannels, (uint)cbFathomStatusOutputs.SelectedIndex - 1)->outputNumber;
+                : (ushort)Module1.OutputChannelAt(&Module1.coo->m_OutputChannels, (uint)cbFathomStatusOutputs.SelectedIndex - 1)->outputNumber;
             return true;
         }
     }

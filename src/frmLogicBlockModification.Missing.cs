@@ -61,7 +61,7 @@ namespace BeldaNo
                 logicType = ((options & 63) == 24 ? 1 : (options & 63) == 25 ? 2 : 0) + (((options >> 6) & 1) != 0 ? 3 : 0);
             }
             cbLogicType.SelectedIndex = logicType;
-            Module1.xfa(cbAlarmSeverity, (byte)((m_pModifiedOutputConfig->feedbackCmd >> 10) & 15));
+            Module1.SelectAlarmSeverity(cbAlarmSeverity, (byte)((m_pModifiedOutputConfig->feedbackCmd >> 10) & 15));
         }
 
         // The selected module's logic blocks that no other output of the configuration uses.
@@ -77,7 +77,7 @@ namespace BeldaNo
             for (uint i = 0; i < Module1.abuk(channels); i++)
             {
                 int channel = ((t_available_output*)Module1.abuj(channels, i))->channelAddress & 0xFF;
-                if (IsLogicBlockUsed(Module1.ovq(*module, (uint)channel)))
+                if (IsLogicBlockUsed(Module1.ChannelAddress(*module, (uint)channel)))
                     continue;
                 pair<int, uint> index = new pair<int, uint> { first = cbAvailableLogicBlockChannels.Items.Count, second = (uint)channel };
                 VectorBody.PushBack(m_AvailableLogicBlockChannels, &channel, sizeof(int));
@@ -92,7 +92,7 @@ namespace BeldaNo
         {
             for (uint i = 0; i < VectorBody.Size(&Module1.coo->m_OutputChannels); i++)
             {
-                tZoneOutputChannelConfig* output = Module1.lpo(&Module1.coo->m_OutputChannels, i);
+                tZoneOutputChannelConfig* output = Module1.OutputChannelAt(&Module1.coo->m_OutputChannels, i);
                 if (output != m_pModifiedOutputConfig && (ushort)output->outputNumber == address)
                     return true;
             }

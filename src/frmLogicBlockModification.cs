@@ -137,7 +137,7 @@ namespace BeldaNo
             byte moduleNumber = *(byte*)Module1.nlv(m_LogicBlockModules, (uint)cbLogicBlockModules.SelectedIndex);
             // The low 16 bits at offset 36 take this address while the upper 16 bits are kept.
             // After that, the upper 16 bits at offset 48 are cleared.
-            ushort address = Module1.ovq(moduleNumber, (uint)(*(int*)Module1.alzx(m_AvailableLogicBlockChannels, (uint)cbAvailableLogicBlockChannels.SelectedIndex)));
+            ushort address = Module1.ChannelAddress(moduleNumber, (uint)(*(int*)Module1.alzx(m_AvailableLogicBlockChannels, (uint)cbAvailableLogicBlockChannels.SelectedIndex)));
             *(int*)((byte*)m_pModifiedOutputConfig + 36) = (int)(*(int*)((byte*)m_pModifiedOutputConfig + 36) & -65536 | (int)(address & 65535));
             *(int*)((byte*)m_pModifiedOutputConfig + 48) = *(int*)((byte*)m_pModifiedOutputConfig + 48) & 65535;
 
@@ -152,7 +152,7 @@ namespace BeldaNo
             }
             // The severity is kept to 4 bits at bits 10-13, and the mask -15361 clears only those
             // bits. For example, severity 3 stores 3 << 10 = 3072.
-            byte severity = (byte)Module1.xfb(cbAlarmSeverity);
+            byte severity = (byte)Module1.GetSelectedAlarmSeverity(cbAlarmSeverity);
             *(int*)((byte*)m_pModifiedOutputConfig + 44) = *(int*)((byte*)m_pModifiedOutputConfig + 44) & -15361 | (int)(severity & 15) << 10;
             // The module type at offset 4 of the selected module entry picks the circuit's first
             // address. It is the logic block address plus 12 for type 15, plus 32 for types 31 and
@@ -180,7 +180,7 @@ namespace BeldaNo
                         // matching entry in both lists; otherwise line 380 takes over.
                         if (Module1.aksw(m_Channel_Index_Pairs) > 0u && Module1.aksw(m_Channel_Index_Pairs) == Module1.lpg(m_AvailableLogicBlockChannels))
                         {
-                            *(short*)Module1.pej((std.el*)((byte*)m_pModifiedCircuitConfig + 52), 0u) = (short)Module1.ovq((byte)(*(int*)Module1.nlv(m_LogicBlockModules, (uint)cbLogicBlockModules.SelectedIndex)), (uint)(*(int*)((byte*)Module1.aksv(m_Channel_Index_Pairs, (uint)cbAvailableLogicBlockChannels.SelectedIndex) + 4)));
+                            *(short*)Module1.pej((std.el*)((byte*)m_pModifiedCircuitConfig + 52), 0u) = (short)Module1.ChannelAddress((byte)(*(int*)Module1.nlv(m_LogicBlockModules, (uint)cbLogicBlockModules.SelectedIndex)), (uint)(*(int*)((byte*)Module1.aksv(m_Channel_Index_Pairs, (uint)cbAvailableLogicBlockChannels.SelectedIndex) + 4)));
                         }
                         else
                         {

@@ -48,17 +48,17 @@ namespace BeldaNo
             Module1.SetNumericUpDownValue(nbNominalRunCurrent, (limits & 0xFF) * GetNumberOfParallelChannels() / SCALE);
 
             chkbLowRunCurrentSwitch.Checked = ((alarms >> 20) & 1) != 0;
-            Module1.xfa(cbLowRunCurrentAlarmSeverity, (byte)((alarms >> 14) & 0xF));
+            Module1.SelectAlarmSeverity(cbLowRunCurrentAlarmSeverity, (byte)((alarms >> 14) & 0xF));
             chkbRelayOnOffSystemOnSwitch.Checked = chkbSystemOnSwitch.Checked = ((switches >> 2) & 1) != 0;
-            Module1.xfa(cbRelayOnOffOnAlarmSeverity, (byte)((alarms >> 10) & 0xF));
-            Module1.xfa(cbSystemsOnAlarmSeverity, (byte)((alarms >> 10) & 0xF));
+            Module1.SelectAlarmSeverity(cbRelayOnOffOnAlarmSeverity, (byte)((alarms >> 10) & 0xF));
+            Module1.SelectAlarmSeverity(cbSystemsOnAlarmSeverity, (byte)((alarms >> 10) & 0xF));
 
             Module1.SetNumericUpDownValue(nbAbsoluteLevelLimitHigh, (alarms & 0x3FF) / SCALE);
             Module1.SetNumericUpDownValue(nbHBridgeAbsoluteLevelLimitHigh, (alarms & 0x3FF) / SCALE);
             Module1.SetNumericUpDownValue(nbHBridgeAbsoluteLevelLimitLow, ((limits >> 16) & 0x3FF) / SCALE);
             Module1.SetNumericUpDownValue(nbAlarmDelay, ((limits >> 16) & 0x3FF) / SCALE);
             chkbExternalSystemsOn.Checked = ((switches >> 8) & 1) != 0;
-            Module1.xfa(cbExternalSystemsOnAlarm, (byte)((switches >> 16) & 0xF));
+            Module1.SelectAlarmSeverity(cbExternalSystemsOnAlarm, (byte)((switches >> 16) & 0xF));
 
             chkbInvert.Checked = ((pConfigWords[9] >> 20) & 1) != 0;
             chkbCanStayOn.Checked = ((alarms >> 18) & 1) != 0;

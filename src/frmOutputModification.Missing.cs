@@ -75,7 +75,7 @@ namespace BeldaNo
                     t_available_output* channel = (t_available_output*)Module1.abuj(channels, c);
                     bool used = false;
                     for (uint o = 0; o < std.VectorBody.Size(outputs); o++)
-                        used |= Module1.lpo(outputs, o) != edited && (Module1.lpo(outputs, o)->outputNumber & 0xFFFF) == channel->logicAddress;
+                        used |= Module1.OutputChannelAt(outputs, o) != edited && (Module1.OutputChannelAt(outputs, o)->outputNumber & 0xFFFF) == channel->logicAddress;
                     if (!used)
                         std.VectorBody.PushBack(&module.channels, channel, std.sc.ElementSize);
                 }

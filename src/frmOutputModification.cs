@@ -911,14 +911,14 @@ namespace BeldaNo
                 // Some module kinds take the paralleled set from Module1. The others read bits
                 // 16-23 of offset 48, and kinds _M79 and _M78 take the next 8 bits from bits 16-25
                 // of offset 40.
-                if (Module1.slh(Module1.owa(channelId)))
+                if (Module1.slh(Module1.GetChannelModuleType(channelId)))
                 {
                     this.m_ParallelledChannels = Module1.oyh(channelId);
                 }
                 else
                 {
                     this.m_ParallelledChannels = (uint)(*powerUpTime >> 16 & 65535);
-                    if (Module1.owa(channelId) == tModuleType._M79 || Module1.owa(channelId) == tModuleType._M78)
+                    if (Module1.GetChannelModuleType(channelId) == tModuleType._M79 || Module1.GetChannelModuleType(channelId) == tModuleType._M78)
                     {
                         this.m_ParallelledChannels |= ((uint)(*motorOffCmd >> 16 & 1023) & 255ul) << 8;
                     }
@@ -945,8 +945,8 @@ namespace BeldaNo
             }
             // Bits 10-13 of the word at offset 44 hold the alarm severity; both severity lists
             // show the same stored value.
-            Module1.xfa(this.cbSystemsOnAlarmSeverity, (byte)(*feedbackCmd >> 10 & 15));
-            Module1.xfa(this.cbVirtualOnAlarmSeverity, (byte)(*feedbackCmd >> 10 & 15));
+            Module1.SelectAlarmSeverity(this.cbSystemsOnAlarmSeverity, (byte)(*feedbackCmd >> 10 & 15));
+            Module1.SelectAlarmSeverity(this.cbVirtualOnAlarmSeverity, (byte)(*feedbackCmd >> 10 & 15));
             this.chkbSCINormallyClosed.Checked = (byte)(*outputNumber >> 20 & 1) != 0;
             // A rating of 0 becomes 10 tenths (1.0 A), and a PWM rating above 100 tenths is capped
             // at 100 (10.0 A), before it is shown.
@@ -1162,7 +1162,7 @@ namespace BeldaNo
                     forceAcknowledge = 0;
                 }
                 *cfgPriority = (*cfgPriority & -16385) | ((forceAcknowledge & 1) << 14);
-                byte virtualSeverity = Module1.xfb(this.cbVirtualOnAlarmSeverity);
+                byte virtualSeverity = Module1.GetSelectedAlarmSeverity(this.cbVirtualOnAlarmSeverity);
                 *feedbackCmd = (*feedbackCmd & -15361) | ((virtualSeverity & 15) << 10);
                 int alarmOn;
                 // Bit 21 of offset 44 is set exactly when the severity is not "None".
@@ -1187,7 +1187,7 @@ namespace BeldaNo
             }
             if (this.m_LoadType == _tLoadType._tLoadTypeMomentaryOnNetworkOn && this.m_ModuleType == tModuleType._M2)
             {
-                byte networkSeverity = Module1.xfb(this.cbVirtualOnAlarmSeverity);
+                byte networkSeverity = Module1.GetSelectedAlarmSeverity(this.cbVirtualOnAlarmSeverity);
                 *feedbackCmd = (*feedbackCmd & -15361) | ((networkSeverity & 15) << 10);
                 int alarmOn;
                 if ((*feedbackCmd >> 10 & 15) == 0)
@@ -1202,7 +1202,7 @@ namespace BeldaNo
             }
             if (this.m_LoadType == _tLoadType._tLoadTypeSystemsOn)
             {
-                byte systemsOnSeverity = Module1.xfb(this.cbSystemsOnAlarmSeverity);
+                byte systemsOnSeverity = Module1.GetSelectedAlarmSeverity(this.cbSystemsOnAlarmSeverity);
                 *feedbackCmd = (*feedbackCmd & -15361) | ((systemsOnSeverity & 15) << 10);
                 int alarmOn;
                 if ((*feedbackCmd >> 10 & 15) == 0)
@@ -1289,11 +1289,11 @@ namespace BeldaNo
             // Only the low byte of the mask fits in offset 48. Kinds _M79 and _M78 also save the
             // next byte into offset 40, matching what UpdateFromOutputConfig reads.
             uint channelId = (uint)(*outputNumber & 65535);
-            if (Module1.owa(channelId) == tModuleType._M79 || Module1.owa(channelId) == tModuleType._M78)
+            if (Module1.GetChannelModuleType(channelId) == tModuleType._M79 || Module1.GetChannelModuleType(channelId) == tModuleType._M78)
             {
                 *motorOffCmd = (*motorOffCmd & -67043329) | (((byte)(this.m_ParallelledChannels >> 8 & 255ul) & 1023) << 16);
             }
-            if (Module1.slh(Module1.owa(channelId)))
+            if (Module1.slh(Module1.GetChannelModuleType(channelId)))
             {
                 *cfgPriority |= 128;
             }
@@ -2582,7 +2582,7 @@ namespace BeldaNo
 
         private void cbVirtualOnAlarmSeverity_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int severity = Module1.xfb(this.cbVirtualOnAlarmSeverity);
+            int severity = Module1.GetSelectedAlarmSeverity(this.cbVirtualOnAlarmSeverity);
             // Forcing acknowledgement is offered only for severities 1 to 3.
             if (severity > 0 && severity <= 3)
             {

@@ -19,7 +19,7 @@ namespace BeldaNo
                 cbLoads.Items.Clear();
                 for (uint i = 0; i < VectorBody.Size(&Module1.coo->m_OutputChannels); i++)
                 {
-                    tZoneOutputChannelConfig* load = Module1.lpo(&Module1.coo->m_OutputChannels, i);
+                    tZoneOutputChannelConfig* load = Module1.OutputChannelAt(&Module1.coo->m_OutputChannels, i);
                     if (load_attributes->ListsElsewhere((ushort)load->outputNumber, circuit_output_config))
                         continue;
                     VectorBody.PushBack(m_load_configs, load, ef.ElementSize);

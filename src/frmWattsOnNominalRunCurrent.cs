@@ -46,7 +46,7 @@ namespace BeldaNo
                 {
                     // The low 16 bits of the value at byte offset 36 of the selected entry go into
                     // the low 16 bits of the first word. The upper 16 bits are kept.
-                    tZoneOutputChannelConfig* name = Module1.lpo(this.m_load_configs, (uint)this.cbLoads.SelectedIndex);
+                    tZoneOutputChannelConfig* name = Module1.OutputChannelAt(this.m_load_configs, (uint)this.cbLoads.SelectedIndex);
 
                     *(int*)circuit_output_config = (int)((uint)*(int*)circuit_output_config & 4294901760u | (*(uint*)((IntPtr)name + 36) & 65535u) & 65535u);
                     decimal num2 = (decimal)num;

@@ -104,7 +104,7 @@ namespace BeldaNo
             }
             for (uint i = 0; i < VectorBody.Size(&Module1.coo->m_OutputChannels); i++)
             {
-                tZoneOutputChannelConfig* output = Module1.lpo(&Module1.coo->m_OutputChannels, i);
+                tZoneOutputChannelConfig* output = Module1.OutputChannelAt(&Module1.coo->m_OutputChannels, i);
                 if ((byte)(output->outputNumber >> 8) == module && (*Word(output, OutputTypeWord) >> 9 & 15) != 9)
                 {
                     VectorBody.PushBack(m_configured_outputs, output, ef.ElementSize);

@@ -70,7 +70,7 @@ namespace BeldaNo
             if ((tvLoads.SelectedNode == null) || (tvLoads.SelectedNode.Nodes.Count > 0))
                 return;
 
-            if (m_FrmOutputModification.ModifyOutput(this, Module1.lpo(m_DCCircuitConfigs, (uint)(int)tvLoads.SelectedNode.Tag)) == DialogResult.OK)
+            if (m_FrmOutputModification.ModifyOutput(this, Module1.OutputChannelAt(m_DCCircuitConfigs, (uint)(int)tvLoads.SelectedNode.Tag)) == DialogResult.OK)
             {
                 UpdateLvLoads();
                 UpdateLvCircuitOutputs();
@@ -82,7 +82,7 @@ namespace BeldaNo
             if ((tvLoads.SelectedNode == null) || (tvLoads.SelectedNode.Nodes.Count > 0))
                 return;
 
-            DeleteOutputChannels((ushort)Module1.lpo(m_DCCircuitConfigs, (uint)(int)tvLoads.SelectedNode.Tag)->outputNumber);
+            DeleteOutputChannels((ushort)Module1.OutputChannelAt(m_DCCircuitConfigs, (uint)(int)tvLoads.SelectedNode.Tag)->outputNumber);
             UpdateLvLoads();
             UpdateLvCircuitOutputs();
         }
@@ -301,7 +301,7 @@ namespace BeldaNo
             if (tvWaterMakers.SelectedNode == null)
                 return;
 
-            DeleteOutputChannels((ushort)Module1.lpo(m_DCCircuitConfigs, (uint)(int)tvWaterMakers.SelectedNode.Tag)->outputNumber);
+            DeleteOutputChannels((ushort)Module1.OutputChannelAt(m_DCCircuitConfigs, (uint)(int)tvWaterMakers.SelectedNode.Tag)->outputNumber);
             UpdateTvWaterMakers();
             UpdateLvLoads();
         }
@@ -317,7 +317,7 @@ namespace BeldaNo
             tZoneOutputChannelConfig* output = null;
             for (uint i = 0; (output == null) && (i < VectorBody.Size(&Module1.coo->m_OutputChannels)); i++)
             {
-                tZoneOutputChannelConfig* candidate = Module1.lpo(&Module1.coo->m_OutputChannels, i);
+                tZoneOutputChannelConfig* candidate = Module1.OutputChannelAt(&Module1.coo->m_OutputChannels, i);
                 if (((ushort)candidate->outputNumber == address) && (((candidate->cfgPriority >> 9) & 15) == 4))
                     output = candidate;
             }
@@ -387,8 +387,8 @@ namespace BeldaNo
                 return;
 
             tWiperControlConfig* wiper = (tWiperControlConfig*)VectorBody.At(&Module1.coo->m_WiperControls, (uint)(int)tvWipers.SelectedNode.Tag, WiperVector.ElementSize);
-            ushort outputAddress = Module1.ovq((byte)wiper->channels, (uint)(wiper->channels >> 8));
-            ushort parkAddress = Module1.ovq((byte)wiper->channels, (uint)wiper->inputs);
+            ushort outputAddress = Module1.ChannelAddress((byte)wiper->channels, (uint)(wiper->channels >> 8));
+            ushort parkAddress = Module1.ChannelAddress((byte)wiper->channels, (uint)wiper->inputs);
             byte* outputRecord = Module1.FindRecord(376, 36, outputAddress, true);
             byte* parkRecord = Module1.FindRecord(396, 36, parkAddress, true);
             tZoneOutputChannelConfig output;
@@ -411,8 +411,8 @@ namespace BeldaNo
                 return;
 
             tWiperControlConfig* wiper = (tWiperControlConfig*)VectorBody.At(&Module1.coo->m_WiperControls, (uint)(int)tvWipers.SelectedNode.Tag, WiperVector.ElementSize);
-            DeleteOutputChannels(Module1.ovq((byte)wiper->channels, (uint)(wiper->channels >> 8)));
-            Module1.RemoveKeyedRecords(396, 36, Module1.ovq((byte)wiper->channels, (uint)wiper->inputs), true);
+            DeleteOutputChannels(Module1.ChannelAddress((byte)wiper->channels, (uint)(wiper->channels >> 8)));
+            Module1.RemoveKeyedRecords(396, 36, Module1.ChannelAddress((byte)wiper->channels, (uint)wiper->inputs), true);
             DeleteSelectedRecord(tvWipers, 528, UpdateTvWipers);
             UpdateLvLoads();
             UpdateTvSiChannels();

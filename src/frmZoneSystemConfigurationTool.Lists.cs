@@ -75,12 +75,12 @@ namespace BeldaNo
             List<TreeNode> roots = new List<TreeNode>();
             List<TreeNode> leaves = new List<TreeNode>();
             for (uint i = 0; i < Module1.DCCircuitConfigs_Count(m_DCCircuitConfigs); i++)
-                leaves.Add(Leaf(Module1.ReadChars(Module1.lpo(m_DCCircuitConfigs, i)->name, 32u), (int)i));
+                leaves.Add(Leaf(Module1.ReadChars(Module1.OutputChannelAt(m_DCCircuitConfigs, i)->name, 32u), (int)i));
             if (cbLoadsDisplayOrdering.SelectedIndex != 2)
                 leaves.Sort((a, b) => string.Compare(a.Text, b.Text, System.StringComparison.CurrentCultureIgnoreCase));
             foreach (TreeNode leaf in leaves)
             {
-                tZoneOutputChannelConfig* output = Module1.lpo(m_DCCircuitConfigs, (uint)(int)leaf.Tag);
+                tZoneOutputChannelConfig* output = Module1.OutputChannelAt(m_DCCircuitConfigs, (uint)(int)leaf.Tag);
                 byte dipswitch = (byte)(output->outputNumber >> 8);
                 t_available_output* channel = Native.FindInput((ushort)output->outputNumber);
                 if (cbLoadsDisplayOrdering.SelectedIndex == 1)

@@ -140,8 +140,8 @@ namespace BeldaNo
         public static string OutputName(ushort address)
         {
             for (uint i = 0; i < VectorBody.Size(&coo->m_OutputChannels); i++)
-                if ((ushort)lpo(&coo->m_OutputChannels, i)->outputNumber == address)
-                    return ReadChars(lpo(&coo->m_OutputChannels, i)->name, 32u);
+                if ((ushort)OutputChannelAt(&coo->m_OutputChannels, i)->outputNumber == address)
+                    return ReadChars(OutputChannelAt(&coo->m_OutputChannels, i)->name, 32u);
             return "";
         }
 

@@ -42,9 +42,9 @@ namespace BeldaNo
             byte dipswitch = ModuleAt(0)->dipswitch;
             tModuleType type = GetModuleTypeFromDipswitch(dipswitch);
             uint channel = type == tModuleType.IoModule32A || type == tModuleType.IoModule32B ? 0x20u : type == tModuleType.IoModule6 ? 6u : type == tModuleType.IoModule16 ? 0x10u : 0u;
-            while (FindRecord(376, 36, ovq(dipswitch, channel), true) != null && channel < 255)
+            while (FindRecord(376, 36, ChannelAddress(dipswitch, channel), true) != null && channel < 255)
                 channel++;
-            return ovq(dipswitch, channel);
+            return ChannelAddress(dipswitch, channel);
         }
     }
 }

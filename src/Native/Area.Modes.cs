@@ -24,7 +24,7 @@ namespace BeldaNo
         {
             tLoadList* loads = (tLoadList*)VectorBody.Construct(Module1.@new(12u));
             for (uint i = 0; i < VectorBody.Size(&Module1.coo->m_OutputChannels); i++)
-                VectorBody.PushBack(loads, Module1.lpo(&Module1.coo->m_OutputChannels, i), ef.ElementSize);
+                VectorBody.PushBack(loads, Module1.OutputChannelAt(&Module1.coo->m_OutputChannels, i), ef.ElementSize);
             return loads;
         }
 

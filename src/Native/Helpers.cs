@@ -57,7 +57,7 @@ namespace BeldaNo
     {
         public static void UpdateNumericValue(NumericUpDown box, ushort value) => Module1.SetNumericUpDownValue(box, value);
 
-        public static byte GetAlarmResponse(ComboBox box) => Module1.xfb(box);
+        public static byte GetAlarmResponse(ComboBox box) => Module1.GetSelectedAlarmSeverity(box);
     }
 
     public static partial class NativeInterop

@@ -139,14 +139,14 @@ namespace BeldaNo
 
         // Severity lists read None, Systems On, Warning, Standard, Important, Critical; the stored codes
         // are 0 for None and 1 (Critical) to 5 (Systems On), so index and code map by 6 - n.
-        // xfa: select the item of a stored alarm severity.
-        public static void xfa(ComboBox box, byte severity)
+        // Selects the item of a stored alarm severity.
+        public static void SelectAlarmSeverity(ComboBox box, byte severity)
         {
             box.SelectedIndex = severity == 0 ? 0 : 6 - severity;
         }
 
-        // xfb: the alarm severity code of the selected item.
-        public static byte xfb(ComboBox box)
+        // The alarm severity code of the selected item.
+        public static byte GetSelectedAlarmSeverity(ComboBox box)
         {
             return (byte)(box.SelectedIndex <= 0 ? 0 : 6 - box.SelectedIndex);
         }

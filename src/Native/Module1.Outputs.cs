@@ -4,7 +4,7 @@ namespace BeldaNo
     public unsafe partial class Module1
     {
         // The module kind of a channel id (dipswitch << 8 | channel).
-        public static tModuleType owa(uint channelId) => GetModuleType((byte)(channelId >> 8));
+        public static tModuleType GetChannelModuleType(uint channelId) => GetModuleType((byte)(channelId >> 8));
 
         // No module kind keeps its paralleled set apart from the output record, so the dialog reads it from
         // the record; oyh is the record's set (bits 16-23 of +48) for the output on that channel.
@@ -13,8 +13,8 @@ namespace BeldaNo
         public static ulong oyh(uint channelId)
         {
             for (uint i = 0; i < std.VectorBody.Size(&coo->m_OutputChannels); i++)
-                if ((lpo(&coo->m_OutputChannels, i)->outputNumber & 0xFFFF) == (channelId & 0xFFFF))
-                    return (uint)(*(int*)((byte*)lpo(&coo->m_OutputChannels, i) + 48) >> 16 & 0xFF);
+                if ((OutputChannelAt(&coo->m_OutputChannels, i)->outputNumber & 0xFFFF) == (channelId & 0xFFFF))
+                    return (uint)(*(int*)((byte*)OutputChannelAt(&coo->m_OutputChannels, i) + 48) >> 16 & 0xFF);
             return 0;
         }
 

@@ -9,7 +9,7 @@ namespace BeldaNo
         public const int TENTH_OF_AMPS_PER_AMP = 10;
 
         public static tZoneAdChannelConfig* kmg(ee* v, uint i) => (tZoneAdChannelConfig*)VectorBody.At(v, i, ee.ElementSize);
-        public static tZoneOutputChannelConfig* lpo(ef* v, uint i) => (tZoneOutputChannelConfig*)VectorBody.At(v, i, ef.ElementSize);
+        public static tZoneOutputChannelConfig* OutputChannelAt(ef* v, uint i) => (tZoneOutputChannelConfig*)VectorBody.At(v, i, ef.ElementSize);
         public static tUIRelationship* afip(bgc* v, uint i) => (tUIRelationship*)VectorBody.At(v, i, bgc.ElementSize);
         public static tCZoneACMIModuleConfig* afye(dv* v, uint i) => (tCZoneACMIModuleConfig*)VectorBody.At(v, i, dv.ElementSize);
 
@@ -189,14 +189,14 @@ namespace BeldaNo
         public static t_available_input* ElementAt(input_vector* v, uint i) => (t_available_input*)VectorBody.At(v, i, sc.ElementSize);
         public static tZoneOutputChannelConfig* ElementAt(output_config_vector* v, uint i) => (tZoneOutputChannelConfig*)VectorBody.At(v, i, ef.ElementSize);
         public static tWiperControlConfig* ElementAt(wiper_config_vector* v, uint i) => (tWiperControlConfig*)VectorBody.At(v, i, WiperVector.ElementSize);
-        public static ushort MakeChannelId(uint module, uint channel) => Module1.ovq((byte)module, channel);
+        public static ushort MakeChannelId(uint module, uint channel) => Module1.ChannelAddress((byte)module, channel);
     }
 
     public static unsafe partial class NativeConfig
     {
         public static tZoneConfigFileData* g_Configuration => Module1.coo;
         public static uint GetSwitchCount(ef* v) => VectorBody.Size(v);
-        public static tZoneOutputChannelConfig* GetSwitch(ef* v, uint i) => Module1.lpo(v, i);
+        public static tZoneOutputChannelConfig* GetSwitch(ef* v, uint i) => Module1.OutputChannelAt(v, i);
         public static tTableMode* GetMode(tModeList* v, uint i) => (tTableMode*)VectorBody.At(v, i, sizeof(tTableMode));
         public static uint GetOutputCount(TableModeOutputVector* v) => VectorBody.Size(v);
         public static tTableMode.tTableModeOutput* GetOutput(TableModeOutputVector* v, uint i) => (tTableMode.tTableModeOutput*)VectorBody.At(v, i, TableModeOutputVector.ElementSize);
@@ -205,6 +205,6 @@ namespace BeldaNo
     public unsafe partial class Module1
     {
         // A channel's bus address: module (dipswitch) in the high byte, channel in the low byte.
-        public static ushort ovq(byte module, uint channel) => (ushort)(module << 8 | (channel & 0xFF));
+        public static ushort ChannelAddress(byte module, uint channel) => (ushort)(module << 8 | (channel & 0xFF));
     }
 }

@@ -28,7 +28,7 @@ namespace BeldaNo
         public static ref tModuleConfig NetworkModuleConfigs_Item(NetworkModuleConfigVector* v, uint i) => ref *(tModuleConfig*)VectorBody.At(v, i, ModuleVector.ElementSize);
 
         public static uint DCCircuitConfigs_Count(ef* v) => VectorBody.Size(v);
-        public static ref tZoneOutputChannelConfig DCCircuitConfigs_Item(ef* v, uint i) => ref *lpo(v, i);
+        public static ref tZoneOutputChannelConfig DCCircuitConfigs_Item(ef* v, uint i) => ref *OutputChannelAt(v, i);
 
         public static uint CircuitConfigs_Count(CircuitVector* v) => CircuitVectorSize(v);
         public static tCircuitConfig* CircuitConfigs_Item(CircuitVector* v, uint i) => CircuitVectorAt(v, i);

@@ -226,7 +226,7 @@ namespace BeldaNo.Tests
             Assert.Equal("Pump interlock", Module1.ReadChars(output->name, 32u));
             Assert.Equal("Pump interlock", circuit->getName());
             Assert.Equal(0x0701, output->outputNumber & 0xFFFF);
-            Assert.Equal(0x0700, Module1.lpo(&Module1.coo->m_OutputChannels, 0u)->outputNumber);
+            Assert.Equal(0x0700, Module1.OutputChannelAt(&Module1.coo->m_OutputChannels, 0u)->outputNumber);
             Assert.Equal(4, (output->feedbackCmd >> 10) & 15);
             tZoneCommanderConfig* commander = (tZoneCommanderConfig*)Module1.pej(&circuit->controls, 0u);
             Assert.Equal(0x0701, commander->address);

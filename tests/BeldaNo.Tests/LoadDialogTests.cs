@@ -26,7 +26,7 @@ namespace BeldaNo.Tests
             tZoneOutputChannelConfig output = new tZoneOutputChannelConfig { outputNumber = 0x0301 | (100 << 21) };
             Module1.WriteChars("Deck", (sbyte*)&output + 1, 32u);
             std.VectorBody.PushBack(&Module1.coo->m_OutputChannels, &output, std.ef.ElementSize);
-            return Module1.lpo(&Module1.coo->m_OutputChannels, 0u);
+            return Module1.OutputChannelAt(&Module1.coo->m_OutputChannels, 0u);
         }
 
         [Fact]

@@ -127,7 +127,7 @@ namespace BeldaNo.Tests
                     Ui.Press(f, "OK");
                 });
                 Assert.Equal("Deck", Leaves(main, "tvLoads"));
-                Assert.Equal(3, (Module1.lpo(&Module1.coo->m_OutputChannels, 0u)->outputNumber >> 8) & 0xFF);
+                Assert.Equal(3, (Module1.OutputChannelAt(&Module1.coo->m_OutputChannels, 0u)->outputNumber >> 8) & 0xFF);
                 SelectLeaf(main, "tvLoads", "Deck");
                 Press<frmOutputModification>(main, "btnEditOutput", f =>
                 {
@@ -228,9 +228,9 @@ namespace BeldaNo.Tests
                     Ui.Get<ComboBox>(f, "cbAlarmSeverity").SelectedIndex = 1;
                     Ui.Press(f, "OK");
                 });
-                Assert.Equal(0x200000, Module1.lpo(&Module1.coo->m_OutputChannels, 0u)->feedbackCmd & 0x200000);
+                Assert.Equal(0x200000, Module1.OutputChannelAt(&Module1.coo->m_OutputChannels, 0u)->feedbackCmd & 0x200000);
                 Assert.Equal("Pump interlock AND", string.Join(" ", Ui.Get<ListView>(main, "lvLogicBlocks").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)));
-                Assert.Equal("Pump interlock", Module1.ReadChars(Module1.lpo(&Module1.coo->m_OutputChannels, 0u)->name, 32u));
+                Assert.Equal("Pump interlock", Module1.ReadChars(Module1.OutputChannelAt(&Module1.coo->m_OutputChannels, 0u)->name, 32u));
                 SelectRow(main, "lvLogicBlocks", 0);
                 Press<frmLogicInputModification>(main, "btnAddLogicBlockInput", f =>
                 {
@@ -247,7 +247,7 @@ namespace BeldaNo.Tests
                     Ui.Press(f, "OK");
                 });
                 Assert.Equal("OR", Ui.Get<ListView>(main, "lvLogicBlocks").Items[0].SubItems[1].Text);
-                Assert.Equal(0, Module1.lpo(&Module1.coo->m_OutputChannels, 0u)->feedbackCmd & 0x200000);
+                Assert.Equal(0, Module1.OutputChannelAt(&Module1.coo->m_OutputChannels, 0u)->feedbackCmd & 0x200000);
                 Ui.Get<Button>(main, "btnDeleteLogicBlock").PerformClick();
                 Assert.Equal("", Rows(main, "lvLogicBlocks"));
             });
@@ -298,7 +298,7 @@ namespace BeldaNo.Tests
             byte[] before = null, after = null;
             OnPage(2, () => AddModule(3, tModuleType.eM_DCM44, "Helm", 0x0301, 0x0302), main =>
             {
-                byte[] Cabin() => Enumerable.Range(0, sizeof(tZoneOutputChannelConfig)).Select(i => ((byte*)Module1.lpo(&Module1.coo->m_OutputChannels, 1u))[i]).ToArray();
+                byte[] Cabin() => Enumerable.Range(0, sizeof(tZoneOutputChannelConfig)).Select(i => ((byte*)Module1.OutputChannelAt(&Module1.coo->m_OutputChannels, 1u))[i]).ToArray();
                 foreach (string name in new[] { "Deck", "Cabin" })
                     Press<frmOutputModification>(main, "btnNewOutput", f => { Ui.Get<ComboBox>(f, "cbOutputName").Text = name; Ui.Press(f, "OK"); });
                 EditAdvanced(main, "Deck", a =>
@@ -307,7 +307,7 @@ namespace BeldaNo.Tests
                     Ui.Get<ComboBox>(a, "cbLowRunCurrentAlarmSeverity").SelectedIndex = 2;
                     Ui.Get<NumericUpDown>(a, "nbAbsoluteLevelLimitHigh").Value = 100;
                 });
-                Assert.Equal(35, Module1.lpo(&Module1.coo->m_OutputChannels, 0u)->motorOffCmd & 0xFF);
+                Assert.Equal(35, Module1.OutputChannelAt(&Module1.coo->m_OutputChannels, 0u)->motorOffCmd & 0xFF);
                 before = Cabin();
                 EditAdvanced(main, "Cabin", a => { });
                 after = Cabin();
