@@ -239,16 +239,17 @@ namespace BeldaNo
                 frmDialog.ShowDialogForm(this, "No Data for Calibration.", "Whoops!...", MessageBoxButtons.OK);
                 return;
             }
-            if ((uint)(Convert.ToDouble(tbNonZeroVoltage.Text) * 100) > UInt16.MaxValue)
+            // Stored in hundredths of a volt, so "230.5" becomes 23050; a value that does not fit in
+            // 16 bits is refused.
+            uint voltsX100 = (uint)(Convert.ToDouble(tbNonZeroVoltage.Text) * 100);
+            if (voltsX100 > UInt16.MaxValue)
             {
                 frmDialog.ShowDialogForm(this, "Voltage too high for Calibration.", "Whoops!...", MessageBoxButtons.OK);
                 return;
             }
             // The calibration point pairs the current raw reading with the entered true voltage.
             this.g_NonZeroPoint = g_LiveRawData;
-            // Stored in hundredths of a volt, then masked to 16 bits. "230.5" becomes 23050;
-            // values that do not fit in 16 bits are refused above.
-            this.g_VoltsX100 = (UInt16)((uint)(Convert.ToDouble(tbNonZeroVoltage.Text) * 100) & 0xFFFF);
+            this.g_VoltsX100 = (UInt16)voltsX100;
         }
     }
 }
