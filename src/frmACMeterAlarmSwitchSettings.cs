@@ -73,42 +73,43 @@ namespace BeldaNo {
 			} else {
 				// In amps mode the raw tenths-of-kW value is turned into amps through the nominal
 				// voltage. For example, raw 2300 at 230 V gives 2300 * 100 / 230 = 1000, which is
-				// then clamped to Maximum. A nominal voltage of 0 makes the float division
-				// infinite, and the decimal cast then fails.
-				decimal thePowerValue = (decimal)(float)((float)pAcMeterConfig->VeryHighOnThreshold * 100.0 / (float)m_NominalVoltage);
+				// then clamped to Maximum. A record without a nominal voltage (0, as a new meter
+				// has) has no current to show, so its thresholds show as 0 A.
+				float nominalVoltage = m_NominalVoltage != 0 ? m_NominalVoltage : float.PositiveInfinity;
+				decimal thePowerValue = (decimal)(float)((float)pAcMeterConfig->VeryHighOnThreshold * 100.0 / nominalVoltage);
 				nbHighPowerAlarmOn.Value = thePowerValue > nbHighPowerAlarmOn.Maximum ? nbHighPowerAlarmOn.Maximum : thePowerValue;
 
-				thePowerValue = (decimal)(float)((float)pAcMeterConfig->VeryHighOffThreshold * 100.0 / (float)m_NominalVoltage);
+				thePowerValue = (decimal)(float)((float)pAcMeterConfig->VeryHighOffThreshold * 100.0 / nominalVoltage);
 				nbHighPowerAlarmOff.Value = thePowerValue > nbHighPowerAlarmOff.Maximum ? nbHighPowerAlarmOff.Maximum : thePowerValue;
 
-				thePowerValue = (decimal)(float)((float)pAcMeterConfig->HighOnThreshold * 100.0 / (float)m_NominalVoltage);
+				thePowerValue = (decimal)(float)((float)pAcMeterConfig->HighOnThreshold * 100.0 / nominalVoltage);
 				nbHighPowerSwitchOn.Value = thePowerValue > nbHighPowerSwitchOn.Maximum ? nbHighPowerSwitchOn.Maximum : thePowerValue;
 
-				thePowerValue = (decimal)(float)((float)pAcMeterConfig->HighOffThreshold * 100.0 / (float)m_NominalVoltage);
+				thePowerValue = (decimal)(float)((float)pAcMeterConfig->HighOffThreshold * 100.0 / nominalVoltage);
 				nbHighPowerSwitchOff.Value = thePowerValue > nbHighPowerSwitchOff.Maximum ? nbHighPowerSwitchOff.Maximum : thePowerValue;
 
-				thePowerValue = (decimal)(float)((float)pAcMeterConfig->VeryHighAlarmOnThreshold2 * 100.0 / (float)m_NominalVoltage);
+				thePowerValue = (decimal)(float)((float)pAcMeterConfig->VeryHighAlarmOnThreshold2 * 100.0 / nominalVoltage);
 				nbVeryHighPowerAlarmOn.Value = thePowerValue > nbVeryHighPowerAlarmOn.Maximum ? nbVeryHighPowerAlarmOn.Maximum : thePowerValue;
 
-				thePowerValue = (decimal)(float)((float)pAcMeterConfig->VeryHighAlarmOffThreshold2 * 100.0 / (float)m_NominalVoltage);
+				thePowerValue = (decimal)(float)((float)pAcMeterConfig->VeryHighAlarmOffThreshold2 * 100.0 / nominalVoltage);
 				nbVeryHighPowerAlarmOff.Value = thePowerValue > nbVeryHighPowerAlarmOff.Maximum ? nbVeryHighPowerAlarmOff.Maximum : thePowerValue;
 
-				thePowerValue = (decimal)(float)((float)pAcMeterConfig->VeryHighOnThreshold2 * 100.0 / (float)m_NominalVoltage);
+				thePowerValue = (decimal)(float)((float)pAcMeterConfig->VeryHighOnThreshold2 * 100.0 / nominalVoltage);
 				nbVeryHighPowerSwitchOn.Value = thePowerValue > nbVeryHighPowerSwitchOn.Maximum ? nbVeryHighPowerSwitchOn.Maximum : thePowerValue;
 
-				thePowerValue = (decimal)(float)((float)pAcMeterConfig->VeryHighOffThreshold2 * 100.0 / (float)m_NominalVoltage);
+				thePowerValue = (decimal)(float)((float)pAcMeterConfig->VeryHighOffThreshold2 * 100.0 / nominalVoltage);
 				nbVeryHighPowerSwitchOff.Value = thePowerValue > nbVeryHighPowerSwitchOff.Maximum ? nbVeryHighPowerSwitchOff.Maximum : thePowerValue;
 
-				thePowerValue = (decimal)(float)((float)pAcMeterConfig->LowOnThreshold * 100.0 / (float)m_NominalVoltage);
+				thePowerValue = (decimal)(float)((float)pAcMeterConfig->LowOnThreshold * 100.0 / nominalVoltage);
 				nbLowPowerAlarmOn.Value = thePowerValue > nbLowPowerAlarmOn.Maximum ? nbLowPowerAlarmOn.Maximum : thePowerValue;
 
-				thePowerValue = (decimal)(float)((float)pAcMeterConfig->LowOffThreshold * 100.0 / (float)m_NominalVoltage);
+				thePowerValue = (decimal)(float)((float)pAcMeterConfig->LowOffThreshold * 100.0 / nominalVoltage);
 				nbLowPowerAlarmOff.Value = thePowerValue > nbLowPowerAlarmOff.Maximum ? nbLowPowerAlarmOff.Maximum : thePowerValue;
 
-				thePowerValue = (decimal)(float)((float)pAcMeterConfig->LowOnThreshold2 * 100.0 / (float)m_NominalVoltage);
+				thePowerValue = (decimal)(float)((float)pAcMeterConfig->LowOnThreshold2 * 100.0 / nominalVoltage);
 				nbLowPowerSwitchOn.Value = thePowerValue > nbLowPowerSwitchOn.Maximum ? nbLowPowerSwitchOn.Maximum : thePowerValue;
 
-				thePowerValue = (decimal)(float)((float)pAcMeterConfig->LowOffThreshold2 * 100.0 / (float)m_NominalVoltage);
+				thePowerValue = (decimal)(float)((float)pAcMeterConfig->LowOffThreshold2 * 100.0 / nominalVoltage);
 				nbLowPowerSwitchOff.Value = thePowerValue > nbLowPowerSwitchOff.Maximum ? nbLowPowerSwitchOff.Maximum : thePowerValue;
 			}
 

@@ -96,9 +96,17 @@ namespace BeldaNo.Tests
                 Press<frmACMeterMain>(main, "btnAddAcMeter", f =>
                 {
                     Ui.Get<ComboBox>(f, "cbMeterName").Text = "Shore";
+                    Ui.WhenShown<frmACMeterAlarmSwitchSettings>(a => { Ui.Get<RadioButton>(a, "rbPowerUnitsA").Checked = true; Ui.Press(a, "OK"); });
+                    Ui.Press(f, "Alarm/Switch Settings");
                     Ui.Press(f, "OK");
                 });
-                Assert.Equal("Shore", Leaves(main, "tvPowerMetering"));
+                // A new meter has no nominal voltage yet; its thresholds show in amps all the same.
+                Press<frmACMeterMain>(main, "btnAddAcMeter", f =>
+                {
+                    Ui.Get<ComboBox>(f, "cbMeterName").Text = "Generator";
+                    Ui.Press(f, "OK");
+                });
+                Assert.Equal("Shore,Generator", Leaves(main, "tvPowerMetering"));
                 Assert.Equal(1, Module1.MeterConfigs_Item(&Module1.m_ZoneSystem->m_ZoneMeters, 0u)->m_ModuleType);
                 SelectLeaf(main, "tvPowerMetering", "Shore");
                 Press<frmACMeterMain>(main, "btnEditMeter", f =>
@@ -106,10 +114,10 @@ namespace BeldaNo.Tests
                     Ui.Get<ComboBox>(f, "cbMeterName").Text = "Shore power";
                     Ui.Press(f, "OK");
                 });
-                Assert.Equal("Shore power", Leaves(main, "tvPowerMetering"));
+                Assert.Equal("Shore power,Generator", Leaves(main, "tvPowerMetering"));
                 SelectLeaf(main, "tvPowerMetering", "Shore power");
                 Ui.Get<Button>(main, "btnRemoveMeter").PerformClick();
-                Assert.Equal("", Leaves(main, "tvPowerMetering"));
+                Assert.Equal("Generator", Leaves(main, "tvPowerMetering"));
             });
         }
 
