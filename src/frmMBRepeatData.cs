@@ -287,13 +287,16 @@ namespace BeldaNo
 		private unsafe void UpdateToMBRepeatDataConfig()
 		{
 			tModuleConfig* moduleConfig;
-			// Assumes an interface and a channel are selected; with no interface configured,
-			// SelectedIndex is -1 and the list lookup throws.
-			moduleConfig = (tModuleConfig*)m_MBIConfigs[ cbMBIModules.SelectedIndex ];
-			byte repeatIndex = m_AvailableChannels[ cbSelectedChannel.SelectedIndex ];
-			// Inverse of the unpacking on load: interface index 3 and channel 5 give 0x0305. Only
-			// the low byte of the module index survives the ushort cast.
-			m_pMbRepeatDataConfig->index = (ushort)( ( moduleConfig->index << 8 ) | repeatIndex );
+			// With no interface configured (one removed after the record was made) there is no
+			// interface or channel to pick, so the record keeps the ones it had.
+			if( cbMBIModules.SelectedIndex >= 0 )
+			{
+				moduleConfig = (tModuleConfig*)m_MBIConfigs[ cbMBIModules.SelectedIndex ];
+				byte repeatIndex = m_AvailableChannels[ cbSelectedChannel.SelectedIndex ];
+				// Inverse of the unpacking on load: interface index 3 and channel 5 give 0x0305. Only
+				// the low byte of the module index survives the ushort cast.
+				m_pMbRepeatDataConfig->index = (ushort)( ( moduleConfig->index << 8 ) | repeatIndex );
+			}
 
 			// The label is written back with a limit of 32, the same length as the interface
 			// list's MaxLength.

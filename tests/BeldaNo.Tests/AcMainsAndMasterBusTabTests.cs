@@ -136,7 +136,7 @@ namespace BeldaNo.Tests
         public void MasterBusRepeatDataNeedsAMasterBusInterfaceThenIsAddedEditedRemovedAndKept()
         {
             Module1.NewConfiguration();
-            string refused = null, group = null, added = null, edited = null, kept = null;
+            string refused = null, group = null, added = null, edited = null, kept = null, orphanEdited = null;
             OnPage(0, () => { }, main =>
             {
                 refused = Refusal(main, "btnMBRepeatAdd");
@@ -160,12 +160,23 @@ namespace BeldaNo.Tests
                 edited = Leaves(main, "tvMBRepeatData");
                 PgnSwitchingTests.SaveAndLoad(main);
                 kept = Leaves(main, "tvMBRepeatData");
+                // Once its interface is removed, the record's other fields still take an edit.
+                SelectLeaf(main, "tvModules", "MBI");
+                Ui.OnItsPage(main, "btnRemoveModule").PerformClick();
+                SelectLeaf(main, "tvMBRepeatData", "Shore power");
+                PressOnItsPage<frmMBRepeatData>(main, "btnMBRepeatEdit", f =>
+                {
+                    Ui.Get<ComboBox>(f, "cbMBName").Text = "Shore";
+                    Ui.Press(f, "OK");
+                });
+                orphanEdited = Leaves(main, "tvMBRepeatData");
             });
             Assert.Equal("No MasterBus Interfaces Configured.", refused);
             Assert.Equal("MasterBus Interface", group);
             Assert.Equal("Shore AC,Genset DC", added);
             Assert.Equal("Shore power", edited);
             Assert.Equal(edited, kept);
+            Assert.Equal("Shore", orphanEdited);
             Assert.Equal(0x0700, Module1.afyg(Module1.coo->m_MBRepeaterConfigs, 0u)->index);
         }
     }
