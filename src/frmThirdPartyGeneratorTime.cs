@@ -241,7 +241,7 @@ namespace BeldaNo
                 }
             }
 
-            if ((this.cbAdChannels.SelectedIndex >= 0) && (this.cbAdChannels.SelectedIndex < (int)Module1.loa(this.m_StartCircuitIds)))
+            if ((this.cbAdChannels.SelectedIndex >= 0) && (this.cbAdChannels.SelectedIndex < (int)VectorBody.Size(this.m_AdConfigs)))
             {
                 validCount++;
             }

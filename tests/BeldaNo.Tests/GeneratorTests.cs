@@ -81,9 +81,13 @@ namespace BeldaNo.Tests
         public void ThirdPartyGeneratorStartStopCircuitsAndSignalInputAreWrittenOnOk()
         {
             Setup();
-            tZoneAdChannelConfig input = new tZoneAdChannelConfig { m_Nmea2000FluidLevelInstance = 3 };
-            Module1.WriteChars("Generator running", input.name, 32u);
-            Module1.AddRecord(396, &input);
+            // More signal inputs than start circuit choices (none and two circuits); the last one is picked.
+            for (byte instance = 0; instance <= 3; instance++)
+            {
+                tZoneAdChannelConfig input = new tZoneAdChannelConfig { m_Nmea2000FluidLevelInstance = instance };
+                Module1.WriteChars("Generator running " + instance, input.name, 32u);
+                Module1.AddRecord(396, &input);
+            }
             tThirdPartyGeneratorTime generator = new tThirdPartyGeneratorTime();
             tThirdPartyGeneratorTime* record = (tThirdPartyGeneratorTime*)Module1.AddRecord(716, &generator);
             bool okBeforeStop = true;
@@ -97,8 +101,8 @@ namespace BeldaNo.Tests
                     okBeforeStop = Ui.Get<Button>(f, "btnOutputConfigurationOk").Enabled;
                     Ui.Get<ComboBox>(f, "cbStopCircuit").SelectedIndex = 2;
                     Ui.Get<ComboBox>(f, "cbStopOnOff").SelectedIndex = 1;
-                    Ui.Get<ComboBox>(f, "cbAdChannels").SelectedIndex = 0;
-                    Ui.Press(f, "OK");
+                    Ui.Get<ComboBox>(f, "cbAdChannels").SelectedIndex = 3;
+                    Ui.Press(f, Ui.Get<Button>(f, "btnOutputConfigurationOk").Enabled ? "OK" : "Cancel");
                 });
                 Assert.True(form.ModifyThirdPartGeneratorTime(null, record));
             }
