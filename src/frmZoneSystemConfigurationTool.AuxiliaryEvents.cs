@@ -457,10 +457,10 @@ namespace BeldaNo
           oNode = Module1.GetSIDetailsNode(Module1.SignalConfigs_Item(m_SignalConfigs, (UInt32)(Int32)tvSignals.SelectedNode.Tag)->SiModuleID);
           if (oNode == null)
             oNode = Module1.GetSignalDetailsNode(0, Module1.SignalConfigs_Item(m_SignalConfigs, (UInt32)(Int32)tvSignals.SelectedNode.Tag));
-          // The caption is the 32-byte ANSI name taken one byte into the signal record.
-          oNode.Text = Module1.FromAnsiByteArray((sbyte*)((byte*)Module1.SignalConfigs_Item(m_SignalConfigs, (UInt32)(Int32)tvSignals.SelectedNode.Tag) + 1), 32u);
           if (oNode != null)
           {
+            // The caption is the 32-byte ANSI name taken one byte into the signal record.
+            oNode.Text = Module1.FromAnsiByteArray((sbyte*)((byte*)Module1.SignalConfigs_Item(m_SignalConfigs, (UInt32)(Int32)tvSignals.SelectedNode.Tag) + 1), 32u);
             tvSiChannelConfigDetails.Nodes.Add(oNode);
             tvSiChannelConfigDetails.ExpandAll();
 
